@@ -1,0 +1,141 @@
+using System.Resources;
+using System.Drawing;
+namespace com.rational.rose.rte.common.localization {
+    /// <summary>
+    /// Japanese table of interface text, dialog and wizard layout values, and comparison log
+    /// messages, keyed by name. Each row is a two-element array: key first, then either a string or
+    /// a Point. Keys must stay the same as in the other language tables or lookups for this culture
+    /// will not find them.
+    /// </summary>
+    public class WMXMLCommonUIBundle_ja : ResourceManager {
+        #region Declarations
+        #endregion
+
+        #region Constructor
+        #endregion
+        
+
+        #region Members
+        
+        // Implements ResourceManager
+        // Returns all the resources.
+        internal static object[][] contents ={
+			{"BACK_BUTTON_TEXT", "< 戻る(&B)"},
+			{"NEXT_BUTTON_TEXT", "次へ(&N) >"},
+			{"FINISH_BUTTON_TEXT", "完了(&F)"},
+			{"DIALOGSHEET_HEADER_TITLE_FONT_NAME", "MS UI Gothic"},
+			{"DIALOGSHEET_HEADER_TITLE_FONT_SIZE", "11"},
+			{"DIALOGSHEET_AUTO_SCALE_BASE_SIZE", new Point(5,12)},
+			{"DIALOGSHEET_CLIENT_SIZE", new Point(497,360)},
+			{"DIALOGSHEET_UPPER_DIVIDER_SIZE", new Point(497,2)},
+			{"DIALOGSHEET_UPPER_DIVIDER_LOCATION", new Point(1,58)},
+			{"DIALOGSHEET_OK_BUTTON_SIZE", new Point(75,23)},
+			{"DIALOGSHEET_OK_BUTTON_LOCATION", new Point(215,326)},
+			{"DIALOGSHEET_CANCEL_BUTTON_SIZE", new Point(75,23)},
+			{"DIALOGSHEET_CANCEL_BUTTON_LOCATION", new Point(292,326)},
+			{"DIALOGSHEET_DETAIL_BUTTON_SIZE", new Point(75,23)},
+			{"DIALOGSHEET_DETAIL_BUTTON_LOCATION", new Point(369,326)},
+			{"DIALOGSHEET_HEADER_TITLE_SIZE", new Point(380,15)},
+			{"DIALOGSHEET_HEADER_TITLE_LOCATION", new Point(23,10)},
+			{"DIALOGSHEET_HEADER_SUBTITLE_SIZE", new Point(380,30)},
+			{"DIALOGSHEET_HEADER_SUBTITLE_LOCATION", new Point(44,26)},
+			{"DIALOGSHEET_WHITE_FLOOD_SIZE", new Point(497,58)},
+			{"DIALOGSHEET_ICON_PICTUREBOX_SIZE", new Point(58,58)},
+			{"DIALOGSHEET_ICON_PICTUREBOX_LOCATION", new Point(430,0)},
+			{"DIALOGSHEET_INTERIOR_PANEL_SIZE", new Point(409,230)},
+			{"DIALOGSHEET_INTERIOR_PANEL_LOCATION", new Point(44, 73)},
+			{"DIALOGSHEET_SHOW_AGAIN_CHECKBOX_SIZE", new Point(300, 21)},
+			{"DIALOGSHEET_SHOW_AGAIN_CHECKBOX_LOCATION", new Point(10, 300)},
+			{"ERRORDIALOG_AUTO_SCALE_BASE_SIZE", new Point(5,12)},
+			{"ERRORDIALOG_CLIENT_SIZE", new Point(326,90)},
+			{"ERRORDIALOG_BOTTON1_SIZE", new Point(75,23)},
+			{"ERRORDIALOG_BOTTON1_LOCATION", new Point(136,48)},
+			{"ERRORDIALOG_LABEL1_SIZE", new Point(296,26)},
+			{"ERRORDIALOG_LABEL1_LOCATION", new Point(16,8)},
+			{"ABSTRACTPROGRESSBARPAGE_LABEL_SIZE", new Point(407,13)},
+			{"ABSTRACTPROGRESSBARPAGE_LABEL_LOCATION", new Point(1,0)},
+			{"ABSTRACTPROGRESSBARPAGE_PROGRESSBAR_SIZE",	new Point(407,16)},
+			{"ABSTRACTPROGRESSBARPAGE_PROGRESSBAR_LOCATION", new Point(1,17)},
+			{"ABSTRACTPROGRESSBARPAGE_WARNING_PICTUREBOX_SIZE",  new Point(32,32)},
+			{"ABSTRACTPROGRESSBARPAGE_WARNING_PICTUREBOX_LOCATION",  new Point(5,69)},
+			{"ABSTRACTPROGRESSBARPAGE_WARNING_SIZE", new Point(325,100)},
+			{"ABSTRACTPROGRESSBARPAGE_WARNING_LOCATION", new Point(57,66)},
+			{"WIZARDSHEET_HEADER_TITLE_FONT_NAME", "MS UI Gothic"},
+			{"WIZARDSHEET_HEADER_TITLE_FONT_SIZE", "11"},
+			{"WIZARDSHEET_AUTO_SCALE_BASE_SIZE", new Point(5,12)},
+			{"WIZARDSHEET_CLIENT_SIZE", new Point(497,360)},
+			{"WIZARDSHEET_UPPER_DIVIDER_SIZE", new Point(497,2)},
+			{"WIZARDSHEET_UPPER_DIVIDER_LOCATION", new Point(1,58)},
+			{"WIZARDSHEET_LOWER_DIVIDER_SIZE", new Point(497,2)},
+			{"WIZARDSHEET_LOWER_DIVIDER_LOCATION", new Point(1,313)},
+			{"WIZARDSHEET_BACK_BUTTON_SIZE", new Point(75,23)},
+			{"WIZARDSHEET_BACK_BUTTON_LOCATION", new Point(250,326)},
+			{"WIZARDSHEET_NEXT_BUTTON_SIZE", new Point(75,23)},
+			{"WIZARDSHEET_NEXT_BUTTON_LOCATION", new Point(325,326)},
+			{"WIZARDSHEET_CANCEL_BUTTON_SIZE", new Point(75,23)},
+			{"WIZARDSHEET_CANCEL_BUTTON_LOCATION", new Point(411,326)},
+			{"WIZARDSHEET_FINISH_BUTTON_SIZE", new Point(75,23)},
+			{"WIZARDSHEET_FINISH_BUTTON_LOCATION", new Point(325,326)},
+			{"WIZARDSHEET_HEADER_TITLE_SIZE", new Point(380,15)},
+			{"WIZARDSHEET_HEADER_TITLE_LOCATION", new Point(23,10)},
+			{"WIZARDSHEET_HEADER_SUBTITLE_SIZE", new Point(380,30)},
+			{"WIZARDSHEET_HEADER_SUBTITLE_LOCATION", new Point(44,26)},
+			{"WIZARDSHEET_WHITE_FLOOD_SIZE", new Point(497,58)},
+			{"WIZARDSHEET_ICON_PICTUREBOX_SIZE", new Point(58,58)},
+			{"WIZARDSHEET_ICON_PICTUREBOX_LOCATION", new Point(430,0)},
+			{"WIZARDSHEET_ICON_IN_WATERMARK_PICTUREBOX_SIZE",	new Point(65,65)},
+			{"WIZARDSHEET_ICON_IN_WATERMARK_PICTUREBOX_LOCATION",	new Point(80, 20)},
+			{"WIZARDSHEET_WATERMARK_PICTUREBOX_SIZE", new Point(164,313)},
+			{"WIZARDSHEET_WATERMARK_PICTUREBOX_LOCATION", new Point(0,0)},
+			{"WIZARDSHEET_WELCOME_COMPLETION_PANEL_SIZE", new Point(333,313)},
+			{"WIZARDSHEET_WELCOME_COMPLETION_PANEL_LOCATION", new Point(164,0)},
+			{"WIZARDSHEET_INTERIOR_PANEL_SIZE", new Point(409,230)},
+			{"WIZARDSHEET_INTERIOR_PANEL_LOCATION", new Point(44, 73)},
+			{"DOCUMENTCOMPARE_IDENTIFY_NAME", "行 {0} : ({1})"},
+			{"DOCUMENTCOMPARE_IDENTIFY_NAME_AND", " および "},
+			{"DOCUMENTCOMPARE_ATTRIBUTE_NODE", "属性"},
+			{"DOCUMENTCOMPARE_CDATA_SECTION_NODE", "CDATA セクション"},
+			{"DOCUMENTCOMPARE_COMMENT_NODE", "コメント"},
+			{"DOCUMENTCOMPARE_DOCUMENT_FRAGMENT_NODE", "文書フラグメント"},
+			{"DOCUMENTCOMPARE_DOCUMENT_NODE", "文書"},
+			{"DOCUMENTCOMPARE_DOCUMENT_TYPE_NODE", "文書型"},
+			{"DOCUMENTCOMPARE_ELEMENT_NODE", "要素"},
+			{"DOCUMENTCOMPARE_ENTITY_NODE", "エンティティ"},
+			{"DOCUMENTCOMPARE_ENTITY_REFERENCE_NODE", "エンティティ参照"},
+			{"DOCUMENTCOMPARE_NOTATION_NODE", "表記法"},
+			{"DOCUMENTCOMPARE_PROCESSING_INSTRUCTION_NODE", "処理命令"},
+			{"DOCUMENTCOMPARE_TEXT_NODE", "テキスト"},
+			{"DOCUMENTCOMPARE_UNKNOWN_NODE", "未知のノード"},
+			{"DOCUMENTCOMPARE_MISMATCH_START", "-------前の処理で不一致を発生させたと考えられる原因-------開始"},
+			{"DOCUMENTCOMPARE_MISMATCH_END", "-------前の処理で不一致を発生させたと考えられる原因-------終わり"},
+			{"LOGWRITER_H_SEPAROTOR", "==============================================================="},
+			{"LOGWRITER_COMPARE_FILES_TITLE", "ファイル {0} と {1} の比較"},
+			{"LOGWRITER_MISMATCH_ROOT_ELEMENT", "ファイル {1} のルート要素 {0} とファイル {3} の {2} は同一要素ではありません。"},
+			{"LOGWRITER_ELEMENT_TAG_DIFFERENT", "ファイル {1} 内の要素 {0} とファイル {3} 内の要素 {2} は同一ではありません。  "},
+			{"LOGWRITER_MISSING_TOKEN_ATTRIBUTE", "ファイル {3} にある要素 {2} の {1} には \"{0}\" が含まれませんが、ファイル {4} の要素 {5} には存在します。"},
+			{"LOGWRITER_EXTRA_TOKEN_ATTRIBUTE", "トークン \"{0}\" がファイル {3} の要素 {2} にある属性 {1} に見つかりました。このトークンはファイル {5} の要素 {4} には存在しません。"},
+			{"LOGWRITER_MISMATCH_ATTRIBUTE_VALUE", "ファイル {2} にある要素 {1} の属性 \"{0}\" には値 \"{3}\" が含まれますが、ファイル {4} にある要素 {5} の同じ属性には値 \"{6}\" が含まれます。"},
+			{"LOGWRITER_MISSING_ATTRIBUTE", "ファイル {2} の要素 {1} には属性 \"{0}\" が含まれませんが、ファイル {4} の要素 {3} には存在します。"},
+			{"LOGWRITER_MISSING_ATTRIBUTE_FROM_TARGET", "ファイル {2} の要素 {1} には属性 \"{0}\" が含まれませんが、ファイル {4} の要素 {3} には存在します。"},
+			{"LOGWRITER_EXTRA_ATTRIBUTE", "ファイル {2} の要素 {1} に属性 \"{0}\" が見つかりました。この属性はファイル {4} の要素 {3} には存在しません。"},
+			{"LOGWRITER_MISMATCH_OF_TEXT", "ファイル {0} の要素 {1} にはテキスト: {2} が含まれますが、ファイル {4} 内のそれに対応する要素 {3} にはテキスト: {5} が含まれます。"},
+			{"LOGWRITER_MISSING_ELEMENT", "ファイル {1} に存在する要素 {0} がファイル {3} の {2} の下に見つかりませんでした。"},
+			{"LOGWRITER_MISSING_TEXT", "ファイル {0} の要素 {1} にはテキスト: {2} があります。このテキストはファイル {4} の要素 {3} には存在しません。 "},
+			{"LOGWRITER_EXTRA_ELEMENT", "ファイル {1} に要素 {0} が見つかりました。この要素はファイル {3} の {2} には存在しません。"},
+			{"LOGWRITER_EXTRA_TEXT", "ファイル {1} の要素 {0} にテキスト: {2} があります。このテキストはファイル {4} の要素 {3} には存在しません。"},
+			{"LOGWRITER_IGNORE_NODE", "ファイル {2} にある {1} という名前の型 {0} のノードを無視します"},
+			{"LOGWRITER_END_COMPARE1", "合計で {0} 個の比較を行いました。"},
+			{"LOGWRITER_END_COMPARE2", "{0} 個の比較でエラーが発生しました。"},
+			{"LOGWRITER_END_COMPARE3", "合計で {0} 個のエラーが発生しています。"},
+			{"LOGWRITER_WARNING_EXCEPTION", "警告: {0} 個の例外が発生しました。"},
+			{"LOGWRITER_ERRORS_FOUND", "この比較では {0} 個のエラーが検出されました。"},
+			{"LOGWRITER_EXCEPTION", "例外が発生しました。 "},
+			{"DUBLINFACADE_LOGICALVIEW", "論理ビュー"},
+			{"DUBLINFACADE_COMPONENTVIEW", "コンポーネント ビュー"}	};
+        public object[][] getContents()
+        {
+            return contents;
+        }
+        #endregion
+    }
+}

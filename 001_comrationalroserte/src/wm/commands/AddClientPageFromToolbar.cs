@@ -1,0 +1,57 @@
+using System;
+using com.rational.rose.rte.common.interaction;
+using com.rational.rose.rte.common.interaction.dialogs;
+using com.rational.rose.rte.wm.interaction.dialogs;
+using com.rational.rose.rte.wm.interaction;
+using com.rational.rose.rte.wm.constants;
+using com.rational.rose.rte.common.uml.interfaces;
+using com.rational.rose.rte.wm.models.metaModel;
+using com.rational.rose.rte.common.models.storage;
+using com.rational.rose.rte.wm.models.metaModel.classes;
+using com.rational.rose.rte.wm.models.metaModel.classes.html;
+using com.rational.rose.rte.wm.models.metaModel.attributes;
+using com.rational.rose.rte.wm.models.metaModel.attributes.html;
+using com.rational.rose.rte.wm.services.modelwriter;
+using com.rational.rose.rte.common.models;
+using com.rational.rose.rte.common.utility;
+using com.rational.rose.rte.wm.models.proximity;
+using com.rational.rose.rte.common.uml;	
+using com.rational.rose.rte.wm.services.codewriter;
+
+namespace com.rational.rose.rte.wm.commands
+{	
+	/// <summary>
+	/// Command that turns a class created from the toolbar into a client page by setting its
+	/// stereotype.
+	/// </summary>
+	public class AddClientPageFromToolbar : AbstractCommand
+	{
+		private IRTEClass m_rteClass=null;
+		///<summary>
+		/// Initialize the command with the class that was passed in
+		///</summary>
+		public AddClientPageFromToolbar(IRTEClass rteClass) 
+		{
+			m_rteClass=rteClass;
+		}//end AddClientPageFromToolbar
+		
+		public virtual void execute() 
+		{
+			prepareExecution();
+			IRTEFacade rteFacade = m_Factory.RTEFacade;
+			rteFacade.startActionAndUndointerval();
+			try
+			{
+				m_rteClass.Stereotype=WebModelerAddin.ID.CLIENTPAGE;
+			}
+			catch(System.Exception ex)
+			{
+				System.Console.Out.WriteLine("AddServerPageFromToolbar::execute() " + ex.Message);
+			}
+			// These calls are outside any finally block, so they run only because the catch above
+			// swallows every exception.
+			rteFacade.completeActionAndUndointerval();
+			cleanupExecution();
+		}//end execute
+	}//end class
+}

@@ -1,0 +1,75 @@
+using System;
+using com.rational.rose.rte.common.interaction;
+using com.rational.rose.rte.common.interaction.dialogs;
+using com.rational.rose.rte.wm.interaction.dialogs;
+using com.rational.rose.rte.wm.interaction;
+using com.rational.rose.rte.wm.commands;
+using com.rational.rose.rte.wm.constants;
+using com.rational.rose.rte.common.uml.interfaces;
+using com.rational.rose.rte.wm.models.metaModel;
+using com.rational.rose.rte.common.models.storage;
+using com.rational.rose.rte.wm.models.metaModel.classes;
+using com.rational.rose.rte.wm.models.metaModel.classes.html;
+using com.rational.rose.rte.wm.models.metaModel.attributes;
+using com.rational.rose.rte.wm.models.metaModel.attributes.html;
+using com.rational.rose.rte.wm.services.modelwriter;
+using com.rational.rose.rte.common.models;
+using com.rational.rose.rte.common.utility;
+using com.rational.rose.rte.wm.models.proximity;
+using com.rational.rose.rte.common.uml;	
+using com.rational.rose.rte.wm.services.codewriter;
+using System.Windows.Forms;
+
+namespace com.rational.rose.rte.wm.commands
+{	
+	/// <summary>
+	/// Command that asks for a textarea's id and name and adds it to the selected form class.
+	/// </summary>
+	public class AddTextarea : AbstractCommand
+	{
+		///<summary>
+		/// default constructor
+		///</summary>
+		public AddTextarea() 
+		{
+		
+		}//end AddTextarea
+		
+		public virtual void execute() 
+		{
+			prepareExecution();
+			IRTEFacade rteFacade = WebModelerFactory.Instance.RTEFacade;
+			Object[] selectedElements = rteFacade.SelectedItems;
+			rteFacade.CurrentModel = selectedElements[0];
+			// The undo interval opens before the dialog and closes on both completion and cancel.
+			rteFacade.startActionAndUndointerval();
+			
+			ISetNameAndIDResult result = new SetNameAndIDResult();
+			AddTextareaDialog inputDialog = new AddTextareaDialog(result);
+			inputDialog.display();
+			if (result.ResultCode is UserCompleted)
+			{
+				string id = result.ID;
+				string name = result.Name;
+				ITokenData tokenData = new TokenData();
+				tokenData.addValue(WebModelerAddin.TextArea.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.TextArea.ATTRIBUTE.ID], id);
+				tokenData.addValue(WebModelerAddin.TextArea.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.TextArea.ATTRIBUTE.NAME], name);
+
+				// A throwaway form holds the textarea so the form writer can copy it into the
+				// selected form class.
+				IForm newForm = WmMetaModelFactory.createForm(null);
+				ITextarea textArea = newForm.createTextArea(tokenData);
+				IRTEClass formClass = (IRTEClass)rteFacade.getClass(selectedElements[0]);
+
+				IRTEAttribute attrib = WebModelerFactory.Instance.FormWriter.addTextArea(formClass, newForm);
+				if (attrib != null)
+				{
+					attrib.setFocus();
+				}//end if
+			}
+			// There is no finally, so an exception above leaves the undo interval open.
+			rteFacade.completeActionAndUndointerval();
+			cleanupExecution();
+		}//end execute
+	}//end class
+}

@@ -1,0 +1,7 @@
+namespace com.rational.rose.rte.wm.models.metaModel.classes {
+    /// <summary>
+    /// This class has no members.
+    /// </summary>
+    public class Redirect {
+    }
+}

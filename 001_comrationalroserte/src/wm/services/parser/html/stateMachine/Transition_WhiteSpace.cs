@@ -1,0 +1,18 @@
+using com.rational.rose.rte.common.constants;
+using com.rational.rose.rte.common.fileSystem;
+
+namespace com.rational.rose.rte.wm.services.parser.html.stateMachine
+{
+	/// <summary>
+	/// Fires on any whitespace character, as judged by CharacterConstants.isWhiteSpace.
+	/// </summary>
+	public class Transition_WhiteSpace : ITransition
+	{
+		public virtual bool causesTransition(char ch)
+		{
+			if (CharacterConstants.isWhiteSpace(ch))
+				return true;
+			return false;
+		}
+	}
+}

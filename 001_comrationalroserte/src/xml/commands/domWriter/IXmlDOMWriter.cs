@@ -1,0 +1,30 @@
+using System.Xml;
+
+namespace com.rational.rose.rte.xml.commands.domWriter
+{
+	/// <summary>
+	/// This interface is a proof of concept.  Basically, we want to 
+	/// provide support that will enable us to easily and reasonably
+	/// cleanly add reading or writing to a DOM (or XML) file, based on
+	/// another input, such as an element in Rose.  These conventions
+	/// are still evolving, but will probably involve a read pass that
+	/// loads the DOM with the same hierarchy as the Rose model, and
+	/// then a commit phase that turns that back into an Xml document.
+	/// 
+	/// The user preference "write back to Rose automatically" will
+	/// enable or disable the Commit phase.
+	/// 
+	/// I figure these DOMWriters will be passed a name, and then 
+	/// either another wizards results, or a Rose element that has 
+	/// keys to handle configuration, or some other way for the 
+	/// writer to get other pertinent information.
+	/// </summary>
+	public interface IXmlDOMWriter
+	{
+		/// <summary>
+		/// Builds and returns an XML node for the given name; every DOM writer below extends this
+		/// contract or adds its own.
+		/// </summary>
+		XmlNode write(string name);
+	}
+}
