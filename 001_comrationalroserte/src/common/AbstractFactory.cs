@@ -1,6 +1,5 @@
 using System.Runtime.Remoting;
 using com.rational.rose.rte.common.constants;
-using com.rational.rose.rte.common.exceptions;
 using com.rational.rose.rte.common.interaction;
 using com.rational.rose.rte.common.reporting;
 using com.rational.rose.rte.common.uml.dublin;

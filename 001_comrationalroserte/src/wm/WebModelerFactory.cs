@@ -5,7 +5,6 @@ using com.rational.rose.rte.wm.persistantStorage;
 using com.rational.rose.rte.wm.services.codewriter;
 using com.rational.rose.rte.wm.services.metaModelConstruction.fromParseData;
 using com.rational.rose.rte.wm.services.metaModelConstruction.fromRoseModel;
-using com.rational.rose.rte.wm.services.metaModelConstruction.fromRoseModel.services;
 using com.rational.rose.rte.wm.services.modelwriter;
 using com.rational.rose.rte.wm.services.parser;
 using com.rational.rose.rte.wm.utility;

@@ -1,5 +1,4 @@
 namespace com.rational.rose.rte.common.commands {
-    using res = com.rational.rose.rte.common.constants.RoseRteStringsResources;
 
     /// <summary>
     /// Summary description for IRoundTripEngineer.

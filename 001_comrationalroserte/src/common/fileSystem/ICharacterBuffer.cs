@@ -1,7 +1,6 @@
 namespace com.rational.rose.rte.common.fileSystem {
     using System;
 
-    using res = com.rational.rose.rte.common.constants.RoseRteStringsResources;
 
     /// <summary>
     /// Class that has a fixed number of characters that can be indexed in a 

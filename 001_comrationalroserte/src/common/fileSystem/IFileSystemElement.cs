@@ -5,8 +5,6 @@ namespace com.rational.rose.rte.common.fileSystem {
     using StreamReader = System.IO.StreamReader;
     using StreamWriter = System.IO.StreamWriter;
     using Stream = System.IO.Stream;
-    using InvalidPathException = com.rational.rose.rte.common.Exceptions.InvalidPathException;
-    using RoseRteStringsResources = com.rational.rose.rte.common.constants.RoseRteStringsResources;
 
     ///
     // Extensions for FileSystemElement such as JavaClass or CPPFile

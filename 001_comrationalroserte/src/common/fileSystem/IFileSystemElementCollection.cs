@@ -3,7 +3,6 @@ namespace com.rational.rose.rte.common.fileSystem {
 
     using NoSuchElementException = System.InvalidOperationException;
 
-    using InvalidPathException = com.rational.rose.rte.common.Exceptions.InvalidPathException;
 
     ///
     // Class to represent a collection of File object

@@ -15,6 +15,8 @@ namespace com.rational.rose.rte.common.reporting
 			
 		}
 		
+		void  registerStatusReporter(IStatusReporter reporter);
+		
 		void  clearXMLDumps();
 		
 		void  clearStatusMessages();

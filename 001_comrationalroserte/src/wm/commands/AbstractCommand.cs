@@ -5,7 +5,6 @@ using com.rational.rose.rte.common.uml.interfaces;
 using com.rational.rose.rte.common.persistantStorage;
 using com.rational.rose.rte.common.fileSystem;
 using com.rational.rose.rte.common.localization;
-using com.rational.rose.rte.common.exceptions;
 
 namespace com.rational.rose.rte.wm.commands
 {

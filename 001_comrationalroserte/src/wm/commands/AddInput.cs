@@ -10,12 +10,9 @@ using com.rational.rose.rte.wm.models.metaModel;
 using com.rational.rose.rte.common.models.storage;
 using com.rational.rose.rte.wm.models.metaModel.classes;
 using com.rational.rose.rte.wm.models.metaModel.classes.html;
-using com.rational.rose.rte.wm.models.metaModel.attributes;
-using com.rational.rose.rte.wm.models.metaModel.attributes.html;
 using com.rational.rose.rte.wm.services.modelwriter;
 using com.rational.rose.rte.common.models;
 using com.rational.rose.rte.common.utility;
-using com.rational.rose.rte.wm.models.proximity;
 using com.rational.rose.rte.common.uml;	
 using com.rational.rose.rte.wm.services.codewriter;
 

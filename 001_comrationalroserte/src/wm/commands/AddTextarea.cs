@@ -10,12 +10,9 @@ using com.rational.rose.rte.wm.models.metaModel;
 using com.rational.rose.rte.common.models.storage;
 using com.rational.rose.rte.wm.models.metaModel.classes;
 using com.rational.rose.rte.wm.models.metaModel.classes.html;
-using com.rational.rose.rte.wm.models.metaModel.attributes;
-using com.rational.rose.rte.wm.models.metaModel.attributes.html;
 using com.rational.rose.rte.wm.services.modelwriter;
 using com.rational.rose.rte.common.models;
 using com.rational.rose.rte.common.utility;
-using com.rational.rose.rte.wm.models.proximity;
 using com.rational.rose.rte.common.uml;	
 using com.rational.rose.rte.wm.services.codewriter;
 using System.Windows.Forms;
@@ -58,7 +55,7 @@ namespace com.rational.rose.rte.wm.commands
 				// A throwaway form holds the textarea so the form writer can copy it into the
 				// selected form class.
 				IForm newForm = WmMetaModelFactory.createForm(null);
-				ITextarea textArea = newForm.createTextArea(tokenData);
+				ITextArea textArea = newForm.createTextArea(tokenData);
 				IRTEClass formClass = (IRTEClass)rteFacade.getClass(selectedElements[0]);
 
 				IRTEAttribute attrib = WebModelerFactory.Instance.FormWriter.addTextArea(formClass, newForm);

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using com.rational.rose.rte.wm.commands;
 using com.rational.rose.rte.wm.interaction;
 using com.rational.rose.rte.wm.interaction.dublin;
-using com.rational.rose.rte.wm.interaction.handlers;
 using com.rational.rose.rte.wm.persistantStorage;
 using com.rational.rose.rte.common.uml.interfaces;
 using com.rational.rose.rte.common.uml;

@@ -6,7 +6,6 @@ using com.rational.rose.rte.common.uml;
 using com.rational.rose.rte.common.uml.interfaces;
 using com.rational.rose.rte.wm;
 using com.rational.rose.rte.wm.constants;
-using com.rational.rose.rte.wm.enterpriseBuilders;
 using com.rational.rose.rte.wm.models.metaModel.components;
 using com.rational.rose.rte.wm.utility;
 

@@ -1,7 +1,6 @@
 using System;
 using com.rational.rose.rte.common.constants;
 using com.rational.rose.rte.common.localization;
-using com.rational.rose.rte.wm.addin;
 using com.rational.rose.rte.wm.constants;
 
 namespace com.rational.rose.rte.wm.constants

@@ -12,8 +12,6 @@ using com.rational.rose.rte.wm.models.metaModel;
 using com.rational.rose.rte.wm.models.metaModel.classes;
 using com.rational.rose.rte.wm.models.metaModel.classes.html;
 using com.rational.rose.rte.wm.models.metaModel.components;
-using com.rational.rose.rte.wm.models.metaModel.components.events;
-using com.rational.rose.rte.wm.models.storage;
 
 namespace com.rational.rose.rte.wm.utility
 {

@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
 using com.rational.rose.rte;
-using com.rational.rose.rte.common.interfaces;
 using ProgressBarProps = com.rational.rose.rte.common.constants.CommonDialogProperties.AbstractProgressBarPage;
 
 

@@ -4,7 +4,6 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using com.rational.rose.rte.wm.constants;
-using com.rational.rose.rte.wm.support;
 using com.rational.rose.rte.wm.interaction;
 using com.rational.rose.rte.common.constants;
 

@@ -7,7 +7,7 @@ namespace com.rational.rose.rte.common.models.metaModel
 	/// <summary>
 	/// The model is its own graph; every registered element is a root node.
 	/// </summary>
-	public class MetaModel:MetaModelItem, IMetaModel
+	public class MetaModel:MetaModelItem, IMetaModel, IGraph
 	{
 		public virtual IGraph Graph
 		{

@@ -17,37 +17,6 @@ namespace com.rational.rose.rte.common.models.storage
 		public static readonly int POSITION_UNDEFINED = -1;
 	}
 	
-	public interface IPositionalInfo
-	{
-		int DataEndOffset
-		{
-			get;
-			
-			set;
-		}
-		
-		int DataStartOffset
-		{
-			get;
-			
-			set;
-		}
-		
-		int TagEndOffset
-		{
-			get;
-			
-			set;
-		}
-		
-		int TagStartOffset
-		{
-			get;
-			
-			set;
-		}			
-	}
-	
 	/// <summary>
 	/// Property container for a parsed token, plus where its start and end tags sit in the source.
 	/// </summary>

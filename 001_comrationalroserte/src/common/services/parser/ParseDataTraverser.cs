@@ -2,7 +2,6 @@ using System;
 using com.rational.rose.rte.common.fileSystem;
 using com.rational.rose.rte.common.models.storage;
 using com.rational.rose.rte.common.reporting;
-using com.rational.rose.rte.common.uml.efs;
 
 namespace com.rational.rose.rte.common.services.parser {
 

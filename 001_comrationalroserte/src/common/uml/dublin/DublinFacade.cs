@@ -2,9 +2,6 @@ using System;
 using Interop.Rational.RationalRose;
 
 using wm = com.rational.rose.rte.wm;
-using wmUtil = com.rational.rose.rte.wm.util;
-using wmUML = com.rational.rose.rte.wm.util.uml;
-using rteSpecifier = com.rational.rose.rte.common.specifier;
 
 namespace com.rational.rose.rte.common.uml.dublin
 {

@@ -6,8 +6,6 @@ namespace com.rational.rose.rte.wm.interaction.dialogs
     using WebModelerAddin = com.rational.rose.rte.wm.constants.WebModelerAddin;
     using DialogProperties = com.rational.rose.rte.wm.constants.DialogProperties;
     using IWizardResult = com.rational.rose.rte.common.interaction.wizards.IWizardResult;
-    using DialogSheet = com.rational.rose.rte.common.interaction.dialogs.DialogSheet;
-    using DialogSheetButtons = com.rational.rose.rte.common.interaction.dialogs.DialogSheetButtons;
 
     /// <summary>
     /// Summary description for AddAssociationFromServerToClientAspDialog.

@@ -6,7 +6,7 @@ namespace com.rational.rose.rte.wm.interaction.dialogs
 	using System.Drawing;
 	using System.Windows.Forms;
 	using com.rational.rose.rte.wm.constants;
-	using com.rational.rose.rte.wm.constants.WebModelerAddin.Input;
+	using static com.rational.rose.rte.wm.constants.WebModelerAddin.Input;
 	using com.rational.rose.rte.common.interaction.wizards;
 	using com.rational.rose.rte.common.interaction.dialogs;
 

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using com.rational.rose.rte.wm.constants;
-using com.rational.rose.rte.common.logging;
 using com.rational.rose.rte.common.localization;
 
 namespace com.rational.rose.rte.wm.interaction.dublin

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using com.rational.rose.rte.common.logging;
 using com.rational.rose.rte.common.utility;
 using com.rational.rose.rte.wm.constants;
 

@@ -1,7 +1,6 @@
 namespace com.rational.rose.rte.wm.interaction.dublin
 {
 	using System;
-	using Attribute = com.rational.rose.rte.common.Attribute;
 	using Utilities = com.rational.rose.rte.common.utility.Utilities;
 	using DialogProperties = com.rational.rose.rte.wm.constants.DialogProperties;
 	using Platform = com.rational.rose.rte.wm.constants.Platform;

@@ -1,7 +1,6 @@
 namespace com.rational.rose.rte.wm.interaction.dublin
 {
 	using System;
-	using IRTEArtifact = com.rational.rose.rte.common.uml.interfaces.IRTEArtifact;
 	using IRTEAttribute = com.rational.rose.rte.common.uml.interfaces.IRTEAttribute;
 	using IRTEClass = com.rational.rose.rte.common.uml.interfaces.IRTEClass;
 	using IRTEItem = com.rational.rose.rte.common.uml.interfaces.IRTEItem;

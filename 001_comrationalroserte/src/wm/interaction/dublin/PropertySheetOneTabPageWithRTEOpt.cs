@@ -5,8 +5,6 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 	using com.rational.rose.rte.common.utility;
 	using com.rational.rose.rte.common.constants;
 	using com.rational.rose.rte.wm.constants;
-	using com.rational.rose.rte.wm.dataAccess.dao;
-	using com.rational.rose.rte.wm.businessLogic.facade;
 	using System.ComponentModel;
 	using System.Windows.Forms;
 

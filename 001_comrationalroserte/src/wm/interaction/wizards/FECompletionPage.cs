@@ -6,15 +6,10 @@ using com.rational.rose.rte.common.reporting;
 using com.rational.rose.rte.common.interaction.wizards;
 using com.rational.rose.rte.wm.constants;
 
-using Platform = com.rational.rose.rte.wm.interaction.platform.Platform;
 using RoundTripEngineeringType = com.rational.rose.rte.common.constants.RoundTripEngineeringType;
-using ErrorConsWrapper = com.rational.rose.rte.common.reporting.wrappers.ErrorConsWrapper;
-using RoseRTEConstants = com.rational.rose.rte.common.constants.RoseRTEConstants;
 using IReportingFacade = com.rational.rose.rte.common.reporting.IReportingFacade;
-using StatusConsWrapper = com.rational.rose.rte.common.reporting.wrappers.StatusConsWrapper;
-using WarningConsWrapper = com.rational.rose.rte.common.reporting.wrappers.WarningConsWrapper;
 using Utilities = com.rational.rose.rte.common.utility.Utilities;
-using WebModelerFactory = com.rational.rose.rte.wm.interaction.WebModelerFactory;
+using WebModelerFactory = com.rational.rose.rte.wm.WebModelerFactory;
 using DialogProperties = com.rational.rose.rte.wm.constants.DialogProperties;
 
 namespace com.rational.rose.rte.wm.interaction.wizards

@@ -4,11 +4,7 @@ using com.rational.rose.rte.common.constants;
 using com.rational.rose.rte.common.interaction.wizards;
 using com.rational.rose.rte.wm.constants;
 
-using Resetable = com.rational.rose.rte.wm.interaction.platform.Resetable;
-using Platform = com.rational.rose.rte.wm.interaction.platform.Platform;
 using RoundTripEngineeringType = com.rational.rose.rte.common.constants.RoundTripEngineeringType;
-using Timer = com.rational.rose.rte.wm.interaction.collaborations.Timer;
-using WebModelerFactory = com.rational.rose.rte.wm.interaction.WebModelerFactory;
 using DialogProperties = com.rational.rose.rte.wm.constants.DialogProperties;
 
 namespace com.rational.rose.rte.wm.interaction.wizards

@@ -6,13 +6,9 @@ using com.rational.rose.rte.common.interaction.profile;
 using com.rational.rose.rte.common.interaction.wizards;
 using com.rational.rose.rte.wm.constants;
 
-using Platform = com.rational.rose.rte.wm.interaction.platform.Platform;
 using RoundTripEngineeringType = com.rational.rose.rte.common.constants.RoundTripEngineeringType;
-using ProfileManager = com.rational.rose.rte.common.interaction.profile.ProfileManager;
 using UserCompleted = com.rational.rose.rte.common.interaction.UserCompleted;
-using FileManagementFacade = com.rational.rose.rte.common.messageservices.persistantstorage.FileManagementFacade;
-using WebModelerFactory = com.rational.rose.rte.wm.interaction.WebModelerFactory;
-using DBToModelParameters = com.rational.rose.rte.wm.interaction.collaborations.DBToModelParameters;
+using WebModelerFactory = com.rational.rose.rte.wm.WebModelerFactory;
 using DialogProperties = com.rational.rose.rte.wm.constants.DialogProperties;
 
 namespace com.rational.rose.rte.wm.interaction.wizards

@@ -2,12 +2,10 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using com.rational.rose.rte.common.constants;
-using com.rational.rose.rte.common.exceptions;
 using com.rational.rose.rte.common.interaction.wizards;
 using com.rational.rose.rte.common.reporting;
 using com.rational.rose.rte.common.utility;
 using com.rational.rose.rte.wm.constants;
-using com.rational.rose.rte.wm.@internal;
 
 namespace com.rational.rose.rte.wm.interaction.wizards
 {

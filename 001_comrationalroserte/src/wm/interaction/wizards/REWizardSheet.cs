@@ -3,7 +3,6 @@ using com.rational.rose.rte.common.constants;
 using com.rational.rose.rte.common.interaction;
 using com.rational.rose.rte.common.interaction.wizards;
 using com.rational.rose.rte.wm.constants;
-using com.rational.rose.rte.wm.models.storage;
 
 namespace com.rational.rose.rte.wm.interaction.wizards
 {

@@ -33,7 +33,7 @@ using IRedirect = com.rational.rose.rte.wm.models.metaModel.classes.asp.IRedirec
 using IAspInclude = com.rational.rose.rte.wm.models.metaModel.classes.asp.IAspInclude;
 
 using Utilities = com.rational.rose.rte.common.utility.Utilities;
-using WebModelerFactory = com.rational.rose.rte.common.globalServices.WebModelerFactory;
+using WebModelerFactory = com.rational.rose.rte.wm.WebModelerFactory;
 using WebModelerAddin = com.rational.rose.rte.wm.constants.WebModelerAddin;
 
 namespace com.rational.rose.rte.wm.models.metaModel

@@ -6,7 +6,6 @@ using com.rational.rose.rte.common.models.metaModel;
 using com.rational.rose.rte.common.models;
 using com.rational.rose.rte.common.services.parser;
 using com.rational.rose.rte.common.reporting;
-using com.rational.rose.rte.common.services.metaParser;
 using com.rational.rose.rte.common.fileSystem;
 namespace com.rational.rose.rte.wm.services.codewriter
 {

@@ -8,19 +8,15 @@ using com.rational.rose.rte.common.utility;
 using com.rational.rose.rte.common.fileSystem;
 
 using com.rational.rose.rte.common.models;
-using com.rational.rose.rte.common.models.elements;
 using com.rational.rose.rte.common.models.metaModel;
 using com.rational.rose.rte.common.models.storage;
 
-using com.rational.rose.rte.common.project;
 using com.rational.rose.rte.common.reporting;
 using com.rational.rose.rte.wm.models.metaModel.classes;
 using com.rational.rose.rte.wm.models.metaModel.classes.html;
 
 using com.rational.rose.rte.wm.models.metaModel;
-using com.rational.rose.rte.wm.models.metaModel.imports;
 using com.rational.rose.rte.wm.services.codewriter;
-using com.rational.rose.rte.wm.models.druidObject;
 using com.rational.rose.rte.wm.constants;
 
 namespace com.rational.rose.rte.wm.services.codewriter

@@ -3,7 +3,6 @@ using com.rational.rose.rte.wm.models.metaModel.classes;
 using com.rational.rose.rte.common.models;
 using com.rational.rose.rte.common.models.metaModel;
 using com.rational.rose.rte.common.services.parser;
-using com.rational.rose.rte.common.exception;
 namespace com.rational.rose.rte.wm.services.codewriter
 {
 	/// <summary>

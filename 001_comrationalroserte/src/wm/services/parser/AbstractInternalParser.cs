@@ -3,15 +3,11 @@ using System.Text;
 using System.Collections;
 
 using com.rational.rose.rte.wm.services.parser.asp;
-using com.rational.rose.rte.wm.services.object_model.web;
 using com.rational.rose.rte.common.fileSystem;
 using com.rational.rose.rte.common.reporting;
 using com.rational.rose.rte.common.models.storage;
 using com.rational.rose.rte.common.services.parser;
-using com.rational.rose.rte.common.services.storage;
-using com.rational.rose.rte.wm.modelCreation;
 using com.rational.rose.rte.wm.services.parser.html;
-using com.rational.rose.rte.wm.services.storage.web;
 using com.rational.rose.rte.wm.services.parser.jsp;
 
 namespace com.rational.rose.rte.wm.services.parser

@@ -1,8 +1,5 @@
 using com.rational.rose.rte.common.models.storage;
-using com.rational.rose.rte.common.validation;
 using com.rational.rose.rte.common.services.parser;
-using com.rational.rose.rte.common.services.storage;
-using com.rational.rose.rte.common.services.validator;
 
 namespace com.rational.rose.rte.wm.services.parser
 {

@@ -19,7 +19,6 @@ namespace com.rational.rose.rte.xml.interaction.dialogs
 	using RadioButton = System.Windows.Forms.RadioButton;
 	using PropertyContainer = com.rational.rose.rte.common.utility.PropertyContainer;
 
-    using XmlDialogInitializer = com.rational.rose.rte.xml.util.XmlDialogInitializer;
     using DialogProperties	= com.rational.rose.rte.xml.constants.DialogProperties;
 
 	/// <summary> This class displays the user preference sheet for the XML model. The sheet shows

@@ -1,13 +1,8 @@
-using Command = com.rational.rose.rte.common.interaction.rainier.Command;
-using CommandCollection = com.rational.rose.rte.common.interaction.rainier.CommandCollection;
 using RainierAddin = com.rational.rose.rte.common.interaction.rainier.RainierAddin;
 
 using XmlProfileConsts = com.rational.rose.rte.xml.interaction.profile.XmlProfileConsts;
-using AddSchemaNamespaceDialog = com.rational.rose.rte.xml.interaction.wizards.AddSchemaNamespaceDialog;
-using LoadingSchemaDialog = com.rational.rose.rte.xml.interaction.wizards.LoadingSchemaDialog;
 using com.rational.rose.rte.common.interaction.wizards;
 using com.rational.rose.rte.xml.persistantStorage;
-using UserPreferencesDialog = com.rational.rose.rte.xml.interaction.wizards.UserPreferencesDialog;
 using com.rational.rose.rte.xml.interaction.rainier;
 using com.rational.rose.rte.xml.constants;
 

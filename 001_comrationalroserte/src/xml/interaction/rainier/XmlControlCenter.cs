@@ -1,6 +1,3 @@
-using AddinID = com.rational.rose.rte.common.constants.AddinID;
-using Command = com.rational.rose.rte.common.interaction.rainier.Command;
-using CommandCollection = com.rational.rose.rte.common.interaction.rainier.CommandCollection;
 using ControlCenter = com.rational.rose.rte.common.interaction.rainier.ControlCenter;
 
 namespace com.rational.rose.rte.xml.interaction.rainier

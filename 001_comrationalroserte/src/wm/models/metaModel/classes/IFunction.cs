@@ -1,8 +1,6 @@
 using com.rational.rose.rte.common.models.metaModel;
-using com.rational.rose.rte.common.models.ifc;
 using com.rational.rose.rte.common.fileSystem;
 using com.rational.rose.rte.common.models.storage;
-using com.rational.rose.rte.common.models.parse;
 
 
 

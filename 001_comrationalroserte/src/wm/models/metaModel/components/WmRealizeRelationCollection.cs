@@ -4,7 +4,6 @@ using com.rational.rose.rte.common.models.storage;
 namespace com.rational.rose.rte.wm.models.metaModel.components
 {
 	using AbstractMetaModelCollection = com.rational.rose.rte.common.models.metaModel.AbstractMetaModelCollection;
-	using IMetaModelElementStringVisitor = com.rational.rose.rte.common.models.metaModel.IMetaModelElementStringVisitor;
 	
 	/// <summary>
 	/// Typed collection of the realize relations held by one WmComponent.

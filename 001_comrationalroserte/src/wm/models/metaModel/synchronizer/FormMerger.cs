@@ -5,7 +5,6 @@ namespace com.rational.rose.rte.wm.models.metaModel.synchronizer {
 	using com.rational.rose.rte.common.models.metaModel;
 	using com.rational.rose.rte.common.utility;
 
-	using com.rational.rose.rte.wm.ui.synch;
 	using com.rational.rose.rte.wm.models.metaModel.classes;
 	using com.rational.rose.rte.wm.models.metaModel.classes.html;
 

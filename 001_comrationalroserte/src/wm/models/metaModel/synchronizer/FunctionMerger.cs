@@ -4,7 +4,6 @@ namespace com.rational.rose.rte.wm.models.metaModel.synchronizer
 	using SynchronizeState = com.rational.rose.rte.common.models.metaModel.SynchronizeState;
 	using IFunction = com.rational.rose.rte.wm.models.metaModel.classes.IFunction;
 	using ITokenData = com.rational.rose.rte.common.models.storage.ITokenData;
-	using RelationshipFeaturesTokenData = com.rational.rose.rte.common.models.storage.RelationshipFeaturesTokenData;
 
 	/// <summary>
 	/// The FunctionMerger is implemented as a IFunction specific IMerger and

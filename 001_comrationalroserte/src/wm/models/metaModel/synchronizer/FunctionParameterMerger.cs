@@ -4,7 +4,6 @@ namespace com.rational.rose.rte.wm.models.metaModel.synchronizer
 	using SynchronizeState = com.rational.rose.rte.common.models.metaModel.SynchronizeState;
 	using IParameter = com.rational.rose.rte.wm.models.metaModel.classes.IParameter;
 	using ITokenData = com.rational.rose.rte.common.models.storage.ITokenData;
-	using MergeModelDataStorage = com.rational.rose.rte.common.storage.mergeService.MergeModelDataStorage;
 
 	/// <summary>
 	/// The FunctionParameterMerger is implemented as a IParameter specific IMerger and

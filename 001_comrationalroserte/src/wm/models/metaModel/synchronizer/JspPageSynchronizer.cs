@@ -4,7 +4,6 @@ namespace com.rational.rose.rte.wm.models.metaModel.synchronizer
 	using IServerPage = com.rational.rose.rte.wm.models.metaModel.classes.IServerPage;
 	using IVirtualDirectory = com.rational.rose.rte.wm.models.metaModel.components.IVirtualDirectory;
 	using IJspPage = com.rational.rose.rte.wm.models.metaModel.classes.jsp.IJspPage;
-	using MergeModelDataStorage = com.rational.rose.rte.common.storage.mergeService.MergeModelDataStorage;
 	using System.Collections;
 
 

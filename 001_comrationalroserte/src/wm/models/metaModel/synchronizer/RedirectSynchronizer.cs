@@ -3,7 +3,6 @@ using com.rational.rose.rte.common.models.metaModel;
 using com.rational.rose.rte.wm.constants;
 using com.rational.rose.rte.wm.models.metaModel.classes;
 using com.rational.rose.rte.wm.models.metaModel.classes.asp;
-using com.rational.rose.rte.wm.models.storage;
 
 namespace com.rational.rose.rte.wm.models.metaModel.synchronizer
 {

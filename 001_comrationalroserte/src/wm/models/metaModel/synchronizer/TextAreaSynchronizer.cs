@@ -2,7 +2,6 @@ using System.Collections;
 using com.rational.rose.rte.common.models.metaModel;
 using com.rational.rose.rte.wm.models.metaModel.classes;
 using com.rational.rose.rte.wm.models.metaModel.classes.html;
-using com.rational.rose.rte.wm.models.storage;
 
 namespace com.rational.rose.rte.wm.models.metaModel.synchronizer
 {

@@ -2,12 +2,9 @@ using System;
 
 using com.rational.rose.rte.common.models.storage;
 using com.rational.rose.rte.common.services.parser;
-using com.rational.rose.rte.common.services.modelElement;
 using com.rational.rose.rte.common.reporting;
 
 using com.rational.rose.rte.wm.services.parser.html;
-using com.rational.rose.rte.wm.services.object_model.web;
-using com.rational.rose.rte.wm.modelCreation;
 
 namespace com.rational.rose.rte.wm.services.parser.asp
 {

@@ -1,5 +1,4 @@
 using System.Text;
-using com.rational.rose.rte.common.exceptions;
 using com.rational.rose.rte.wm.services.parser.html.stateMachine;
 
 namespace com.rational.rose.rte.wm.services.parser.jsp.stateMachine

@@ -1,9 +1,9 @@
-namespace com.privaro.rose.rte.wm.models.metaModel
+namespace com.rational.rose.rte.wm.models.metaModel
 {
 	using System;
 	using System.Text;
-	using com.privaro.rose.rte.common.models.metaModel;
-	using com.privaro.rose.rte.common.models.storage;
+	using com.rational.rose.rte.common.models.metaModel;
+	using com.rational.rose.rte.common.models.storage;
 	/// <summary> code that assembles tokendata data expression strings from items</summary>
 	public class TokenDataExpressionConstructor
 	{

@@ -1,18 +1,18 @@
-namespace com.privaro.rose.rte.wm.models.metaModel
+namespace com.rational.rose.rte.wm.models.metaModel
 {
 	
 	using System;
-	using com.privaro.rose.rte.common.fileSystem;
-	using com.privaro.rose.rte.common.models.storage;
-	using com.privaro.rose.rte.wm.constants;
-	using com.privaro.rose.rte.wm.models.metaModel.classes;
-	using com.privaro.rose.rte.wm.models.metaModel.classes.asp;
-	using com.privaro.rose.rte.wm.models.metaModel.classes.html;
-	using com.privaro.rose.rte.wm.models.metaModel.classes.jsp;
-	using IVirtualDirectory = com.privaro.rose.rte.wm.models.metaModel.components.IVirtualDirectory;
-	using IVirtualDirectoryCollection = com.privaro.rose.rte.wm.models.metaModel.components.IVirtualDirectoryCollection;
-	using VirtualDirectory = com.privaro.rose.rte.wm.models.metaModel.components.VirtualDirectory;
-	using VirtualDirectoryCollection = com.privaro.rose.rte.wm.models.metaModel.components.VirtualDirectoryCollection;
+	using com.rational.rose.rte.common.fileSystem;
+	using com.rational.rose.rte.common.models.storage;
+	using com.rational.rose.rte.wm.constants;
+	using com.rational.rose.rte.wm.models.metaModel.classes;
+	using com.rational.rose.rte.wm.models.metaModel.classes.asp;
+	using com.rational.rose.rte.wm.models.metaModel.classes.html;
+	using com.rational.rose.rte.wm.models.metaModel.classes.jsp;
+	using IVirtualDirectory = com.rational.rose.rte.wm.models.metaModel.components.IVirtualDirectory;
+	using IVirtualDirectoryCollection = com.rational.rose.rte.wm.models.metaModel.components.IVirtualDirectoryCollection;
+	using VirtualDirectory = com.rational.rose.rte.wm.models.metaModel.components.VirtualDirectory;
+	using VirtualDirectoryCollection = com.rational.rose.rte.wm.models.metaModel.components.VirtualDirectoryCollection;
 	
 	/// <summary>
 	/// Static creation point for models, directories, pages and token data.
@@ -144,7 +144,7 @@ namespace com.privaro.rose.rte.wm.models.metaModel
 		    if (fileSystemElement != null)
 		    {
                 string serverPageName = fileSystemElement.FullyQualifiedName;
-		        virtualRequest = new com.privaro.rose.rte.common.fileSystem.FileSystemElement(serverPageName);
+		        virtualRequest = new com.rational.rose.rte.common.fileSystem.FileSystemElement(serverPageName);
 		    }
 		    IClientPage clientPage = createHtmlPage(virtualRequest, createTokenData());
 			jspPage.createBuildRelation(clientPage);
@@ -190,7 +190,7 @@ namespace com.privaro.rose.rte.wm.models.metaModel
 		    if (fileSystemElement != null)
 		    {
                 string serverPageName = fileSystemElement.FullyQualifiedName;
-		        virtualRequest = new com.privaro.rose.rte.common.fileSystem.FileSystemElement(serverPageName);
+		        virtualRequest = new com.rational.rose.rte.common.fileSystem.FileSystemElement(serverPageName);
 		    }
 		    IClientPage clientPage = createHtmlPage(virtualRequest, createTokenData());
 			aspPage.createBuildRelation(clientPage);
@@ -225,7 +225,7 @@ namespace com.privaro.rose.rte.wm.models.metaModel
 		public static IWmMetaModel createPopulatedMetaModel_Test1()
 		{
 			IWmMetaModel model = createMetaModel();
-			IFileSystemElement fileSystemElement = new com.privaro.rose.rte.common.fileSystem.FileSystemElement(@"E:\temp\wm-xml\testdata");
+			IFileSystemElement fileSystemElement = new com.rational.rose.rte.common.fileSystem.FileSystemElement(@"E:\temp\wm-xml\testdata");
 			Platform platform = Platform.JSP;
 			model.createVirtualDirectory("MyVirtualDir", "$RootDir", fileSystemElement, platform);
 			return model;

@@ -1,11 +1,9 @@
-namespace com.privaro.rose.rte.wm.models.metaModel.synchronizer
+namespace com.rational.rose.rte.wm.models.metaModel.synchronizer
 {
 	using System.Collections;
-	using com.privaro.rose.rte.common.models.metaModel;
-	using com.privaro.rose.rte.wm.models.metaModel.classes;
-	using IVirtualDirectory = com.privaro.rose.rte.wm.models.metaModel.components.IVirtualDirectory;
-	using AbstractSynchronizer = com.privaro.rose.rte.common.models.metaModel.synchronizer.AbstractSynchronizer;
-	using IItemMapper = com.privaro.rose.rte.common.models.metaModel.synchronizer.IItemMapper;
+	using com.rational.rose.rte.common.models.metaModel;
+	using com.rational.rose.rte.wm.models.metaModel.classes;
+	using IVirtualDirectory = com.rational.rose.rte.wm.models.metaModel.components.IVirtualDirectory;
 	/// <summary>
 	/// Synchronizes the virtual directories of a parsed model into the project model; directories
 	/// are paired by name, and each pair then gets page synchronizers.
@@ -64,9 +62,9 @@ namespace com.privaro.rose.rte.wm.models.metaModel.synchronizer
         /// </summary>
         override public IMetaModelItem createItem(IMetaModelItem item)
         {
-            com.privaro.rose.rte.wm.models.metaModel.components.IVirtualDirectory vDir = (com.privaro.rose.rte.wm.models.metaModel.components.IVirtualDirectory)item;
+            com.rational.rose.rte.wm.models.metaModel.components.IVirtualDirectory vDir = (com.rational.rose.rte.wm.models.metaModel.components.IVirtualDirectory)item;
             IWmMetaModel model = (IWmMetaModel)m_target;
-            com.privaro.rose.rte.wm.models.metaModel.components.IVirtualDirectory targetdir = model.createVirtualDirectory(vDir.getName(), vDir.ServerURL, vDir.FileSystemElement, vDir.Platform);
+            com.rational.rose.rte.wm.models.metaModel.components.IVirtualDirectory targetdir = model.createVirtualDirectory(vDir.getName(), vDir.ServerURL, vDir.FileSystemElement, vDir.Platform);
             return targetdir;
         }
 

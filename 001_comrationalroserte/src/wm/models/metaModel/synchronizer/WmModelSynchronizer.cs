@@ -1,12 +1,11 @@
-namespace com.privaro.rose.rte.wm.models.metaModel.synchronizer
+namespace com.rational.rose.rte.wm.models.metaModel.synchronizer
 {
 	using System.Collections;
-	using com.privaro.rose.rte.common.interaction.wizards;
-	using com.privaro.rose.rte.common.models.metaModel;
-	using com.privaro.rose.rte.common.models.metaModel.synchronizer;
-	using com.privaro.rose.rte.wm.models.metaModel.classes.asp;
-	using com.privaro.rose.rte.wm.models.metaModel.classes.jsp;
-	using IVirtualDirectory = com.privaro.rose.rte.wm.models.metaModel.components.IVirtualDirectory;
+	using com.rational.rose.rte.common.interaction.wizards;
+	using com.rational.rose.rte.common.models.metaModel;
+	using com.rational.rose.rte.wm.models.metaModel.classes.asp;
+	using com.rational.rose.rte.wm.models.metaModel.classes.jsp;
+	using IVirtualDirectory = com.rational.rose.rte.wm.models.metaModel.components.IVirtualDirectory;
 	/// <summary>
 	/// Merges a freshly parsed model into the project model and records which source item maps to
 	/// which target item, so page contents can be merged afterwards.
@@ -83,10 +82,10 @@ namespace com.privaro.rose.rte.wm.models.metaModel.synchronizer
 						currentSynchronizer.synchronize();
 					}
 				}
-				else if (sourceItem is com.privaro.rose.rte.wm.models.metaModel.classes.IClientPage)
+				else if (sourceItem is com.rational.rose.rte.wm.models.metaModel.classes.IClientPage)
 				{
-					com.privaro.rose.rte.wm.models.metaModel.classes.IClientPage sourcePage = (com.privaro.rose.rte.wm.models.metaModel.classes.IClientPage) sourceItem;
-					com.privaro.rose.rte.wm.models.metaModel.classes.IClientPage targetPage = (com.privaro.rose.rte.wm.models.metaModel.classes.IClientPage) m_itemMap[sourcePage];
+					com.rational.rose.rte.wm.models.metaModel.classes.IClientPage sourcePage = (com.rational.rose.rte.wm.models.metaModel.classes.IClientPage) sourceItem;
+					com.rational.rose.rte.wm.models.metaModel.classes.IClientPage targetPage = (com.rational.rose.rte.wm.models.metaModel.classes.IClientPage) m_itemMap[sourcePage];
 					ClientPageSynchronizer htmlPageSynchronizer = new ClientPageSynchronizer((IVirtualDirectory) null, (IVirtualDirectory) null, this, false);
 					System.Collections.ArrayList childSynchronizers = htmlPageSynchronizer.getChildSynchronizers(sourcePage, targetPage);
 					for (int j = 0; j < childSynchronizers.Count; j++)

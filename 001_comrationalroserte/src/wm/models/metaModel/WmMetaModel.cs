@@ -1,18 +1,18 @@
-namespace com.privaro.rose.rte.wm.models.metaModel
+namespace com.rational.rose.rte.wm.models.metaModel
 {
 	using System;
-	using com.privaro.rose.rte.common.fileSystem;
-	using com.privaro.rose.rte.common.models.metaModel;
-	using com.privaro.rose.rte.common.models.metaModel.graph;
-	using com.privaro.rose.rte.common.models.storage;
-	using com.privaro.rose.rte.common.services.parser;
-	using com.privaro.rose.rte.wm.models.metaModel.classes;
-	using IClientPage = com.privaro.rose.rte.wm.models.metaModel.classes.IClientPage;
-	using IClientPageCollection = com.privaro.rose.rte.wm.models.metaModel.classes.IClientPageCollection;
-	using IServerPage = com.privaro.rose.rte.wm.models.metaModel.classes.IServerPage;
-	using IServerPageCollection = com.privaro.rose.rte.wm.models.metaModel.classes.IServerPageCollection;
-	using IVirtualDirectory = com.privaro.rose.rte.wm.models.metaModel.components.IVirtualDirectory;
-	using IVirtualDirectoryCollection = com.privaro.rose.rte.wm.models.metaModel.components.IVirtualDirectoryCollection;
+	using com.rational.rose.rte.common.fileSystem;
+	using com.rational.rose.rte.common.models.metaModel;
+	using com.rational.rose.rte.common.models.metaModel.graph;
+	using com.rational.rose.rte.common.models.storage;
+	using com.rational.rose.rte.common.services.parser;
+	using com.rational.rose.rte.wm.models.metaModel.classes;
+	using IClientPage = com.rational.rose.rte.wm.models.metaModel.classes.IClientPage;
+	using IClientPageCollection = com.rational.rose.rte.wm.models.metaModel.classes.IClientPageCollection;
+	using IServerPage = com.rational.rose.rte.wm.models.metaModel.classes.IServerPage;
+	using IServerPageCollection = com.rational.rose.rte.wm.models.metaModel.classes.IServerPageCollection;
+	using IVirtualDirectory = com.rational.rose.rte.wm.models.metaModel.components.IVirtualDirectory;
+	using IVirtualDirectoryCollection = com.rational.rose.rte.wm.models.metaModel.components.IVirtualDirectoryCollection;
 	
 	/// <summary>
 	/// Project model that owns virtual directories; the page collections are gathered from all
@@ -28,7 +28,7 @@ namespace com.privaro.rose.rte.wm.models.metaModel
 		{
 			get
 			{
-				IClientPageCollection clientPages = new com.privaro.rose.rte.wm.models.metaModel.classes.ClientPageCollection();
+				IClientPageCollection clientPages = new com.rational.rose.rte.wm.models.metaModel.classes.ClientPageCollection();
 				IVirtualDirectoryCollection allVDirs = AllVirtualDirectories;
 				// AllVirtualDirectories resets the shared index, so this loop starts at the first
 				// directory; a nested iteration over the same collection would move that shared
@@ -49,7 +49,7 @@ namespace com.privaro.rose.rte.wm.models.metaModel
 		{
 			get
 			{
-                IServerPageCollection aspPages = new com.privaro.rose.rte.wm.models.metaModel.classes.ServerPageCollection();
+                IServerPageCollection aspPages = new com.rational.rose.rte.wm.models.metaModel.classes.ServerPageCollection();
 				IVirtualDirectoryCollection allVDirs = AllVirtualDirectories;
 				while (allVDirs.hasMoreElements())
 				{
@@ -80,7 +80,7 @@ namespace com.privaro.rose.rte.wm.models.metaModel
 		}
 		private void  InitBlock()
 		{
-			m_VirtualDirectories = new com.privaro.rose.rte.wm.models.metaModel.components.VirtualDirectoryCollection();
+			m_VirtualDirectories = new com.rational.rose.rte.wm.models.metaModel.components.VirtualDirectoryCollection();
 		}
 		
 		/// <summary>
@@ -93,7 +93,7 @@ namespace com.privaro.rose.rte.wm.models.metaModel
 			return virtualDirectory;
 		}
 		
-		public virtual IVirtualDirectory createVirtualDirectory(System.String name, System.String url, IFileSystemElement fileSystemElement, com.privaro.rose.rte.wm.constants.Platform platform)
+		public virtual IVirtualDirectory createVirtualDirectory(System.String name, System.String url, IFileSystemElement fileSystemElement, com.rational.rose.rte.wm.constants.Platform platform)
 		{
 			return createVirtualDirectory(name, url, fileSystemElement, platform, null);
 		}
@@ -101,7 +101,7 @@ namespace com.privaro.rose.rte.wm.models.metaModel
 		/// <summary>
 		/// The tokenData argument is not passed on; the directory is created without it.
 		/// </summary>
-		public virtual IVirtualDirectory createVirtualDirectory(System.String name, System.String url, IFileSystemElement fileSystemElement, com.privaro.rose.rte.wm.constants.Platform platform, ITokenData tokenData)
+		public virtual IVirtualDirectory createVirtualDirectory(System.String name, System.String url, IFileSystemElement fileSystemElement, com.rational.rose.rte.wm.constants.Platform platform, ITokenData tokenData)
 		{
 			IVirtualDirectory vDir = WmMetaModelFactory.createVirtualDirectory(name, url, fileSystemElement, platform);
 			vDir.Parent = this;

@@ -1,4 +1,4 @@
-namespace com.privaro.rose.rte.wm.models.metaModel
+namespace com.rational.rose.rte.wm.models.metaModel
 {
 	using System;
 	/// <summary>
