@@ -37,3 +37,19 @@ class Win32
 	/// </summary>
 	public const uint SHGFI_USEFILEATTRIBUTES = 0x000000010;  // use passed dwFileAttribute
 }
+
+/// <summary>
+/// What SHGetFileInfo fills in: the icon handle, its index in the system image list, the
+/// attributes, the display name and the type name.
+/// </summary>
+[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto)]
+public struct SHFILEINFO
+{
+	public IntPtr hIcon;
+	public int iIcon;
+	public uint dwAttributes;
+	[MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
+	public string szDisplayName;
+	[MarshalAs(UnmanagedType.ByValTStr, SizeConst = 80)]
+	public string szTypeName;
+}

@@ -71,17 +71,17 @@ namespace com.rational.rose.rte.wm.commands
 					// Stays null unless a branch sets it, and null leaves the association's
 					// stereotype unchanged at the end.
 					string stereotype = null;
-					if (roleClassA.Stereotype.CompareTo(WebModelerAddin.ID.CLIENTPAGE) == 0)
+					if (roleClassA.Stereotype.CompareTo(WebModelerAddin.Stereotypes.CLASS_CLIENT_PAGE) == 0)
 					{ 
-						if (roleClassB.Stereotype.CompareTo(WebModelerAddin.ID.SERVERPAGE) == 0)
+						if (roleClassB.Stereotype.CompareTo(WebModelerAddin.Stereotypes.CLASS_SERVER_PAGE) == 0)
 						{
 							// A client page to a server page is always a plain link, and no dialog
 							// is shown.
-							m_association.Stereotype = WebModelerAddin.ID.LINK;
+							m_association.Stereotype = WebModelerAddin.Stereotypes.ASSOCIATION_LINK;
 							return;
 								
 						}
-						else if (roleClassB.Stereotype.CompareTo(WebModelerAddin.ID.CLIENTPAGE) == 0)
+						else if (roleClassB.Stereotype.CompareTo(WebModelerAddin.Stereotypes.CLASS_CLIENT_PAGE) == 0)
 						{
 							// A client page that is built by a server page cannot be the target of
 							// a link, so the user sees an error and the association keeps its
@@ -92,27 +92,27 @@ namespace com.rational.rose.rte.wm.commands
 							}
 							else
 							{
-								m_association.Stereotype = WebModelerAddin.ID.LINK;
+								m_association.Stereotype = WebModelerAddin.Stereotypes.ASSOCIATION_LINK;
 							}
 							return;
 						}//end if
-						else if (roleClassB.Stereotype.CompareTo(WebModelerAddin.ID.HTMLFORM) == 0)
+						else if (roleClassB.Stereotype.CompareTo(WebModelerAddin.Stereotypes.CLASS_FORM) == 0)
 						{
 							bool isNested = roleClassB.IsNestedClass();
 							// A form can be built by a client page only when the form is not
 							// nested, or when it is nested in that same client page.
 							if (isNested == false || roleClassB.ParentClass.UniqueId.CompareTo(roleClassA.UniqueId) == 0)
 							{
-								stereotype = WebModelerAddin.ID.BUILD;
+								stereotype = WebModelerAddin.Stereotypes.ASSOCIATION_BUILD;
 							}
 						}//end if						
 					}
-					else if (roleClassA.Stereotype.CompareTo(WebModelerAddin.ID.SERVERPAGE) == 0)
+					else if (roleClassA.Stereotype.CompareTo(WebModelerAddin.Stereotypes.CLASS_SERVER_PAGE) == 0)
 					{
 						// The language tag of the enclosing virtual root decides below whether the
 						// ASP or the generic dialogs are shown; the comparison ignores case.
 						string propertyValue = WebModelerFactory.Instance.WmUtilities.getVirtualRootRTEPackage(roleClassA).getTagValue("Web Modeler", WebModelerAddin.VirtualRoot.TAGVALUEDEFINITIONS[0]);
-						if (roleClassB.Stereotype.CompareTo(WebModelerAddin.ID.CLIENTPAGE) == 0)
+						if (roleClassB.Stereotype.CompareTo(WebModelerAddin.Stereotypes.CLASS_CLIENT_PAGE) == 0)
 						{
 							// A nested client page gets the build stereotype only when its own
 							// server page has no build association yet, so a server page has at
@@ -124,7 +124,7 @@ namespace com.rational.rose.rte.wm.commands
 								for (int i = 0; i < associations.Length; i++)
 								{
 									IRTEAssociation association = (IRTEAssociation)associations[i];
-									if (association.Stereotype.CompareTo(WebModelerAddin.ID.BUILD) == 0)
+									if (association.Stereotype.CompareTo(WebModelerAddin.Stereotypes.ASSOCIATION_BUILD) == 0)
 									{
 										found = true;			
 										break;
@@ -135,7 +135,7 @@ namespace com.rational.rose.rte.wm.commands
 								// was.
 								if (found == false)
 								{	
-									m_association.Stereotype = WebModelerAddin.ID.BUILD;
+									m_association.Stereotype = WebModelerAddin.Stereotypes.ASSOCIATION_BUILD;
 									return;	
 								}//end if
 							}
@@ -143,7 +143,7 @@ namespace com.rational.rose.rte.wm.commands
 							{ 		
 								AddAssociationResult addAssociationResult = new AddAssociationResult();
 								DialogSheet addAssociationDialog;
-								if (propertyValue.ToUpper().Equals(WebModelerAddin.WebPage.ASP.ToUpper()))
+								if (propertyValue.ToUpper().Equals(WebModelerAddin.VirtualRoot.PlatForms.PLAT_FORMS[WebModelerAddin.VirtualRoot.PlatForms.ASP].ToUpper()))
 								{
 									addAssociationDialog = new AddAssociationFromServerToClientAspDialog(addAssociationResult);
 								}
@@ -158,11 +158,11 @@ namespace com.rational.rose.rte.wm.commands
 								return;
 							}
 						}
-						else if (roleClassB.Stereotype.CompareTo(WebModelerAddin.ID.SERVERPAGE) == 0)
+						else if (roleClassB.Stereotype.CompareTo(WebModelerAddin.Stereotypes.CLASS_SERVER_PAGE) == 0)
 						{
 								AddAssociationResult addAssociationResult = new AddAssociationResult();
 								DialogSheet addAssociationDialog;
-								if (propertyValue.ToUpper().Equals(WebModelerAddin.WebPage.ASP.ToUpper()))
+								if (propertyValue.ToUpper().Equals(WebModelerAddin.VirtualRoot.PlatForms.PLAT_FORMS[WebModelerAddin.VirtualRoot.PlatForms.ASP].ToUpper()))
 								{
 									addAssociationDialog = new AddAssociationFromServerToServerAspDialog(addAssociationResult);
 								}
@@ -175,11 +175,11 @@ namespace com.rational.rose.rte.wm.commands
 							// null type leaves the stereotype unchanged.
 							stereotype = addAssociationResult.Type;
 						}
-						else if (roleClassB.AssignedLanguage.CompareTo(WebModelerAddin.ProgrammingLanguage.JAVA) == 0)
+						else if (roleClassB.AssignedLanguage.CompareTo(WebModelerAddin.JAVA_LANGUAGE) == 0)
 						{
 							// A Java class is only offered as a bean when the virtual root is JSP;
 							// for other roots nothing changes.
-							if (propertyValue.ToUpper().Equals(WebModelerAddin.WebPage.JSP.ToUpper()))
+							if (propertyValue.ToUpper().Equals(WebModelerAddin.VirtualRoot.PlatForms.PLAT_FORMS[WebModelerAddin.VirtualRoot.PlatForms.JSP].ToUpper()))
 							{	
 								AddUseComponentResult addUseComponentResult = new AddUseComponentResult();
 								IWmUtilities utility=WebModelerFactory.Instance.WmUtilities;
@@ -197,25 +197,25 @@ namespace com.rational.rose.rte.wm.commands
 								// untouched.
 								if (addUseComponentResult.ResultCode is UserCompleted)
 								{
-									m_association.Stereotype = WebModelerAddin.ID.USEBEAN;
+									m_association.Stereotype = WebModelerAddin.Stereotypes.ASSOCIATION_USE_BEAN;
 									ITokenData tmpTokenData = (ITokenData)new TokenData();
-									tmpTokenData.addValue(WebModelerAddin.UseBean.TAGVALUEDEFINITIONS[WebModelerAddin.UseBean.ATTRIBUTE.CLASS], addUseComponentResult.BeanClass);
-									tmpTokenData.addValue(WebModelerAddin.UseBean.TAGVALUEDEFINITIONS[WebModelerAddin.UseBean.ATTRIBUTE.ID], addUseComponentResult.BeanID);
-									tmpTokenData.addValue(WebModelerAddin.UseBean.TAGVALUEDEFINITIONS[WebModelerAddin.UseBean.ATTRIBUTE.NAME], addUseComponentResult.BeanName);
-									tmpTokenData.addValue(WebModelerAddin.UseBean.TAGVALUEDEFINITIONS[WebModelerAddin.UseBean.ATTRIBUTE.SCOPE], addUseComponentResult.BeanScope);
-									tmpTokenData.addValue(WebModelerAddin.UseBean.TAGVALUEDEFINITIONS[WebModelerAddin.UseBean.ATTRIBUTE.TYPE], addUseComponentResult.BeanType);
+									tmpTokenData.addValue(WebModelerAddin.UseBean.TAGVALUEDEFINITIONS[WebModelerAddin.UseBean.CLASS], addUseComponentResult.BeanClass);
+									tmpTokenData.addValue(WebModelerAddin.UseBean.TAGVALUEDEFINITIONS[WebModelerAddin.UseBean.ID], addUseComponentResult.BeanID);
+									tmpTokenData.addValue(WebModelerAddin.UseBean.TAGVALUEDEFINITIONS[WebModelerAddin.UseBean.BEANNAME], addUseComponentResult.BeanName);
+									tmpTokenData.addValue(WebModelerAddin.UseBean.TAGVALUEDEFINITIONS[WebModelerAddin.UseBean.SCOPE], addUseComponentResult.BeanScope);
+									tmpTokenData.addValue(WebModelerAddin.UseBean.TAGVALUEDEFINITIONS[WebModelerAddin.UseBean.TYPE], addUseComponentResult.BeanType);
 									WebModelerFactory.Instance.PageWriter.setTagvalue(tmpTokenData, m_association);
 								}
 							}
 						}
-						else if (roleClassB.AssignedLanguage.ToUpper().Equals(WebModelerAddin.ProgrammingLanguage.COM.ToUpper()) && propertyValue.ToUpper().Equals(WebModelerAddin.WebPage.ASP.ToUpper()))
+						else if (roleClassB.AssignedLanguage.ToUpper().Equals(WebModelerAddin.COM_LANGUAGE.ToUpper()) && propertyValue.ToUpper().Equals(WebModelerAddin.VirtualRoot.PlatForms.PLAT_FORMS[WebModelerAddin.VirtualRoot.PlatForms.ASP].ToUpper()))
 						{
 							AddCoClassResult addCoClassResult = new AddCoClassResult();
 							IWmPersistantStorageFacade persistantStorageFacade = WebModelerFactory.Instance.PersistantStorageFacade;
 							// Looks up the COM class's uuid property so its registered ProgIDs can
 							// prefill the dialog; when several are found, only the first is
 							// offered.
-							string realUUID = roleClassB.getPropertyValue(WebModelerAddin.ProgrammingLanguage.COM, "uuid");
+							string realUUID = roleClassB.getPropertyValue(WebModelerAddin.COM_LANGUAGE, "uuid");
 							string[] progIds = persistantStorageFacade.getProgIdsFromClassId(realUUID);
 							if (progIds != null)
 							{
@@ -225,20 +225,20 @@ namespace com.rational.rose.rte.wm.commands
 							addAssociationDialog.display();
 							if (addCoClassResult.ResultCode is UserCompleted)
 							{
-								m_association.Stereotype = WebModelerAddin.ID.USECOMCLASS;
+								m_association.Stereotype = WebModelerAddin.Stereotypes.ASSOCIATION_USE_COM_OBJECT;
 								ITokenData tmpTokenData = (ITokenData)new TokenData();
-								tmpTokenData.addValue(WebModelerAddin.UseComObject.TAGVALUEDEFINITIONS[WebModelerAddin.UseComObject.ATTRIBUTE.PROGID], addCoClassResult.ProgID);
+								tmpTokenData.addValue(WebModelerAddin.UseComObject.TAGVALUEDEFINITIONS[WebModelerAddin.UseComObject.PROGID], addCoClassResult.ProgID);
 								WebModelerFactory.Instance.PageWriter.setTagvalue(tmpTokenData, m_association);
 							}
 						}
 					}
-					else if (roleClassA.Stereotype.CompareTo(WebModelerAddin.ID.HTMLFORM) == 0)
+					else if (roleClassA.Stereotype.CompareTo(WebModelerAddin.Stereotypes.CLASS_FORM) == 0)
 					{
 						// A form gets a submit association only to a server page, and only if it
 						// has no submit yet; otherwise nothing changes.
-						if (roleClassB.Stereotype.CompareTo(WebModelerAddin.ID.SERVERPAGE) == 0 && WebModelerFactory.Instance.WmUtilities.doesFormContainSubmit(roleClassA) == false)
+						if (roleClassB.Stereotype.CompareTo(WebModelerAddin.Stereotypes.CLASS_SERVER_PAGE) == 0 && WebModelerFactory.Instance.WmUtilities.doesFormContainSubmit(roleClassA) == false)
 						{
-							stereotype = WebModelerAddin.ID.SUBMIT;
+							stereotype = WebModelerAddin.Stereotypes.ASSOCIATION_SUBMIT;
 						}
 						else
 						{

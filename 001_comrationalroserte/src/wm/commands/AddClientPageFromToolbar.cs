@@ -39,7 +39,7 @@ namespace com.rational.rose.rte.wm.commands
 			rteFacade.startActionAndUndointerval();
 			try
 			{
-				m_rteClass.Stereotype=WebModelerAddin.ID.CLIENTPAGE;
+				m_rteClass.Stereotype=WebModelerAddin.Stereotypes.CLASS_CLIENT_PAGE;
 			}
 			catch(System.Exception ex)
 			{

@@ -39,7 +39,7 @@ namespace com.rational.rose.rte.wm.commands
 			rteFacade.startActionAndUndointerval();
 			try
 			{
-				m_rteClass.Stereotype=WebModelerAddin.ID.HTMLFORM;
+				m_rteClass.Stereotype=WebModelerAddin.Stereotypes.CLASS_FORM;
 			}
 			catch(System.Exception ex)
 			{

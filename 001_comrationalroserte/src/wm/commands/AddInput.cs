@@ -53,10 +53,10 @@ namespace com.rational.rose.rte.wm.commands
 				
 				ITokenData tokenData = new TokenData();
 
-				tokenData.addValue(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Input.ATTRIBUTE.ID], id);
-				tokenData.addValue(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Input.ATTRIBUTE.NAME], name);
-				tokenData.addValue(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Input.ATTRIBUTE.TYPE], type);
-				tokenData.addValue(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Input.ATTRIBUTE.VALUE], val);
+				tokenData.addValue(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Input.ID], id);
+				tokenData.addValue(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Input.NAME], name);
+				tokenData.addValue(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Input.TYPE], type);
+				tokenData.addValue(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Input.VALUE], val);
 
 				// A throwaway form holds the new input so the form writer can add it to the
 				// existing form class.

@@ -49,8 +49,8 @@ namespace com.rational.rose.rte.wm.commands
 				string id = result.ID;
 				string name = result.Name;
 				ITokenData tokenData = new TokenData();
-				tokenData.addValue(WebModelerAddin.Select.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Select.ATTRIBUTE.ID], id);
-				tokenData.addValue(WebModelerAddin.Select.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Select.ATTRIBUTE.NAME], name);
+				tokenData.addValue(WebModelerAddin.Select.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Select.ID], id);
+				tokenData.addValue(WebModelerAddin.Select.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Select.NAME], name);
 
 				// A throwaway form holds the select so the form writer can copy it into the
 				// selected form class.

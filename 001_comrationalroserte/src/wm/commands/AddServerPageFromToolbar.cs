@@ -40,7 +40,7 @@ namespace com.rational.rose.rte.wm.commands
 			rteFacade.startActionAndUndointerval();
 			try
 			{
-				m_rteClass.Stereotype=WebModelerAddin.ID.SERVERPAGE;
+				m_rteClass.Stereotype=WebModelerAddin.Stereotypes.CLASS_SERVER_PAGE;
 
 				// add an associated client page inside the server page.
 				IWmUtilities wmUtilities=m_Factory.WmUtilities;
@@ -50,13 +50,13 @@ namespace com.rational.rose.rte.wm.commands
 				IRTEClass clientPage=m_rteClass.addNestedClass(builtPageName);
 				if(clientPage!=null)
 				{
-					clientPage.Stereotype=WebModelerAddin.ID.CLIENTPAGE;
+					clientPage.Stereotype=WebModelerAddin.Stereotypes.CLASS_CLIENT_PAGE;
 				}
 				// Runs even when the nested class is null; any exception is only logged.
 				IRTEAssociation assoc=m_rteClass.addAssociation(clientPage);
 				if(assoc!=null)
 				{
-					assoc.Stereotype=WebModelerAddin.ID.BUILD;
+					assoc.Stereotype=WebModelerAddin.Stereotypes.ASSOCIATION_BUILD;
 				}
 			}
 			catch(System.Exception ex)

@@ -49,8 +49,8 @@ namespace com.rational.rose.rte.wm.commands
 				string id = result.ID;
 				string name = result.Name;
 				ITokenData tokenData = new TokenData();
-				tokenData.addValue(WebModelerAddin.TextArea.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.TextArea.ATTRIBUTE.ID], id);
-				tokenData.addValue(WebModelerAddin.TextArea.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.TextArea.ATTRIBUTE.NAME], name);
+				tokenData.addValue(WebModelerAddin.TextArea.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.TextArea.ID], id);
+				tokenData.addValue(WebModelerAddin.TextArea.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.TextArea.NAME], name);
 
 				// A throwaway form holds the textarea so the form writer can copy it into the
 				// selected form class.

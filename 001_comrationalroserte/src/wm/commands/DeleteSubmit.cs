@@ -64,7 +64,7 @@ namespace com.rational.rose.rte.wm.commands
 				// The association itself is left in place; only the action tag value is set to an
 				// empty string.
 				if (roleClassA != null)
-					roleClassA.setTagValue(WebModelerAddin.ID.WEBMODELER, WebModelerAddin.TagValueSet.FORM, WebModelerAddin.Form.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Form.ATTRIBUTE.ACTION], "");
+					roleClassA.setTagValue(WebModelerAddin.DOMAIN_NAME, WebModelerAddin.Form.TAGVALUESETNAME, WebModelerAddin.Form.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Form.ACTION], "");
 			}
 			catch (Exception) {}
 			finally

@@ -5,7 +5,6 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 	using DialogProperties = com.rational.rose.rte.wm.constants.DialogProperties;
 	using Platform = com.rational.rose.rte.wm.constants.Platform;
 	using WebModelerAddin = com.rational.rose.rte.wm.constants.WebModelerAddin;
-	using IPropertySpecification = com.rational.rose.rte.wm.utility.IPropertySpecification;
 	using WebModelerFactory = com.rational.rose.rte.wm.WebModelerFactory;
 	using Win32Api = Win32Api;
 	

@@ -10,7 +10,6 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 	using IForm = com.rational.rose.rte.wm.models.metaModel.classes.html.IForm;
 	using IInput = com.rational.rose.rte.wm.models.metaModel.classes.html.IInput;
 	using IWmUtilities = com.rational.rose.rte.wm.utility.IWmUtilities;
-	using IPropertySpecification = com.rational.rose.rte.wm.utility.IPropertySpecification;
 	using WebModelerFactory = com.rational.rose.rte.wm.WebModelerFactory;
 	using Win32Api = Win32Api;
 	

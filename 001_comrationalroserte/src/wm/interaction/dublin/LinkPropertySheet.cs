@@ -4,7 +4,6 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 	using Utilities = com.rational.rose.rte.common.utility.Utilities;
 	using DialogProperties = com.rational.rose.rte.wm.constants.DialogProperties;
 	using WebModelerAddin = com.rational.rose.rte.wm.constants.WebModelerAddin;
-	using IPropertySpecification = com.rational.rose.rte.wm.utility.IPropertySpecification;
 	using WebModelerFactory = com.rational.rose.rte.wm.WebModelerFactory;
 	using Win32Api = Win32Api;
 	

@@ -46,7 +46,7 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 		}
 
 
-		public PropertySheetTwoTabPage(com.rational.rose.rte.wm.persistantStorage.IPropertySpecification propertySpec)
+		public PropertySheetTwoTabPage(IPropertySpecification propertySpec)
 		{
 			//
 			// Required for Windows Form Designer support
