@@ -1,5 +1,4 @@
 using com.rational.rose.rte.common.localization;
-using com.rational.rose.rte.wm;
 
 namespace com.rational.rose.rte.common.constants
 {
@@ -10,10 +9,10 @@ namespace com.rational.rose.rte.common.constants
 	public class LogProperties
 	{
 		/// <summary>
-		/// Uses the same factory facade as the dialog constants, so it must be ready before this
-		/// class is first used, or every access to this class throws.
+		/// Its own localization manager: the XmlDiff tool, the only user of these texts, runs
+		/// without any factory.
 		/// </summary>
-		private static ILocalizationFacade localizationFacade = WebModelerFactory.Instance.LocalizationFacade;
+		private static ILocalizationFacade localizationFacade = new LocalizationManager();
 
 		/// <summary>
 		/// The same key is read by CommonDialogProperties, so both classes always hold the same

@@ -53,17 +53,17 @@ namespace com.rational.rose.rte.common.xmlDiff
 	/// <summary>
 	/// Codes for each kind of mismatch the comparison can report.
 	/// </summary>
-	public struct IMismatchErrorTypes_Fields
+	public struct MismatchError_Fields
 	{
-		public const short ELEMENT_TAG_IS_DIFFERENT = 0;
+		public const short ELEMENT_TAG = 0;
 		public const short EXTRA_ELEMENT  			= 1;
 		public const short MISSING_ELEMENT 			= 2;
 		public const short EXTRA_TEXT 				= 3;
-		public const short MISSING_ATTRIBUTE_FROM_TARGET = 4;
-		public const short MISMATCH_OF_ATTRIBUTE_VALUE = 5;
+		public const short MISSING_ATTRIBUTE = 4;
+		public const short VALUE_MISMATCH = 5;
 		public const short EXTRA_ATTRIBUTE = 6;
 		public const short MISSING_TEXT = 7;
-		public const short TEXT_MISMATCH = 8;
+		public const short VALUE = 8;
 
 	}
 
