@@ -51,7 +51,8 @@ namespace com.rational.rose.rte.common.xmlDiff
 			}
 			
 			// Do the comparison
-            new DocumentCompare(xmlLog, inputInfo.Delimiter, inputInfo.IdNames, inputInfo.UseChildComparison, inputInfo.ReportChildMismatch);
+            DocumentCompare compare = new DocumentCompare(xmlLog, inputInfo.Delimiter, inputInfo.IdNames, inputInfo.UseChildComparison, inputInfo.ReportChildMismatch);
+			inputInfo.enumerateFilePairs(new AnonymousClassIFilePairConsumer(xmlLog, compare));
 			
 			// Writes the totals and closes log.txt.
 			xmlLog.endCompare();
@@ -251,8 +252,32 @@ namespace com.rational.rose.rte.common.xmlDiff
 		
 		private class AnonymousClassIFilePairConsumer : IFilePairConsumer
 		{
+			private ILogWriter xmlLog;
+			private DocumentCompare compare;
+			public AnonymousClassIFilePairConsumer(ILogWriter xmlLog, DocumentCompare compare)
+			{
+				this.xmlLog = xmlLog;
+				this.compare = compare;
+			}
+			/// <summary>
+			/// Loads both files and compares them; a file that cannot be read or parsed is written
+			/// to the log as an exception and the next pair follows.
+			/// </summary>
 			public virtual void  consumeFilePair(IFilePair filePair)
 			{
+				try
+				{
+					System.Xml.XmlDocument document1 = new System.Xml.XmlDocument();
+					document1.Load(convertIntoURI(filePair.FirstFile));
+					System.Xml.XmlDocument document2 = new System.Xml.XmlDocument();
+					document2.Load(convertIntoURI(filePair.SecondFile));
+					xmlLog.setComparisonPair(filePair.FirstFile.FullName, filePair.SecondFile.FullName);
+					compare.compareDocuments(document1, document2);
+				}
+				catch (System.Exception e)
+				{
+					xmlLog.exception(e.Message);
+				}
 			}
 		}
 		
