@@ -633,10 +633,10 @@ namespace com.rational.rose.rte.common.xmlDiff
 		private System.String stripDelimiters(System.String strName)
 		{
 			// With a delimiter of "__", "Port__12" becomes "Port" and "A__b__c" becomes "A__b". A
-			// value without the delimiter is returned whole. This assumes strDelimiter is not
-			// null.
+			// value without the delimiter, or any value when there is no delimiter, is returned
+			// whole. This assumes strDelimiter is not null.
 			int indexOfUnderscore = strName.LastIndexOf((System.String) strDelimiter);
-			if (indexOfUnderscore == - 1)
+			if (indexOfUnderscore == - 1 || strDelimiter.Length == 0)
 			{
 				return strName;
 			}
@@ -711,8 +711,6 @@ namespace com.rational.rose.rte.common.xmlDiff
 		{
 			System.String identifyName = LogProperties.DocumentCompare.IDENTIFY_NAME;
 			System.Object[] formatArguments = new System.Object[2];
-			// getLine returns the element's Value, which XmlElement reports as null. An empty
-			// builder then puts an empty string in slot 0.
 			formatArguments[0] = new System.Text.StringBuilder(getLine(element)).ToString();
 			formatArguments[1] = new System.Text.StringBuilder(buildIdentifyingName(element)).ToString();
 			System.String identifyingName = System.String.Format(identifyName, formatArguments);
@@ -814,12 +812,13 @@ namespace com.rational.rose.rte.common.xmlDiff
 			}
 		}
 		
-		/// <summary> Returns the node value of the specified element.
+		/// <summary> Returns the line of the specified element in its file.
 		/// 
 		/// </summary>
 		private System.String getLine(XmlElement element)
 		{
-			return element.Value;
+			LineNumberedElement numbered = element as LineNumberedElement;
+			return numbered == null ? element.Value : numbered.Line.ToString();
 		}
 		
 		/// <summary> Returns the node value of the specified document.

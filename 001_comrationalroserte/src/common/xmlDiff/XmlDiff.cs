@@ -163,17 +163,17 @@ namespace com.rational.rose.rte.common.xmlDiff
 				System.String refDir = new System.Text.StringBuilder().ToString();
 				System.String targetDir = new System.Text.StringBuilder().ToString();
 				
-				// The folder is the part before the last backslash. A bare file name gives an
-				// empty folder.
-				int lastPos = args[0].LastIndexOf("\\");
+				// The folder is the part before the last directory separator. A bare file name
+				// gives an empty folder.
+				int lastPos = args[0].LastIndexOf(Path.DirectorySeparatorChar);
 				if (lastPos != - 1)
 				{
 					refDir = args[0].Substring(0, (lastPos) - (0));
 				}
-				lastPos = args[1].LastIndexOf("\\");
+				lastPos = args[1].LastIndexOf(Path.DirectorySeparatorChar);
 				if (lastPos != - 1)
 				{
-					targetDir = args[1].Substring(0, (args[1].LastIndexOf("\\")) - (0));
+					targetDir = args[1].Substring(0, (args[1].LastIndexOf(Path.DirectorySeparatorChar)) - (0));
 				}
 				
 				inputInfo = new InputInfo(refDir, targetDir, idAttrNamesArray, delimiter, useChildComparison, reportChidMismatch);
@@ -267,9 +267,9 @@ namespace com.rational.rose.rte.common.xmlDiff
 			{
 				try
 				{
-					System.Xml.XmlDocument document1 = new System.Xml.XmlDocument();
+					System.Xml.XmlDocument document1 = new LineNumberedDocument();
 					document1.Load(convertIntoURI(filePair.FirstFile));
-					System.Xml.XmlDocument document2 = new System.Xml.XmlDocument();
+					System.Xml.XmlDocument document2 = new LineNumberedDocument();
 					document2.Load(convertIntoURI(filePair.SecondFile));
 					xmlLog.setComparisonPair(filePair.FirstFile.FullName, filePair.SecondFile.FullName);
 					compare.compareDocuments(document1, document2);

@@ -39,10 +39,10 @@ namespace com.rational.rose.rte.common.xmlDiff.input
         /// </summary>
         internal FilePair(string strPath1, string strFile1, string strPath2, string strFile2)
         {
-            // Paths are joined with a backslash whatever the platform; FileInfo does not require
-            // the file to exist.
-            file1 = new System.IO.FileInfo(strPath1 + "\\" + strFile1);
-            file2 = new System.IO.FileInfo(strPath2 + "\\" + strFile2);
+            // An empty path leaves the file name relative to the working directory; FileInfo does
+            // not require the file to exist.
+            file1 = new System.IO.FileInfo(Path.Combine(strPath1, strFile1));
+            file2 = new System.IO.FileInfo(Path.Combine(strPath2, strFile2));
         }
     }
 }
