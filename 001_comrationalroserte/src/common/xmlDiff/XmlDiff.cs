@@ -39,8 +39,8 @@ namespace com.rational.rose.rte.common.xmlDiff
 			ILogWriter xmlLog;
 			try
 			{
-				// The log is always log.txt in the working directory. args[0] and args[1] name the
-				// pair in its header.
+				// The log is always log.txt in the working directory. Each file pair writes its own
+				// header (setComparisonPair).
 				xmlLog = new LogWriter(new StreamWriter("log.txt"), args[0], args[1]);
 			}
 			catch (System.IO.IOException e)
