@@ -39,8 +39,8 @@ namespace com.rational.rose.rte.common.xmlDiff
 			ILogWriter xmlLog;
 			try
 			{
-				// The log is always log.txt in the working directory. args[0] and args[1] name the
-				// pair in its header.
+				// The log is always log.txt in the working directory. Each file pair writes its own
+				// header (setComparisonPair).
 				xmlLog = new LogWriter(new StreamWriter("log.txt"), args[0], args[1]);
 			}
 			catch (System.IO.IOException e)
@@ -51,7 +51,8 @@ namespace com.rational.rose.rte.common.xmlDiff
 			}
 			
 			// Do the comparison
-            new DocumentCompare(xmlLog, inputInfo.Delimiter, inputInfo.IdNames, inputInfo.UseChildComparison, inputInfo.ReportChildMismatch);
+            DocumentCompare compare = new DocumentCompare(xmlLog, inputInfo.Delimiter, inputInfo.IdNames, inputInfo.UseChildComparison, inputInfo.ReportChildMismatch);
+			inputInfo.enumerateFilePairs(new AnonymousClassIFilePairConsumer(xmlLog, compare));
 			
 			// Writes the totals and closes log.txt.
 			xmlLog.endCompare();
@@ -162,17 +163,17 @@ namespace com.rational.rose.rte.common.xmlDiff
 				System.String refDir = new System.Text.StringBuilder().ToString();
 				System.String targetDir = new System.Text.StringBuilder().ToString();
 				
-				// The folder is the part before the last backslash. A bare file name gives an
-				// empty folder.
-				int lastPos = args[0].LastIndexOf("\\");
+				// The folder is the part before the last directory separator. A bare file name
+				// gives an empty folder.
+				int lastPos = args[0].LastIndexOf(Path.DirectorySeparatorChar);
 				if (lastPos != - 1)
 				{
 					refDir = args[0].Substring(0, (lastPos) - (0));
 				}
-				lastPos = args[1].LastIndexOf("\\");
+				lastPos = args[1].LastIndexOf(Path.DirectorySeparatorChar);
 				if (lastPos != - 1)
 				{
-					targetDir = args[1].Substring(0, (args[1].LastIndexOf("\\")) - (0));
+					targetDir = args[1].Substring(0, (args[1].LastIndexOf(Path.DirectorySeparatorChar)) - (0));
 				}
 				
 				inputInfo = new InputInfo(refDir, targetDir, idAttrNamesArray, delimiter, useChildComparison, reportChidMismatch);
@@ -251,8 +252,32 @@ namespace com.rational.rose.rte.common.xmlDiff
 		
 		private class AnonymousClassIFilePairConsumer : IFilePairConsumer
 		{
+			private ILogWriter xmlLog;
+			private DocumentCompare compare;
+			public AnonymousClassIFilePairConsumer(ILogWriter xmlLog, DocumentCompare compare)
+			{
+				this.xmlLog = xmlLog;
+				this.compare = compare;
+			}
+			/// <summary>
+			/// Loads both files and compares them; a file that cannot be read or parsed is written
+			/// to the log as an exception and the next pair follows.
+			/// </summary>
 			public virtual void  consumeFilePair(IFilePair filePair)
 			{
+				try
+				{
+					System.Xml.XmlDocument document1 = new LineNumberedDocument();
+					document1.Load(convertIntoURI(filePair.FirstFile));
+					System.Xml.XmlDocument document2 = new LineNumberedDocument();
+					document2.Load(convertIntoURI(filePair.SecondFile));
+					xmlLog.setComparisonPair(filePair.FirstFile.FullName, filePair.SecondFile.FullName);
+					compare.compareDocuments(document1, document2);
+				}
+				catch (System.Exception e)
+				{
+					xmlLog.exception(e.Message);
+				}
 			}
 		}
 		
