@@ -306,7 +306,7 @@ namespace com.rational.rose.rte.common.interaction.wizards
 				// The watermark bitmap is loaded from the graphics folder when the sheet is built.
 				// The try block covers the whole constructor, so a failure here means the steps
 				// after it, including AddRange, do not run.
-				string sGraphicsLocation = WebModelerFactory.Instance.PersistantStorageFacade.GraphicsLocation + "\\WizardWaterMark.bmp";
+				string sGraphicsLocation = System.IO.Path.Combine(WebModelerFactory.Instance.PersistantStorageFacade.GraphicsLocation, "WizardWaterMark.bmp");
 				Image myImage = new Bitmap(sGraphicsLocation);
 				m_waterMarkPictureBox.Image = myImage;
 				m_waterMarkPictureBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;

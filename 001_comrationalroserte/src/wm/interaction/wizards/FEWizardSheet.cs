@@ -30,11 +30,11 @@ namespace com.rational.rose.rte.wm.interaction.wizards
 			System.String wizardImage;
             // Falls back to the other bitmap when the first is missing. Nothing checks that the
             // fallback exists, so the Bitmap constructor fails if neither file is present.
-            wizardImage = WebModelerFactory.Instance.PersistantStorageFacade.GraphicsLocation + "\\" 
-                                          + "ModelToDatabaseWizard.bmp";
+            wizardImage = System.IO.Path.Combine(WebModelerFactory.Instance.PersistantStorageFacade.GraphicsLocation,
+                                          "ModelToDatabaseWizard.bmp");
             if(!(System.IO.File.Exists(wizardImage) || System.IO.Directory.Exists(wizardImage)))
-                wizardImage = WebModelerFactory.Instance.PersistantStorageFacade.GraphicsLocation + "\\" 
-                                              + "DatabaseToModelWizard.bmp";
+                wizardImage = System.IO.Path.Combine(WebModelerFactory.Instance.PersistantStorageFacade.GraphicsLocation,
+                                              "DatabaseToModelWizard.bmp");
 			
 			Image bm = new System.Drawing.Bitmap(wizardImage);
 			WizardIcon = bm;

@@ -990,7 +990,7 @@ namespace com.rational.rose.rte.wm.interaction.wizards
             this.imageList1.TransparentColor = System.Drawing.SystemColors.ActiveCaptionText;
             System.Drawing.Image[] images;
             System.Text.StringBuilder builder = new System.Text.StringBuilder(WebModelerFactory.Instance.PersistantStorageFacade.GraphicsLocation);
-            builder.Append("\\");
+            builder.Append(Path.DirectorySeparatorChar);
             // The image order fixes the node state indices: 0 and 2 are both unchecked, 1 is
             // checked, 3 is mixed and 4 is disabled. These indices are used through
             // SelectedImageIndex = State.

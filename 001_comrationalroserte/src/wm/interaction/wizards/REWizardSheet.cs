@@ -17,7 +17,7 @@ namespace com.rational.rose.rte.wm.interaction.wizards
 			
 			// The wizard icon is loaded from the graphics folder of persistent storage, so a
 			// missing bitmap there makes construction throw.
-			String graphicsLocation = WebModelerFactory.Instance.PersistantStorageFacade.GraphicsLocation + "\\DatabaseToModelWizard.bmp";
+			String graphicsLocation = System.IO.Path.Combine(WebModelerFactory.Instance.PersistantStorageFacade.GraphicsLocation, "DatabaseToModelWizard.bmp");
 			System.Drawing.Image image = new System.Drawing.Bitmap(graphicsLocation);
 			this.WizardIcon = image;
 			this.Text = DialogProperties.ReverseEngineer.WIZARD_TITLE;
