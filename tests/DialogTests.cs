@@ -117,6 +117,23 @@ namespace Tests
 		}
 
 		[Fact]
+		public void UseBeanDialogRefusesOkWithoutIdAndClass()
+		{
+			AddUseComponentResult result = new AddUseComponentResult();
+			bool accepted = true;
+			answer<AddAssociationFromJspToJavaClassDialog>(dialog =>
+			{
+				click(dialog, CommonDialogProperties.OK_BUTTON_TEXT);
+				accepted = dialog.DialogResult == DialogResult.OK;
+				click(dialog, CommonDialogProperties.CANCEL_BUTTON_TEXT);
+			});
+			new AddAssociationFromJspToJavaClassDialog(result).display();
+
+			Assert.False(accepted);
+			Assert.IsType<UserCancelled>(result.ResultCode);
+		}
+
+		[Fact]
 		public void ReverseEngineeringWizardListsTheFolderWithIcons()
 		{
 			string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());

@@ -238,7 +238,7 @@ namespace com.rational.rose.rte.wm.interaction.dialogs
 		/// The page is valid only when id and class each hold something besides spaces; for example
 		/// an id of "   " strips to "" and fails. Scope, type and bean name may be empty.
 		/// </summary>
-		virtual protected internal bool validataData()
+		override protected internal bool validateData()
 		{
 			if(Utilities.stripCharactersFromString(m_idEdit.Text, " ").Equals("") || Utilities.stripCharactersFromString(m_classEdit.Text, " ").Equals(""))
 			{

@@ -1,7 +1,6 @@
 namespace com.rational.rose.rte.wm.interaction.dublin
 {
 	using System;
-	using Interop.Rational.RationalRose;
 	using com.rational.rose.rte.common.utility;
 	using com.rational.rose.rte.common.constants;
 	using com.rational.rose.rte.wm.constants;
