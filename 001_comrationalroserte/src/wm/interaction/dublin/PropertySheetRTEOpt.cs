@@ -128,7 +128,7 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 			this.CancelButton.Text=DialogProperties.CANCEL_BUTTON_TEXT;
 			this.CancelButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
 			this.CancelButton.Click += new System.EventHandler(onCancelClicked);
-			this.CancelButton = CancelButton;
+			base.CancelButton = CancelButton;
 			
 			//
 			// HelpButton

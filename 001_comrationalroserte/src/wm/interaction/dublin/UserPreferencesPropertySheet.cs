@@ -182,7 +182,7 @@ this.BackColor = System.Drawing.SystemColors.ControlLight;
 			CancelButton.Text = com.rational.rose.rte.wm.constants.DialogProperties.CANCEL_BUTTON_TEXT;
 			CancelButton.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
 			CancelButton.Click += new System.EventHandler(this.onCancelClicked);
-			this.CancelButton = CancelButton;
+			base.CancelButton = CancelButton;
 			//
 			// Help
 			//

@@ -207,7 +207,7 @@ namespace com.rational.rose.rte.xml.interaction.dialogs
 			this.CancelButton.Text = DialogProperties.CANCEL_BUTTON_TEXT;
 			this.CancelButton.Anchor = ((System.Windows.Forms.AnchorStyles) (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right));
 			this.CancelButton.Click += new System.EventHandler(this.onCancelClicked);
-			this.CancelButton = CancelButton;
+			base.CancelButton = CancelButton;
 			// 
 			// HelpButton
 			// 
