@@ -19,10 +19,9 @@ namespace com.rational.rose.rte.common.uml.dublin
 		/// </summary>
 		private static com.rational.rose.rte.wm.interaction.dublin.IGarbageCollector m_GarbageCollector = null;
 		/// <summary>
-		/// Resolved once when the type is first used, so the factory's localization facade must be
-		/// ready before any member of this class is touched.
+		/// Read from the factory on each use, so it is the facade the factory holds at that time.
 		/// </summary>
-		private static com.rational.rose.rte.common.localization.ILocalizationFacade localizationFacade = wm.WebModelerFactory.Instance.LocalizationFacade;
+		private static com.rational.rose.rte.common.localization.ILocalizationFacade localizationFacade { get { return wm.WebModelerFactory.Instance.LocalizationFacade; } }
 
 		/// <summary>
 		/// Gets the Garbage Collector.

@@ -62,7 +62,7 @@ namespace com.rational.rose.rte.common.uml.dublin
 			get
 			{
 				// Builds a new wrapper on each read, so two reads do not return the same object.
-				return createAssociation(RoseRole.Application);
+				return createAssociation(RoseRole.Association);
 			}			
 		}
 		
