@@ -49,12 +49,12 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 		/// </summary>
 		public virtual void  sweep()
 		{
-			// Null entries are skipped. The list is not cleared, so Count still counts released
-			// objects after a sweep.
+			// Null entries and objects that are not COM objects are skipped. The list is not cleared,
+			// so Count still counts released objects after a sweep.
 			for (int i = 0; i < m_CollectedObjects.Count; i++)
 			{
 				object obj = (object) m_CollectedObjects[i];
-				if (obj != null)
+				if (obj != null && Marshal.IsComObject(obj))
 				{
 					int count = 1;
 					while (count > 0)
