@@ -51,6 +51,12 @@ namespace Interop.Rational.RationalRose
 			return true;
 		}
 
+		/// <summary>The properties set for a tool, as the host's specification dialog lists them.</summary>
+		public IEnumerable<KeyValuePair<string, string>> Properties(string toolName)
+		{
+			return m_Properties.Where(p => p.Key.StartsWith(toolName + "\n")).Select(p => new KeyValuePair<string, string>(p.Key.Substring(toolName.Length + 1), p.Value));
+		}
+
 		/// <summary>The tools this item has properties for.</summary>
 		public IRoseStringCollection GetToolNames()
 		{
