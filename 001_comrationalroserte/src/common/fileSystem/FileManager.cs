@@ -47,7 +47,7 @@ namespace com.rational.rose.rte.common.fileSystem
 
 			for(int i = 0; i < names.Length; i++)
 			{
-				IFileSystemElement element = new FileSystemElement(directory.Path + names[i]);
+				IFileSystemElement element = new FileSystemElement(names[i]);
 				if(element.Directory)
 				{
 					appendToCollection(buildFileList(element,validExtensions),collection);

@@ -29,23 +29,26 @@ namespace com.rational.rose.rte.common.fileSystem
 			get
 			{
 				
-				// A directory path always ends in a backslash; a three-character name such as
+				// The separator is the one the name is written with: "/" once the name holds one,
+				// else a backslash; both split the name.
+				string sep = m_FullyQualifiedName.IndexOf('/') < 0 ? "\\" : "/";
+				// A directory path always ends in a separator; a three-character name such as
 				// "C:\" is returned as it stands.
 				if (Directory == true)
 				{
 					if (m_FullyQualifiedName.Length == 3)
 						return m_FullyQualifiedName;
-					if (m_FullyQualifiedName[m_FullyQualifiedName.Length - 1] == '\\')
+					if ("\\/".IndexOf(m_FullyQualifiedName[m_FullyQualifiedName.Length - 1]) >= 0)
 						return m_FullyQualifiedName;
-					return FullyQualifiedName + "\\";
+					return FullyQualifiedName + sep;
 				}
 				
-				// Counts the leading backslashes so a share name like "\\server\share" keeps its
+				// Counts the leading separators so a share name like "\\server\share" keeps its
 				// "\\" prefix after tokenizing.
 				int i = 0;
-				while (m_FullyQualifiedName[i++] == '\\');
+				while (m_FullyQualifiedName[i++] == sep[0]);
 				
-				SupportClass.Tokenizer tokenizer = new SupportClass.Tokenizer(m_FullyQualifiedName.Substring(i - 1), "\\");
+				SupportClass.Tokenizer tokenizer = new SupportClass.Tokenizer(m_FullyQualifiedName.Substring(i - 1), "\\/");
 				int tokenCount;
 				
 				if ((tokenCount = tokenizer.Count) == 0)
@@ -61,7 +64,7 @@ namespace com.rational.rose.rte.common.fileSystem
 				System.Text.StringBuilder path = new System.Text.StringBuilder();
 				
 				for (int j = 0; j < i - 1; j++)
-					path.Append("\\");
+					path.Append(sep);
 				// The first pass appends an empty token, so the last segment (the file name) is
 				// never appended; "C:\temp\file1.jsp" yields "C:\temp\".
 				for (int j = 0; j < tokenCount; j++)
@@ -69,7 +72,7 @@ namespace com.rational.rose.rte.common.fileSystem
 					path.Append(token);
 					token = tokenizer.NextToken();
 					if (j > 0)
-						path.Append("\\");
+						path.Append(sep);
 				}
 				
 				return path.ToString();
@@ -294,13 +297,13 @@ namespace com.rational.rose.rte.common.fileSystem
 		}
 		
 		/// <summary>
-		/// The name is the last backslash-separated token, so a path ending in a backslash gives
-		/// the folder's own name.
+		/// The name is the last token separated by a backslash or "/", so a path ending in a
+		/// separator gives the folder's own name.
 		/// </summary>
 		private System.String parseFileName()
 		{
 			
-			SupportClass.Tokenizer strTok = new SupportClass.Tokenizer(m_FullyQualifiedName, "\\");
+			SupportClass.Tokenizer strTok = new SupportClass.Tokenizer(m_FullyQualifiedName, "\\/");
 			int count = strTok.Count;
 			
 			System.String name = null;
