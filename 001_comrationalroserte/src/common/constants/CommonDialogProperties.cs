@@ -76,7 +76,7 @@ namespace com.rational.rose.rte.common.constants
 			/// The key spelling here differs from the other ERRORDIALOG keys, so the resource file
 			/// must hold it in exactly this form.
 			/// </summary>
-			public static readonly Point AUTO_SCALE_BASE_SIZE		=	localizationFacade.getLocalizedPoint("ERROR_DIALOG_AUTO_SCALE_BASE_SIZE");
+			public static readonly Point AUTO_SCALE_BASE_SIZE		=	localizationFacade.getLocalizedPoint("ERRORDIALOG_AUTO_SCALE_BASE_SIZE");
 			public static readonly Point CLIENT_SIZE				=	localizationFacade.getLocalizedPoint("ERRORDIALOG_CLIENT_SIZE");
 			public static readonly Point BUTTON1_LOCATION			=	localizationFacade.getLocalizedPoint("ERRORDIALOG_BUTTON1_LOCATION");
 			public static readonly Point BUTTON1_SIZE				=	localizationFacade.getLocalizedPoint("ERRORDIALOG_BUTTON1_SIZE");

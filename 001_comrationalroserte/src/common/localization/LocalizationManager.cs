@@ -42,22 +42,22 @@ namespace com.rational.rose.rte.common.localization
 				// included, uses the base names.
 				if (installedCulture.Name == "ja-JP" || installedCulture.Name == "ja")
 				{
-					m_AllBundles.Add(new System.Resources.ResourceManager("com.rational.rose.rte.common.localization.WebModelerUIBundle_ja", base.GetType().Assembly));
+					m_AllBundles.Add(new WebModelerUIBundle_ja());
 					System.Threading.Thread.CurrentThread.CurrentUICulture = installedCulture;
-					m_AllBundles.Add(new System.Resources.ResourceManager("com.rational.rose.rte.common.localization.WebModelerServicesBundle_ja", base.GetType().Assembly));
+					m_AllBundles.Add(new WebModelerServicesBundle_ja());
 					System.Threading.Thread.CurrentThread.CurrentUICulture = installedCulture;
-					m_AllBundles.Add(new System.Resources.ResourceManager("com.rational.rose.rte.common.localization.WMXMLCommonUIBundle_ja", base.GetType().Assembly));
+					m_AllBundles.Add(new WMXMLCommonUIBundle_ja());
 					System.Threading.Thread.CurrentThread.CurrentUICulture = installedCulture;
-					m_AllBundles.Add(new System.Resources.ResourceManager("com.rational.rose.rte.common.localization.XmlUIBundle_ja", base.GetType().Assembly));
+					m_AllBundles.Add(new XmlUIBundle_ja());
 				}
 				else
 				{
 					// Bundle order is lookup order: the first bundle holding a key wins in
 					// getLocalizedMessage and getLocalizedPoint.
-					m_AllBundles.Add(new System.Resources.ResourceManager("com.rational.rose.rte.common.localization.WebModelerUIBundle", System.Reflection.Assembly.GetExecutingAssembly()));
-					m_AllBundles.Add(new System.Resources.ResourceManager("com.rational.rose.rte.common.localization.WebModelerServicesBundle", System.Reflection.Assembly.GetExecutingAssembly()));
-					m_AllBundles.Add(new System.Resources.ResourceManager("com.rational.rose.rte.common.localization.WMXMLCommonUIBundle", System.Reflection.Assembly.GetExecutingAssembly()));
-					m_AllBundles.Add(new System.Resources.ResourceManager("com.rational.rose.rte.common.localization.XmlUIBundle", System.Reflection.Assembly.GetExecutingAssembly()));
+					m_AllBundles.Add(new WebModelerUIBundle());
+					m_AllBundles.Add(new WebModelerServicesBundle());
+					m_AllBundles.Add(new WMXMLCommonUIBundle());
+					m_AllBundles.Add(new XmlUIBundle());
 				}
 			}
 			catch (System.Resources.MissingManifestResourceException e) 

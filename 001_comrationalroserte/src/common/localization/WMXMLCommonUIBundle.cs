@@ -8,10 +8,9 @@ namespace com.rational.rose.rte.common.localization {
     
     /// <summary>
     /// Holds a fixed table of UI text, layout values and message templates, all built once in the
-    /// static constructor. Nothing in this class overrides the ResourceManager lookups, so the
-    /// entries are reached through getContents or the contents field.
+    /// static constructor. The ResourceManager lookups answer from this table (see ResourceBundle).
     /// </summary>
-    public class WMXMLCommonUIBundle : ResourceManager {
+    public class WMXMLCommonUIBundle : ResourceBundle {
         
         /// <summary>
         /// Each row is a two-element pair: index 0 is the string key and index 1 is the value. The
@@ -24,7 +23,7 @@ namespace com.rational.rose.rte.common.localization {
         /// Returns the shared array itself, not a copy. A caller that changes a row or a value
         /// changes it for every other caller.
         /// </summary>
-        public Object[][] getContents() {
+        public override Object[][] getContents() {
             return WMXMLCommonUIBundle.contents;
         }
         
@@ -62,8 +61,8 @@ namespace com.rational.rose.rte.common.localization {
                     new Object[] { "DIALOGSHEET_SHOW_AGAIN_CHECKBOX_LOCATION", new System.Drawing.Point(10, 300) }, 
                     new Object[] { "ERRORDIALOG_AUTO_SCALE_BASE_SIZE", new System.Drawing.Point(5, 13) }, 
                     new Object[] { "ERRORDIALOG_CLIENT_SIZE", new System.Drawing.Point(326, 90) }, 
-                    new Object[] { "ERRORDIALOG_BOTTON1_SIZE", new System.Drawing.Point(75, 23) }, 
-                    new Object[] { "ERRORDIALOG_BOTTON1_LOCATION", new System.Drawing.Point(136, 48) }, 
+                    new Object[] { "ERRORDIALOG_BUTTON1_SIZE", new System.Drawing.Point(75, 23) }, 
+                    new Object[] { "ERRORDIALOG_BUTTON1_LOCATION", new System.Drawing.Point(136, 48) }, 
                     new Object[] { "ERRORDIALOG_LABEL1_SIZE", new System.Drawing.Point(296, 26) }, 
                     new Object[] { "ERRORDIALOG_LABEL1_LOCATION", new System.Drawing.Point(16, 8) }, 
                     new Object[] { "ABSTRACTPROGRESSBARPAGE_LABEL_SIZE", new System.Drawing.Point(407, 13) }, 
@@ -122,7 +121,7 @@ namespace com.rational.rose.rte.common.localization {
                     new Object[] { "DOCUMENTCOMPARE_UNKNOWN_NODE", "Unknown" }, 
                     new Object[] { "DOCUMENTCOMPARE_MISMATCH_START", "-------Potential reason for previous mismatch-------START " }, 
                     new Object[] { "DOCUMENTCOMPARE_MISMATCH_END", "-------Potential reason for previous mismatch-------END " }, 
-                    new Object[] { "LOGWRITER_H_SEPAROTOR", "===============================================================" }, 
+                    new Object[] { "LOGWRITER_H_SEPARATOR", "===============================================================" }, 
                     new Object[] { "LOGWRITER_COMPARE_FILES_TITLE", "Comparison of files {0} and {1}" }, 
                     new Object[] { "LOGWRITER_MISMATCH_ROOT_ELEMENT", "Root elements {0} in {1} and {2} in {3} are not the same." }, 
                     new Object[] { "LOGWRITER_ELEMENT_TAG_DIFFERENT", "Element {0} in {1} is not the same as element {2} in file {3}" }, 

@@ -7,7 +7,7 @@ namespace com.rational.rose.rte.common.localization {
     /// a Point. Keys must stay the same as in the other language tables or lookups for this culture
     /// will not find them.
     /// </summary>
-    public class WMXMLCommonUIBundle_ja : ResourceManager {
+    public class WMXMLCommonUIBundle_ja : ResourceBundle {
         #region Declarations
         #endregion
 
@@ -48,8 +48,8 @@ namespace com.rational.rose.rte.common.localization {
 			new object[] {"DIALOGSHEET_SHOW_AGAIN_CHECKBOX_LOCATION", new Point(10, 300)},
 			new object[] {"ERRORDIALOG_AUTO_SCALE_BASE_SIZE", new Point(5,12)},
 			new object[] {"ERRORDIALOG_CLIENT_SIZE", new Point(326,90)},
-			new object[] {"ERRORDIALOG_BOTTON1_SIZE", new Point(75,23)},
-			new object[] {"ERRORDIALOG_BOTTON1_LOCATION", new Point(136,48)},
+			new object[] {"ERRORDIALOG_BUTTON1_SIZE", new Point(75,23)},
+			new object[] {"ERRORDIALOG_BUTTON1_LOCATION", new Point(136,48)},
 			new object[] {"ERRORDIALOG_LABEL1_SIZE", new Point(296,26)},
 			new object[] {"ERRORDIALOG_LABEL1_LOCATION", new Point(16,8)},
 			new object[] {"ABSTRACTPROGRESSBARPAGE_LABEL_SIZE", new Point(407,13)},
@@ -108,7 +108,7 @@ namespace com.rational.rose.rte.common.localization {
 			new object[] {"DOCUMENTCOMPARE_UNKNOWN_NODE", "未知のノード"},
 			new object[] {"DOCUMENTCOMPARE_MISMATCH_START", "-------前の処理で不一致を発生させたと考えられる原因-------開始"},
 			new object[] {"DOCUMENTCOMPARE_MISMATCH_END", "-------前の処理で不一致を発生させたと考えられる原因-------終わり"},
-			new object[] {"LOGWRITER_H_SEPAROTOR", "==============================================================="},
+			new object[] {"LOGWRITER_H_SEPARATOR", "==============================================================="},
 			new object[] {"LOGWRITER_COMPARE_FILES_TITLE", "ファイル {0} と {1} の比較"},
 			new object[] {"LOGWRITER_MISMATCH_ROOT_ELEMENT", "ファイル {1} のルート要素 {0} とファイル {3} の {2} は同一要素ではありません。"},
 			new object[] {"LOGWRITER_ELEMENT_TAG_DIFFERENT", "ファイル {1} 内の要素 {0} とファイル {3} 内の要素 {2} は同一ではありません。  "},
@@ -132,7 +132,7 @@ namespace com.rational.rose.rte.common.localization {
 			new object[] {"LOGWRITER_EXCEPTION", "例外が発生しました。 "},
 			new object[] {"DUBLINFACADE_LOGICALVIEW", "論理ビュー"},
 			new object[] {"DUBLINFACADE_COMPONENTVIEW", "コンポーネント ビュー"}	};
-        public object[][] getContents()
+        public override object[][] getContents()
         {
             return contents;
         }

@@ -6,7 +6,7 @@ namespace com.rational.rose.rte.common.localization
 	/// <summary>
 	/// This class defines the string keys that correspond to the given services messages
 	/// </summary>
-	public class WebModelerServicesBundle : ResourceManager
+	public class WebModelerServicesBundle : ResourceBundle
 	{
 
 		/// <summary>
@@ -188,7 +188,7 @@ namespace com.rational.rose.rte.common.localization
 		/// Returns the key/value pairs of this bundle.
 		/// </summary>
 		/// <returns></returns>
-		public virtual System.Object[][] getContents()
+		public override System.Object[][] getContents()
 		{
 			// Returns the shared static array itself, so a caller that modifies it changes the
 			// data for everyone.

@@ -8,7 +8,7 @@ namespace com.rational.rose.rte.common.localization
 /**
  *  Localizable strings for Web Modeler Services
  **/
-public class WebModelerServicesBundle_ja : ResourceManager
+public class WebModelerServicesBundle_ja : ResourceBundle
 {
     /** Unhandled exception **/
     public const string
@@ -332,7 +332,7 @@ public class WebModelerServicesBundle_ja : ResourceManager
     /**
      * Access method to get the key/resource pairs.
      **/
-    public object[][] getContents()
+    public override object[][] getContents()
     {
         // This returns the shared static array itself, not a copy, so callers must treat it and
         // its rows as read-only. Any write to a row changes the text for every later lookup in the

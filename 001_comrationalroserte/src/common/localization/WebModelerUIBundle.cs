@@ -9,10 +9,10 @@ namespace com.rational.rose.rte.common.localization
 
     /// <summary>
     /// This class holds the English UI text and the Windows Forms layout values for the web
-    /// modeling dialogs, as one key/value table. The class adds only that table and its accessor to
-    /// ResourceManager.
+    /// modeling dialogs, as one key/value table; the ResourceManager lookups answer from it (see
+    /// ResourceBundle).
     /// </summary>
-    public class WebModelerUIBundle : ResourceManager
+    public class WebModelerUIBundle : ResourceBundle
     {
 	/// <summary>
 	/// This key is used in the table for the display text of a boolean true value. Code that
@@ -614,7 +614,7 @@ namespace com.rational.rose.rte.common.localization
         /// <summary>
         /// This exposes the raw key/value table, in the same row order as it is declared.
         /// </summary>
-        public object[][] getContents()
+        public override object[][] getContents()
         {
             // This returns the shared static array itself, not a copy. A change a caller makes to
             // a row is therefore seen by every other user of this table for the rest of the

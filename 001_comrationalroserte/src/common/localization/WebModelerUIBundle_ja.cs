@@ -8,7 +8,7 @@ namespace com.rational.rose.rte.common.localization
     /// of contents is a two-element array: the key first, then the value. A value is a string or a
     /// System.Drawing.Point.
     /// </summary>
-    public class WebModelerUIBundle_ja : System.Resources.ResourceManager
+    public class WebModelerUIBundle_ja : ResourceBundle
 	{
 		/// <summary>
 		/// These constants are both lookup keys and field names. A const is copied into every
@@ -43,7 +43,7 @@ namespace com.rational.rose.rte.common.localization
 		/// Returns the shared array itself, not a copy. A caller that writes into a row changes the
 		/// value for every later reader in the process.
 		/// </summary>
-		public System.Object[][] getContents()
+		public override System.Object[][] getContents()
 		{
 			return contents;
 		}

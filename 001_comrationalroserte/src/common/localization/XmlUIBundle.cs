@@ -6,7 +6,7 @@ namespace com.rational.rose.rte.common.localization
 
 	/// <summary> Resources for Rational Rose XML Generator tool.
 	/// </summary>
-	public class XmlUIBundle : ResourceManager
+	public class XmlUIBundle : ResourceBundle
 	{
 
         public const System.String TRUE_Renamed = "TRUE";
@@ -44,7 +44,7 @@ namespace com.rational.rose.rte.common.localization
         /// Returns the shared static array itself, not a copy. A caller that replaces an entry
         /// therefore changes it for every instance and every later lookup.
         /// </summary>
-        public System.Object[][] getContents()
+        public override System.Object[][] getContents()
         {
             return contents;
         }

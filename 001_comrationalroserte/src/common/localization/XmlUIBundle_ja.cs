@@ -8,7 +8,7 @@ namespace com.rational.rose.rte.common.localization
 	/// Holds the Japanese interface text and layout values for the XML schema preferences dialog
 	/// and the new-namespace dialog as key/value rows.
 	/// </summary>
-	public class XmlUIBundle_ja:ResourceManager
+	public class XmlUIBundle_ja:ResourceBundle
 	{
 		/// <summary>
 		/// The TRUE and FALSE constants are not keys in the contents table below; they only sit
@@ -39,7 +39,7 @@ namespace com.rational.rose.rte.common.localization
 		/// Returns the shared static table itself rather than a copy, so changes made by a caller
 		/// are seen by every user of this bundle.
 		/// </summary>
-		public System.Object[][] getContents()
+		public override System.Object[][] getContents()
 		{
 			// Callers get the same array on every call.
 			return contents;
