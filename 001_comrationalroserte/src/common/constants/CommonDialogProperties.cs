@@ -18,6 +18,13 @@ namespace com.rational.rose.rte.common.constants
 		private static ILocalizationFacade localizationFacade = WebModelerFactory.Instance.LocalizationFacade;
 
 		/// <summary>
+		/// An explicit static constructor, here and in each nested class, makes the fields read the
+		/// facade when the class is first used, not earlier when the runtime compiles a method that
+		/// uses it, which may be before the factory is initialized.
+		/// </summary>
+		static CommonDialogProperties() {}
+
+		/// <summary>
 		/// Read once and cached for the life of the process, so a change of UI language after first
 		/// use is not picked up.
 		/// </summary>
@@ -35,6 +42,7 @@ namespace com.rational.rose.rte.common.constants
 		/// </summary>
 		public class DialogSheet
 		{
+			static DialogSheet() {}
 			/// <summary>
 			/// Sizes are stored as Point, so X carries the width and Y the height; callers convert
 			/// these before assigning a control's Size.
@@ -72,10 +80,7 @@ namespace com.rational.rose.rte.common.constants
 		/// </summary>
 		public class ErrorDialog
 		{
-			/// <summary>
-			/// The key spelling here differs from the other ERRORDIALOG keys, so the resource file
-			/// must hold it in exactly this form.
-			/// </summary>
+			static ErrorDialog() {}
 			public static readonly Point AUTO_SCALE_BASE_SIZE		=	localizationFacade.getLocalizedPoint("ERRORDIALOG_AUTO_SCALE_BASE_SIZE");
 			public static readonly Point CLIENT_SIZE				=	localizationFacade.getLocalizedPoint("ERRORDIALOG_CLIENT_SIZE");
 			public static readonly Point BUTTON1_LOCATION			=	localizationFacade.getLocalizedPoint("ERRORDIALOG_BUTTON1_LOCATION");
@@ -89,6 +94,7 @@ namespace com.rational.rose.rte.common.constants
 		/// </summary>
 		public class AbstractProgressBarPage
 		{
+			static AbstractProgressBarPage() {}
 			public static readonly Point LABEL_LOCATION				=	localizationFacade.getLocalizedPoint("ABSTRACTPROGRESSBARPAGE_LABEL_LOCATION");
 			public static readonly Point LABEL_SIZE					=	localizationFacade.getLocalizedPoint("ABSTRACTPROGRESSBARPAGE_LABEL_SIZE");
 			public static readonly Point PROGRESSBAR_LOCATION		=	localizationFacade.getLocalizedPoint("ABSTRACTPROGRESSBARPAGE_PROGRESSBAR_LOCATION");
@@ -105,6 +111,7 @@ namespace com.rational.rose.rte.common.constants
 		/// </summary>
 		public class WizardSheet
 		{
+			static WizardSheet() {}
 			public static readonly Point AUTO_SCALE_BASE_SIZE		=	localizationFacade.getLocalizedPoint("WIZARDSHEET_AUTO_SCALE_BASE_SIZE");
 			public static readonly Point CLIENT_SIZE				=	localizationFacade.getLocalizedPoint("WIZARDSHEET_CLIENT_SIZE");
 			public static readonly Point UPPER_DIVIDER_LOCATION		=	localizationFacade.getLocalizedPoint("WIZARDSHEET_UPPER_DIVIDER_LOCATION");

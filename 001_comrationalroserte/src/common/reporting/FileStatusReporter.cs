@@ -6,8 +6,8 @@ namespace com.rational.rose.rte.common.reporting
 	
 	
 	/// <summary>
-	/// Holds the status file path and the file system facade; all of its methods leave the file and
-	/// the messages untouched.
+	/// Writes each message, in the verbose form, to the status file. The file is created anew on
+	/// the first message after it was closed, or when the status file is cleared.
 	/// </summary>
 	public class FileStatusReporter:IStatusReporter
 	{
@@ -26,15 +26,36 @@ namespace com.rational.rose.rte.common.reporting
 		
 		internal virtual void  createOutputFile()
 		{
+			closeOutputFile();
+			try
+			{
+				m_FileSystemFacade.createDirectoryStructure(m_OutputFileName);
+				writer = new StreamWriter(m_OutputFileName, false);
+				m_FileCreated = true;
+			}
+			catch (IOException e)
+			{
+				System.Console.Error.WriteLine(e.Message);
+			}
 		}
 		
 		
 		internal virtual void  closeOutputFile()
 		{
+			if (m_FileCreated)
+				writer.Close();
+			m_FileCreated = false;
 		}
 		
 		public virtual void  reportStatus(StatusType statusType, System.String localizedMessage, System.String verboseLocalizedMessage)
 		{
+			if (!m_FileCreated)
+				createOutputFile();
+			if (m_FileCreated)
+			{
+				writer.WriteLine(verboseLocalizedMessage);
+				writer.Flush();
+			}
 		}
 	}
 }

@@ -59,7 +59,7 @@ namespace com.rational.rose.rte.common.reporting
 		{
 			System.String debugPath = m_PersistantStorageFacade.DebugOutputDirectory;
 			// Removes every .xml file in the debug directory, not only the dumps written here.
-			m_FileSystemFacade.deleteFilesOfTypeFromDirectory(debugPath, "xml");
+			m_FileSystemFacade.deleteFilesOfTypeFromDirectory(debugPath, "*.xml");
 		}
 		
 		

@@ -3,7 +3,8 @@ using System;
 namespace com.rational.rose.rte.common.reporting
 {
     /// <summary>
-    /// Each dump file is named after the service, in the debug output directory.
+    /// Each dump file is named after the service, in the debug output directory; dumps are written
+    /// only while debug logging is on.
     /// </summary>
     public class XmlDumper
     {
@@ -27,6 +28,12 @@ namespace com.rational.rose.rte.common.reporting
 
         internal virtual void xmlDump(System.String serviceName, IXmlTraverser traverser)
         {
+            if (!m_PersistantStorageFacade.DebugLoggingEnabled)
+                return;
+            IXmlWriter xmlWriter = new XmlWriter();
+            xmlWriter.Traverser = traverser;
+            xmlWriter.generateXml();
+            xmlWriter.writeFile(getFileName(serviceName));
         }
     }
 }

@@ -19,6 +19,13 @@ namespace com.rational.rose.rte.xml.constants
 		/// </summary>
 		private static ILocalizationFacade localizationFacade = XmlFactory.Instance.LocalizationFacade;
 
+		/// <summary>
+		/// An explicit static constructor, here and in each nested class that reads the facade,
+		/// makes the fields read it when the class is first used, not earlier when the runtime
+		/// compiles a method that uses it, which may be before the factory is initialized.
+		/// </summary>
+		static DialogProperties() {}
+
 		//Default Button Texts
 		public static readonly string OK_BUTTON_TEXT = localizationFacade.getLocalizedMessage("OK_BUTTON_TEXT");
 		/// <summary>
@@ -35,6 +42,7 @@ namespace com.rational.rose.rte.xml.constants
 		/// </summary>
 		public class UserPreferences
 		{
+			static UserPreferences() {}
 			//Dialog title.
 			public static readonly string DIALOG_TITLE = localizationFacade.getLocalizedMessage("XML_USER_PREFS_DIALOG_TITLE");
         
@@ -134,6 +142,7 @@ namespace com.rational.rose.rte.xml.constants
 		/// </summary>
 		public class AddSchemaNamespaceDialog
 		{
+			static AddSchemaNamespaceDialog() {}
 			// Dialog title.
 			public static readonly string DIALOG_TITLE = localizationFacade.getLocalizedMessage("ADDSCHEMANAMESPACEDIALOG_DIALOG_TITLE");
 
