@@ -33,8 +33,9 @@ namespace com.rational.rose.rte.common.reporting
 				writer = new StreamWriter(m_OutputFileName, false);
 				m_FileCreated = true;
 			}
-			catch (IOException e)
+			catch (System.Exception e)
 			{
+				// A status file that cannot be written is reported on the console and skipped.
 				System.Console.Error.WriteLine(e.Message);
 			}
 		}
