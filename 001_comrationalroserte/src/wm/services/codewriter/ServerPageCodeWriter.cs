@@ -1,6 +1,7 @@
 using com.rational.rose.rte.wm.models.metaModel;
 using com.rational.rose.rte.wm.models.metaModel.classes;
 using com.rational.rose.rte.wm.models.metaModel.classes.asp;
+using com.rational.rose.rte.wm.models.metaModel.classes.html;
 using com.rational.rose.rte.common.models.metaModel;
 using com.rational.rose.rte.common.fileSystem;
 using com.rational.rose.rte.common.services.parser;

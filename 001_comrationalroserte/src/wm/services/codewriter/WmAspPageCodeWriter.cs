@@ -2,6 +2,7 @@ using System;
 using com.rational.rose.rte.wm.models.metaModel;
 using com.rational.rose.rte.wm.models.metaModel.classes;
 using com.rational.rose.rte.wm.models.metaModel.classes.asp;
+using com.rational.rose.rte.wm.models.metaModel.classes.html;
 using com.rational.rose.rte.common.models.metaModel;
 using com.rational.rose.rte.common.models;
 using com.rational.rose.rte.common.services.parser;

@@ -352,7 +352,7 @@ namespace com.rational.rose.rte.wm.services.modelwriter
                                         IRTEClass roseClass = (IRTEClass) mapping.getPage(target);
                                         rteRelation = rteClass.addAssociation(roseClass);
                                         rteRelation.Stereotype = "Include";
-                                        System.String includeType = includeRelation.IncludeType;
+                                        System.String includeType = includeRelation.IncludeType.IncludeKey;
                                         rteRelation.resetTagValues();
                                         setTagvalue(includeRelation.TokenData, rteRelation);
                                     }
