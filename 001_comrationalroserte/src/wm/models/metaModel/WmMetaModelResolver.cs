@@ -93,10 +93,8 @@ namespace com.rational.rose.rte.wm.models.metaModel
 				{
 					string pageFullyQualifiedName = pageFileSystemElement.FullyQualifiedName;
 					string normalizedFQN = normalizeSlashes(pageFullyQualifiedName);
-					// The duplicate check uses the raw name while the stored key is normalized and
-					// upper-cased, so this test does not find existing keys and a later page with
-					// the same key reaches PutElement.
-					if (pageFullyQualifiedName != "" && !m_pageMap.ContainsKey(pageFullyQualifiedName))
+					// The first page stored under a key is kept.
+					if (pageFullyQualifiedName != "" && !m_pageMap.ContainsKey(normalizedFQN.ToUpper()))
 					{
 						SupportClass.PutElement(m_pageMap, normalizedFQN.ToUpper(), page);
 					}
