@@ -446,6 +446,11 @@ namespace com.rational.rose.rte.wm.models.metaModel
 					return null;
 				}
 				StringBuilder upSrcDirStrBld = new StringBuilder();
+				// The tokenizer drops the leading slash of an absolute source path; it is put back.
+				if (relativeSourcePath.StartsWith("/"))
+				{
+					upSrcDirStrBld.Append('/');
+				}
 				for (int i = numberOfCurSrcDirectories - numberOfUpperDirectories; i > 0; --i)
 				{
 					upSrcDirStrBld.Append(srcDirType.NextToken()).Append('/');
@@ -460,12 +465,7 @@ namespace com.rational.rose.rte.wm.models.metaModel
 					}
 				}
 				string relPartDir = relPartStrBld.ToString();
-				// With no directory left after the up-levels, null is returned.
-				if (relPartDir.Length == 0)
-				{
-					return null;
-				}
-				if (relPartDir[0] == '/')
+				if (relPartDir.Length > 0 && relPartDir[0] == '/')
 				{
 					relPartDir = relPartDir.Substring(1);
 				}
