@@ -533,6 +533,7 @@ public class AspScriptHandler : AbstractMultipleHandler,IAspHandler
 							// A ByRef or ByVal modifier is not an argument name, so the machine is
 							// put back in its previous state and the modifier text is dropped.
 							machine.forceState(currentState);
+							sb = new StringBuilder();
 							continue;
 						}
 						else if (prevState is State_Is_Function_Parse_Until_End)
