@@ -46,7 +46,7 @@ namespace com.rational.rose.rte.wm.services.parser.asp
 				{
 					isIncludeTag = true;
 				}
-				else if ((INCLUDE_TOKEN.IndexOf(uppercaseSB.ToString()) != 0) && (INCLUDE_TOKEN.ToUpper().IndexOf(uppercaseSB.ToString()) != 0))
+				else if (INCLUDE_TOKEN.ToUpper().IndexOf(uppercaseSB.ToString().ToUpper()) != 0)
 				{
 					break;
 				}
