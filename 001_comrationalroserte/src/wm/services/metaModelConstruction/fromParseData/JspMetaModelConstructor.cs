@@ -74,7 +74,17 @@ namespace com.rational.rose.rte.wm.services.metaModelConstruction.fromParseData
 				mmBeanRelation.setCodeModelElement(beanCME);
 			}
 			
-			tokenTree.findNonUniqueNodeInANonUniqueNodeCollection("JSPDirectiveBlock", "@TOKEN_TYPE@", "Include");
+			// Include directives become includes of the directive type; the search gives null when
+			// there is none. The token type label is dropped as for the page directive.
+			CodeModelElementCollection includeDirectives = tokenTree.findNonUniqueNodeInANonUniqueNodeCollection("JSPDirectiveBlock", "@TOKEN_TYPE@", "Include");
+			while (includeDirectives != null && includeDirectives.hasMoreElements())
+			{
+				ICodeModelElement includeDirectiveCME = includeDirectives.nextElement();
+				ITokenData includeTokenData = includeDirectiveCME.TokenData;
+				includeTokenData.removeValueAtIndex(includeTokenData.getIndexOfKey("@TOKEN_TYPE@"));
+				IInclude includeDirective = mmJspPage.createInclude(includeTokenData, com.rational.rose.rte.wm.models.metaModel.classes.Include.JspDirectiveIncludeType, false);
+				includeDirective.setCodeModelElement(includeDirectiveCME);
+			}
 			
 			// Include actions are all created with the JSP action include type, which tells them
 			// apart from other kinds of include.
