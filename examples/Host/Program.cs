@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.InteropServices;
 using Interop.Rational.RationalRose;
-using Microsoft.Win32;
-using RegistryConstants = com.rational.rose.rte.common.persistantStorage.RegistryWrapper.Constants;
 
 namespace Host
 {
@@ -25,7 +22,7 @@ namespace Host
 		public static int Main(string[] args)
 		{
 			string repo = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../.."));
-			installSettings(repo);
+			HostStart.installSettings(repo);
 			s_App = new RoseApplicationClass();
 			s_Answerer = new FormAnswerer();
 			start("Web Modeler", "wm-xml.DublinWebModelerAddin");
@@ -45,7 +42,7 @@ namespace Host
 				}
 				catch (Exception e)
 				{
-					Console.WriteLine("error: " + (e is TargetInvocationException ? e.InnerException : e).Message);
+					Console.WriteLine("error: " + e.Message);
 				}
 				foreach (string text in s_App.ErrorLog) Console.WriteLine("log: " + text);
 				s_App.ErrorLog.Clear();
@@ -53,43 +50,22 @@ namespace Host
 			return 0;
 		}
 
-		/// <summary>What the add-ins' installer would write: the folders of this repository.</summary>
-		private static void installSettings(string repo)
-		{
-			string debug = Path.Combine(repo, "examples", "Host", "debug");
-			Directory.CreateDirectory(debug);
-			using (RegistryKey key = Registry.LocalMachine.CreateSubKey(RegistryConstants.WM_HKEY_LOCAL_MACHINE))
-			{
-				key.SetValue(RegistryConstants.GRAPHICS_KEY_VALUE_NAME, Path.Combine(repo, "001_comrationalroserte", "graphics"));
-				key.SetValue(RegistryConstants.DEBUG_OUTPUT_DIRECTORY_KEY_VALUE_NAME, debug);
-				key.SetValue(RegistryConstants.STATUS_OUTPUT_FILE, "status.txt");
-				key.SetValue(RegistryConstants.HELPFILENAME_KEY_VALUE_NAME, "webmodeler.hlp");
-			}
-			using (RegistryKey key = Registry.LocalMachine.CreateSubKey(RegistryConstants.WM_HKEY_LOCAL_MACHINE_ROSEINSTALL))
-			{
-				key.SetValue(RegistryConstants.HELPFILEDIR_KEY_VALUE_NAME, Path.Combine(repo, "001_comrationalroserte", "help") + Path.DirectorySeparatorChar);
-			}
-		}
-
-		/// <summary>Registers the add-in, creates its class by ProgId as the host does, and activates it.</summary>
 		private static void start(string name, string progId)
 		{
-			((RoseAddInManagerClass) s_App.AddInManager).AddAddIn(name);
-			Type type = Assembly.Load("wm-xml").GetTypes().FirstOrDefault(t => t.GetCustomAttributes(typeof(ProgIdAttribute), false).Cast<ProgIdAttribute>().Any(a => a.Value == progId));
-			if (type == null)
+			try
 			{
-				Console.WriteLine("no class with ProgId " + progId);
-				return;
+				s_AddIns[name] = HostStart.activate(s_App, name, progId);
+				Console.WriteLine("activated " + name);
 			}
-			s_AddIns[name] = Activator.CreateInstance(type);
-			call(name, "OnActivate", s_App);
-			Console.WriteLine("activated " + name);
+			catch (Exception e)
+			{
+				Console.WriteLine("not activated " + name + ": " + e.Message);
+			}
 		}
 
 		private static object call(string addIn, string method, params object[] args)
 		{
-			object target = s_AddIns[addIn];
-			return target.GetType().GetMethod(method).Invoke(target, args);
+			return HostStart.call(s_AddIns[addIn], method, args);
 		}
 
 		private static RoseModelClass Model { get { return (RoseModelClass) s_App.CurrentModel; } }
