@@ -50,6 +50,8 @@ namespace Tests
 		}
 	}
 
+	// With the other tests that initialize the factory and set its settings: not in parallel.
+	[Collection("SharedServices")]
 	public class DialogTests : IClassFixture<DialogSettings>
 	{
 		// Answers the first form of type T that shows up, from this thread's message loop, as a
