@@ -151,7 +151,12 @@ namespace Host
 
 		private static IEnumerable<RoseContextMenuItemClass> menuItems(string addIn, short itemType)
 		{
-			RoseAddInClass roseAddIn = (RoseAddInClass) s_App.AddInManager.AddIns.GetFirst(addIn);
+			IRoseAddInCollection addIns = s_App.AddInManager.AddIns;
+			RoseAddInClass roseAddIn = null;
+			for (short i = 1; i <= addIns.Count; i++)
+			{
+				if (addIns.GetAt(i).Name == addIn) roseAddIn = (RoseAddInClass) addIns.GetAt(i);
+			}
 			return roseAddIn.ContextMenuItems.Where(i => i.InternalName != "" && (itemType == 0 || i.ItemType == itemType));
 		}
 
