@@ -215,6 +215,11 @@ namespace Interop.Rational.RationalRose
 		internal ClassDependencyCollection(IEnumerable<IRoseClassDependency> items) : base(items) { }
 	}
 
+	internal class ModuleDependencyCollection : RoseCollection<IRoseModuleDependency>, IRoseModuleDependencyCollection
+	{
+		internal ModuleDependencyCollection(IEnumerable<IRoseModuleDependency> items) : base(items) { }
+	}
+
 	internal class AddInCollection : RoseCollection<IRoseAddIn>, IRoseAddInCollection
 	{
 		internal AddInCollection(IEnumerable<IRoseAddIn> items) : base(items) { }

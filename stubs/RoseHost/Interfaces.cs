@@ -81,6 +81,17 @@ namespace Interop.Rational.RationalRose
 		string AssignedLanguage { get; set; }
 		IRoseClassCollection GetAssignedClasses();
 		string GetQualifiedName();
+		IRoseModuleDependencyCollection GetDependencies();
+		/// <summary>A new dependency of this module, without a supplier until SetSupplier.</summary>
+		IRoseModuleDependency AddDependency(string name);
+	}
+
+	public interface IRoseModuleDependency : IRoseItem
+	{
+		IRoseModule GetClient();
+		/// <summary>A module, subsystem, category or class; null until set.</summary>
+		IRoseItem GetSupplier();
+		void SetSupplier(IRoseItem supplier);
 	}
 
 	public interface IRoseClass : IRoseItem
@@ -175,6 +186,7 @@ namespace Interop.Rational.RationalRose
 
 	public interface IRoseClassDependency : IRoseItem
 	{
+		IRoseClass GetContextClass();
 		IRoseClass GetSupplierClass();
 	}
 
@@ -321,6 +333,12 @@ namespace Interop.Rational.RationalRose
 		short Count { get; }
 		IRoseClassDependency GetAt(short index);
 		IRoseClassDependency GetFirst(string name);
+	}
+
+	public interface IRoseModuleDependencyCollection
+	{
+		short Count { get; }
+		IRoseModuleDependency GetAt(short index);
 	}
 
 	public interface IRoseAddInCollection

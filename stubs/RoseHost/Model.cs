@@ -1,6 +1,6 @@
 // Stand-in: a plain in-memory stand-in for the host's COM interop, written from the add-in's calls.
 // The model: categories, classes, attributes, operations, parameters, associations and roles,
-// inherit relations, class dependencies, subsystems and modules, each with a stereotype,
+// inherit relations, class dependencies, subsystems, modules and their dependencies, each with a stereotype,
 // documentation and tool properties. Qualified names start with the root view
 // ("Logical View::a::B", "Component View::s::m"). Collections handed out are snapshots.
 using System.Collections.Generic;
@@ -388,7 +388,7 @@ namespace Interop.Rational.RationalRose
 
 		public IRoseClassDependency AddClassDependency(string name, string supplierClassName)
 		{
-			RoseClassDependencyClass dependency = new RoseClassDependencyClass(m_Model, name, m_Model.FindClass(supplierClassName));
+			RoseClassDependencyClass dependency = new RoseClassDependencyClass(m_Model, name, this, m_Model.FindClass(supplierClassName));
 			m_Dependencies.Add(dependency);
 			return dependency;
 		}
@@ -614,13 +614,16 @@ namespace Interop.Rational.RationalRose
 
 	public class RoseClassDependencyClass : RoseItemClass, RoseClassDependency
 	{
+		private readonly RoseClassClass m_Context;
 		private readonly RoseClassClass m_Supplier;
 
-		internal RoseClassDependencyClass(RoseModelClass model, string name, RoseClassClass supplier) : base(model, name)
+		internal RoseClassDependencyClass(RoseModelClass model, string name, RoseClassClass context, RoseClassClass supplier) : base(model, name)
 		{
+			m_Context = context;
 			m_Supplier = supplier;
 		}
 
+		public IRoseClass GetContextClass() { return m_Context; }
 		public IRoseClass GetSupplierClass() { return m_Supplier; }
 
 		public override string IdentifyClass()
@@ -681,6 +684,7 @@ namespace Interop.Rational.RationalRose
 	public class RoseModuleClass : RoseItemClass, RoseModule
 	{
 		private readonly RoseSubsystemClass m_Subsystem;
+		private readonly List<RoseModuleDependencyClass> m_Dependencies = new List<RoseModuleDependencyClass>();
 
 		internal RoseModuleClass(RoseModelClass model, RoseSubsystemClass subsystem, string name) : base(model, name)
 		{
@@ -701,9 +705,46 @@ namespace Interop.Rational.RationalRose
 			return m_Subsystem.GetQualifiedName() + "::" + Name;
 		}
 
+		internal override IEnumerable<RoseItemClass> Children
+		{
+			get { return m_Dependencies; }
+		}
+
+		public IRoseModuleDependencyCollection GetDependencies()
+		{
+			return new ModuleDependencyCollection(m_Dependencies);
+		}
+
+		public IRoseModuleDependency AddDependency(string name)
+		{
+			RoseModuleDependencyClass dependency = new RoseModuleDependencyClass(m_Model, name, this);
+			m_Dependencies.Add(dependency);
+			return dependency;
+		}
+
 		public override string IdentifyClass()
 		{
 			return "Module";
+		}
+	}
+
+	public class RoseModuleDependencyClass : RoseItemClass, IRoseModuleDependency
+	{
+		private readonly RoseModuleClass m_Client;
+		private IRoseItem m_Supplier;
+
+		internal RoseModuleDependencyClass(RoseModelClass model, string name, RoseModuleClass client) : base(model, name)
+		{
+			m_Client = client;
+		}
+
+		public IRoseModule GetClient() { return m_Client; }
+		public IRoseItem GetSupplier() { return m_Supplier; }
+		public void SetSupplier(IRoseItem supplier) { m_Supplier = supplier; }
+
+		public override string IdentifyClass()
+		{
+			return "ModuleDependency";
 		}
 	}
 }

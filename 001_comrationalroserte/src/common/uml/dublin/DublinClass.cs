@@ -53,7 +53,7 @@ namespace com.rational.rose.rte.common.uml.dublin
 		{
 			get
 			{
-				return null;
+				return DublinUtility.collectionToArray(RoseClass.GetAssignedModules());
 			}
 		}
 		

@@ -64,11 +64,15 @@ namespace com.rational.rose.rte.common.uml.dublin
 			
 		}
 		
+		/// <summary>
+		/// The package whose mirror subsystem holds this module (DublinUtility); a Null package when
+		/// no category has that path.
+		/// </summary>
 		public virtual com.rational.rose.rte.common.uml.interfaces.IRTEPackage ParentPackage
 		{
 			get
 			{
-				return null;
+				return createPackage(DublinUtility.getCategoryOfModule(RoseModule));
 			}
 		}
 		
@@ -90,19 +94,35 @@ namespace com.rational.rose.rte.common.uml.dublin
             return null;
 		}
 		
+		/// <summary>
+		/// A new unnamed dependency of this module; its supplier is set with setSupplier.
+		/// </summary>
 		public virtual com.rational.rose.rte.common.uml.interfaces.IRTEDependency createDependency()
 		{
-			return null;
+			return new DublinDependency(RoseModule.AddDependency(""));
 		}
 		
+		/// <summary>
+		/// The first dependency of this module whose supplier has the unique id of the given element,
+		/// or null.
+		/// </summary>
 		public virtual com.rational.rose.rte.common.uml.interfaces.IRTEDependency getDependencyToSupplier(com.rational.rose.rte.common.uml.interfaces.IRTEElement supplier)
 		{
+			Interop.Rational.RationalRose.IRoseModuleDependencyCollection dependencies = RoseModule.GetDependencies();
+			for (short i = 1; i <= dependencies.Count; i++)
+			{
+				Interop.Rational.RationalRose.IRoseModuleDependency dependency = dependencies.GetAt(i);
+				if (dependency.GetSupplier() != null && dependency.GetSupplier().GetUniqueID().Equals(supplier.UniqueId))
+				{
+					return new DublinDependency(dependency);
+				}
+			}
 			return null;
 		}
 		
 		public virtual System.Boolean hasDependencyToSupplier(com.rational.rose.rte.common.uml.interfaces.IRTEElement supplier)
 		{
-			return false;
+			return getDependencyToSupplier(supplier) != null;
 		}
 	}
 }

@@ -54,11 +54,20 @@ namespace com.rational.rose.rte.common.uml.dublin
 			set {}
 		}
 
+		/// <summary>
+		/// The packages directly below the root package, the level addPackage adds to.
+		/// </summary>
 		public virtual uml.IRTEElementCollection ApplicationRootPackages
 		{
 			get
 			{
-				return null;
+				DublinElementCollection packages = new DublinElementCollection();
+				IRoseCategoryCollection categories = RoseModel.RootCategory.Categories;
+				for (short i = 1; i <= categories.Count; i++)
+				{
+					packages.addElement(new DublinPackage(categories.GetAt(i)));
+				}
+				return packages;
 			}
 		}
 
@@ -269,8 +278,15 @@ namespace com.rational.rose.rte.common.uml.dublin
 			return new DublinComponent((IRoseModule) roseItem);
 		}
 
+		/// <summary>
+		/// Wraps a module or class dependency; null for any other object.
+		/// </summary>
 		public virtual uml.IRTEDependency getDependency(object roseDependency)
 		{
+			if (roseDependency is IRoseModuleDependency)
+				return new DublinDependency((IRoseModuleDependency) roseDependency);
+			else if (roseDependency is IRoseClassDependency)
+				return new DublinDependency((IRoseClassDependency) roseDependency);
 			return null;
 		}
 
@@ -657,9 +673,13 @@ namespace com.rational.rose.rte.common.uml.dublin
 			m_Rose.WriteErrorLog(text);
 		}
 
+		/// <summary>
+		/// The tool the XML add-in's tags are kept under; its model writers set them under the same
+		/// name.
+		/// </summary>
 		public virtual string getDomainName()
 		{
-			return "";
+			return com.rational.rose.rte.xml.constants.XmlAddinConst.DOMAIN_NAME;
 		}
 
 		public virtual string getTaggedValueSetName()
@@ -667,14 +687,33 @@ namespace com.rational.rose.rte.common.uml.dublin
 			return "";
 		}
 
+		/// <summary>
+		/// Returns a component instance using the native object instance; null unless it is a module.
+		/// </summary>
 		public virtual uml.IRTEComponent getComponent(object aComponent)
 		{
+			if (aComponent is IRoseModule)
+				return new DublinComponent((IRoseModule) aComponent);
 			return null;
 		}
 
+		/// <summary>
+		/// The package a class, component or package lies in; null for other elements and where there
+		/// is no such package.
+		/// </summary>
 		public virtual uml.IRTEPackage getEnclosingPackage(uml.IRTEElement rteElement)
 		{
-			return null;
+			uml.IRTEPackage enclosingPackage = null;
+			if (rteElement is uml.IRTEClass)
+				enclosingPackage = ((uml.IRTEClass) rteElement).ParentPackage;
+			else if (rteElement is uml.IRTEComponent)
+				enclosingPackage = ((uml.IRTEComponent) rteElement).ParentPackage;
+			else if (rteElement is uml.IRTEPackage)
+				enclosingPackage = ((uml.IRTEPackage) rteElement).ParentPackage;
+
+			if (enclosingPackage == null || enclosingPackage.Null)
+				return null;
+			return enclosingPackage;
 		}
 
 		public virtual void editFile(string fileName)

@@ -471,7 +471,8 @@ namespace com.rational.rose.rte.common.uml.dublin
 				tagSetName.CompareTo("Virtual Directory Tagged Value Set") == 0 ||
 				tagSetName.CompareTo("Client Page Tagged Value Set") == 0 ||
 				tagSetName.CompareTo("Link Tagged Value Set") == 0 ||
-				tagSetName.CompareTo("Server Page Tagged Value Set") == 0
+				tagSetName.CompareTo("Server Page Tagged Value Set") == 0 ||
+				tagSetName.CompareTo(com.rational.rose.rte.xml.constants.XmlAddinConst.TAGVALUESETNAME) == 0
 				)
 			{
 				unsortedPropCont = new PropertyContainer(roseItem.GetPropertyValue(toolName,ATTRIBUTE_PROPERTIES));

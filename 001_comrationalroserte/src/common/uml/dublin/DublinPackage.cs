@@ -67,10 +67,21 @@ namespace com.rational.rose.rte.common.uml.dublin
         {
             get { return createPackage(RoseCategory.ParentCategory); }
         }
+        /// <summary>
+        /// The modules of the subsystem that mirrors this package (DublinUtility); empty when there
+        /// is none yet.
+        /// </summary>
         public virtual uml.IRTEComponent[] Components
         {
-            // Always null, never an empty array, so callers must check before iterating.
-            get { return null; }
+            get
+            {
+                IRoseSubsystem subsystem = DublinUtility.getSubsystemOfCategory(RoseCategory, false);
+                if (subsystem == null)
+                {
+                    return new uml.IRTEComponent[0];
+                }
+                return DublinUtility.collectionToArray(subsystem.Modules);
+            }
         }
 
 		public DublinPackage(IRoseCategory roseCategory) : base((IRoseItem)roseCategory)
@@ -176,30 +187,60 @@ namespace com.rational.rose.rte.common.uml.dublin
 			return createAssociation(RoseCategory.Associations.GetWithUniqueID(uniqueId));
 		}
 
+        /// <summary>
+        /// Adds a module to the subsystem that mirrors this package, adding that subsystem first if
+        /// it is missing.
+        /// </summary>
         public virtual uml.IRTEComponent addComponent(string componentName)
         {
-            return null;
+            return createComponent(DublinUtility.getSubsystemOfCategory(RoseCategory, true).AddModule(componentName));
         }
 
+        /// <summary>
+        /// defaultName itself while no class below this package has that name, else defaultName with
+        /// the first number from 1 that makes it unused.
+        /// </summary>
         public virtual string getNewClassDefaultName(string defaultName)
         {
-            return "";
+            string name = defaultName;
+            for (int suffix = 1; doesClassNameExist(name); suffix++)
+            {
+                name = defaultName + suffix;
+            }
+            return name;
         }
 
         public virtual string getNewPackageDefaultName(string defaultName)
         {
-            return "";
+            string name = defaultName;
+            for (int suffix = 1; doesPackageNameExist(name); suffix++)
+            {
+                name = defaultName + suffix;
+            }
+            return name;
         }
 
         public virtual string getNewComponentDefaultName(string defaultName)
         {
-            return "";
+            string name = defaultName;
+            for (int suffix = 1; doesComponentNameExist(name); suffix++)
+            {
+                name = defaultName + suffix;
+            }
+            return name;
         }
 
         public virtual bool doesComponentNameExist(string name) 
         {
-            // Always reports the name as taken.
-            return true;
+            // Like the class and package checks, the match ignores case.
+            foreach (uml.IRTEComponent component in Components)
+            {
+                if (component.Name.ToUpper().Equals(name.ToUpper()))
+                {
+                    return true;
+                }
+            }
+            return false;
         }
     }
 }

@@ -124,6 +124,44 @@ namespace com.rational.rose.rte.common.uml.dublin
 		}
 		
 		/// <summary>
+		/// The component view mirrors the logical view by name: the components of a package are the
+		/// modules of the subsystem with the package's path below the root subsystem. Returns that
+		/// subsystem, adding the missing levels when create is true, else null where one is missing.
+		/// </summary>
+		internal static Interop.Rational.RationalRose.IRoseSubsystem getSubsystemOfCategory(Interop.Rational.RationalRose.IRoseCategory category, bool create)
+		{
+			// The first name of a qualified name is the root view itself.
+			string[] names = category.GetQualifiedName().Split(new string[] {"::"}, StringSplitOptions.None);
+			Interop.Rational.RationalRose.IRoseSubsystem subsystem = category.Model.RootSubsystem;
+			for (int i = 1; i < names.Length && subsystem != null; i++)
+			{
+				Interop.Rational.RationalRose.IRoseSubsystem child = subsystem.Subsystems.GetFirst(names[i]);
+				if (child == null && create)
+				{
+					child = subsystem.AddSubsystem(names[i]);
+				}
+				subsystem = child;
+			}
+			return subsystem;
+		}
+
+		/// <summary>
+		/// The package a module belongs to: the category with the path of the module's subsystem below
+		/// the root category, or null when there is none.
+		/// </summary>
+		internal static Interop.Rational.RationalRose.IRoseCategory getCategoryOfModule(Interop.Rational.RationalRose.IRoseModule module)
+		{
+			// The first name is the root view, the last one the module's own.
+			string[] names = module.GetQualifiedName().Split(new string[] {"::"}, StringSplitOptions.None);
+			Interop.Rational.RationalRose.IRoseCategory category = module.Model.RootCategory;
+			for (int i = 1; i < names.Length - 1 && category != null; i++)
+			{
+				category = category.Categories.GetFirst(names[i]);
+			}
+			return category;
+		}
+
+		/// <summary>
 		/// Returns the variant's items as an object array, a one-element array for a single object,
 		/// or null when neither applies.
 		/// </summary>
