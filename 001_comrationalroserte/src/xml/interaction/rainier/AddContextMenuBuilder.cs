@@ -25,6 +25,7 @@ namespace com.rational.rose.rte.xml.interaction.rainier
 			// command passes the same label for all three of its text arguments.
 			CommandCollection commandCollection = new CommandCollection();
 			
+			commandCollection.addElement(new Command((int) com.rational.rose.rte.xml.constants.CommandConstants.ADD_ATTRIBUTE, "Attribute", "Attribute", "Attribute"));
 			commandCollection.addElement(new Command((int) com.rational.rose.rte.xml.constants.CommandConstants.ADD_ATTRIBUTE_GROUP, "Attribute Group", "Attribute Group", "Attribute Group"));
 			commandCollection.addElement(new Command((int)com.rational.rose.rte.xml.constants.CommandConstants.ADD_ELEMENT, "Element", "Element", "Element"));
 			commandCollection.addElement(new Command((int)com.rational.rose.rte.xml.constants.CommandConstants.ADD_GROUP, "Group", "Group", "Group"));
