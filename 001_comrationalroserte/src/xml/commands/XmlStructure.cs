@@ -33,7 +33,8 @@ namespace com.rational.rose.rte.xml.commands
 
 					com.rational.rose.rte.common.uml.interfaces.IRTEComponent schemaReferenceByClass = modelElement.AssignedComponent;
 					
-					if(schemaReferenceByClass == null)
+					// The class wraps a Null component when it has no schema.
+					if(schemaReferenceByClass == null || schemaReferenceByClass.Null)
 						return;
 
 					XmlFactory.Instance.StructureModelWriter.write(xmlStructureNode, modelElement, schemaReferenceByClass);

@@ -120,6 +120,9 @@ namespace com.rational.rose.rte.xml.interaction
 			// Length without first checking for null.
 			System.String[] tempAux = new System.String[0];
 			this.m_ExistingPackageNames = tempAux;
+			// The dialog writes only false, when its "show this again" box is ticked, so the
+			// dialog stays on unless the user says otherwise.
+			this.m_showDialogAgain = true;
 		}
 	}
 }

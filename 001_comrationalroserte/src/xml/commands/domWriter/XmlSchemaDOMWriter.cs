@@ -94,9 +94,9 @@ namespace com.rational.rose.rte.xml.commands.domWriter
             if (!defaultSchemaExists)
             {
                 XmlElement tagValueElement = m_DOMDoc.CreateElement("Property");
-                // The flag goes onto the root element itself, unlike the other overloads. The
-                // Property child appended below stays empty.
-                setAttribute(root, XmlSchemaConst.TAGVALUEDEFINITIONS[1], "true");
+                // The flag goes onto the Property child, where the schema model writer reads the
+                // tag values, as in the other overloads.
+                setAttribute(tagValueElement, XmlSchemaConst.TAGVALUEDEFINITIONS[1], "true");
                 root.AppendChild(tagValueElement);
             }
             return xmlDoc;
