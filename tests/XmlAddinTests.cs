@@ -149,7 +149,7 @@ namespace Tests
 			{
 				field<TextBox>(dialog, "m_namespaceNameEdit").Text = "po";
 				field<TextBox>(dialog, "m_targetNamespaceURIEdit").Text = "http://example.org/po";
-				field<TextBox>(dialog, "m_schemaFileNameEdit").Text = "po.xsd";
+				field<TextBox>(dialog, "m_schemaFileNameEdit").Text = "/srv/po.xsd";
 				field<Button>(dialog, "m_okButton").PerformClick();
 			});
 			pick(Root, 103);
@@ -160,7 +160,7 @@ namespace Tests
 			IRoseModule schema = mirror(po).Modules.GetFirst("po.xsd");
 			Assert.Equal("XmlSchema", schema.Stereotype);
 			Assert.Equal("true", tag(schema, "defaultSchema"));
-			Assert.Equal("po.xsd", tag(schema, "fullyQualifiedPath"));
+			Assert.Equal("/srv/po.xsd", tag(schema, "fullyQualifiedPath"));
 			Assert.Same(po, supplier(schema));
 			// "Show this again" was left as it was: the dialog stays on.
 			Assert.Equal("TRUE", preference("NEW_NAMESPACE_DIALOG"));

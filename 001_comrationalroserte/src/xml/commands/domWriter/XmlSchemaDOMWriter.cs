@@ -35,7 +35,7 @@ namespace com.rational.rose.rte.xml.commands.domWriter
             {
                 XmlElement newElement = createRootElement("Schema");
                 // Take the leaf file name and use it as the name of the schema.
-                int pos = schemaFileName.LastIndexOf("\\");
+                int pos = schemaFileName.LastIndexOfAny(new char[] {'\\', '/'});
                 System.String schemaName = schemaFileName.Substring(pos + 1, (schemaFileName.Length) - (pos + 1));
                 setAttribute(newElement, "name", schemaName);
                 setAttribute(newElement, "Stereotype", XmlSchemaConst.STEREOTYPE);
