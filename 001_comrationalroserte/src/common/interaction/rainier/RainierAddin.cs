@@ -54,8 +54,13 @@ namespace com.rational.rose.rte.common.interaction.rainier
         {
             m_IsInitialized = false;
 
-            // Writes to standard output, which a host without a console may not show.
-            System.Console.Out.WriteLine("Finalize called.");
+            // Writes to standard output, which a host without a console may not show. Not while
+            // the process exits: the console's stream may already be finalized then (seen under
+            // Mono, where the write threw and ended the process).
+            if (!Environment.HasShutdownStarted)
+            {
+                System.Console.Out.WriteLine("Finalize called.");
+            }
         }
 	}
 }
