@@ -35,7 +35,7 @@ namespace com.rational.rose.rte.xml.commands.domWriter
             {
                 XmlElement newElement = createRootElement("Schema");
                 // Take the leaf file name and use it as the name of the schema.
-                int pos = schemaFileName.LastIndexOf("\\");
+                int pos = schemaFileName.LastIndexOfAny(new char[] {'\\', '/'});
                 System.String schemaName = schemaFileName.Substring(pos + 1, (schemaFileName.Length) - (pos + 1));
                 setAttribute(newElement, "name", schemaName);
                 setAttribute(newElement, "Stereotype", XmlSchemaConst.STEREOTYPE);
@@ -94,9 +94,9 @@ namespace com.rational.rose.rte.xml.commands.domWriter
             if (!defaultSchemaExists)
             {
                 XmlElement tagValueElement = m_DOMDoc.CreateElement("Property");
-                // The flag goes onto the root element itself, unlike the other overloads. The
-                // Property child appended below stays empty.
-                setAttribute(root, XmlSchemaConst.TAGVALUEDEFINITIONS[1], "true");
+                // The flag goes onto the Property child, where the schema model writer reads the
+                // tag values, as in the other overloads.
+                setAttribute(tagValueElement, XmlSchemaConst.TAGVALUEDEFINITIONS[1], "true");
                 root.AppendChild(tagValueElement);
             }
             return xmlDoc;
