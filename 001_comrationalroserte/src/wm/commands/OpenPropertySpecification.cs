@@ -64,8 +64,9 @@ namespace com.rational.rose.rte.wm.commands
 			}
 			else
 			{
-				// This early return skips completeActionAndUndointerval and cleanupExecution even
-				// though the undo interval and execution setup have already been started above.
+				// Closes the undo interval and turns listening back on, as the end of execute does.
+				rteFacade.completeActionAndUndointerval();
+				cleanupExecution();
 				return executed;//doesn't do anything if non-required element is selected
 			}
 
@@ -97,9 +98,8 @@ namespace com.rational.rose.rte.wm.commands
 				rteItem.EventTagAndValues = ((DoublePagePropertySpecification)formSpec).Events;
 				rteItem.RTEOptionTagAndValues =((DoublePagePropertySpecification)formSpec).RTEOptions;
 
-                // Get the form encoding and write it back to rose.
-
-                this.updateRoseItem(formSpec.Attributes, WebModelerAddin.Form.ATTRIBUTETAGVALUEDEFINITIONS[7]);
+				// The edited name tag has already renamed the element: the sheet's updateName does
+				// it on OK (likewise for virtual directories, selects and textareas).
 			}// end if on HTML form
 
 			//check that element is client page (bug 5246)
@@ -124,8 +124,8 @@ namespace com.rational.rose.rte.wm.commands
                 executed = true;//command executing correctly (bug 5654)
                 SinglePagePropertySpecification serverSpec = new SinglePagePropertySpecification(attributes, rteOption);//specify SinglePagePropertySpec
                 // A null platform, which getPlatform returns for anything that is not a class or
-                // association, or when there is no virtual root package, matches neither branch,
-                // so no dialog opens but the command still reports executed.
+                // association, or when there is no virtual root package, matches neither branch:
+                // no dialog opens and the open is left to the host.
                 Platform platform = this.getPlatform(rteItem);
                 if (platform == Platform.JSP)
                 {
@@ -146,6 +146,10 @@ namespace com.rational.rose.rte.wm.commands
 					// Copy attributes/events back to rose
 					rteItem.RTEOptionTagAndValues = serverSpec.RTEOptions;
 				}
+				else
+				{
+					executed = false;
+				}
 			}// end if on Server page
 
 			//check that element is Virtual Directory (bug 5246)
@@ -161,10 +165,6 @@ namespace com.rational.rose.rte.wm.commands
 				VirtualRootPropertySheet vSheet = new VirtualRootPropertySheet((IPropertySpecification)serverSpec, rteItem);
 				vSheet.ShowDialog();
 				rteItem.AttributeTagAndValues = serverSpec.Attributes;
-				//write back to rose
-
-				this.updateRoseItem(serverSpec.Attributes, WebModelerAddin.VirtualRoot.TAGVALUEDEFINITIONS[2]);
-
 			} else if (String.Compare(stereotype, "HTML Input") == 0)
 			{
 				executed = true;//command executing correctly (bug 5654)
@@ -213,8 +213,6 @@ namespace com.rational.rose.rte.wm.commands
 							rteItem.RTEOptionTagAndValues =cs.RTEOptions;
 
 							IRTEAttribute sa = (IRTEAttribute)rteItem;
-							// The looked-up value is not applied to the model.
-							string returnValue = this.updateRoseItem(cs.Attributes, WebModelerAddin.Select.ATTRIBUTETAGVALUEDEFINITIONS[7]);
 						}
 						else if(String.Compare(stereotype, "HTML Textarea") == 0)
 						{
@@ -228,9 +226,6 @@ namespace com.rational.rose.rte.wm.commands
 							rteItem.EventTagAndValues = sat.Events;
 							rteItem.RTEOptionTagAndValues = sat.RTEOptions;
 							IRTEAttribute sat1 = (IRTEAttribute)rteItem;
-
-							// The looked-up value is not applied to the model.
-							string returnValue = this.updateRoseItem(sat.Attributes, WebModelerAddin.TextArea.ATTRIBUTETAGVALUEDEFINITIONS[7]);
 						}
 						else if(String.Compare(stereotype, "Link") == 0)
 						// 'Link' is the used model name for 'anchor'
