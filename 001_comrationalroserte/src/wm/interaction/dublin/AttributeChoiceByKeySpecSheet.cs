@@ -39,7 +39,7 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 				object tempObject = index;
 				m_keyValue[1] = tempObject.ToString();
 			}
-			Dispose();
+			Close();
 		}
 	}
 }

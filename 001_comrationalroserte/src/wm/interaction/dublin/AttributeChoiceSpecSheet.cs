@@ -126,19 +126,19 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 		}
 
 		/// <summary>
-		/// Writes both fields into the shared array, then disposes to close; Cancel writes nothing,
+		/// Writes both fields into the shared array, then closes; Cancel writes nothing,
 		/// leaving the caller's values as passed.
 		/// </summary>
 		protected virtual void onOKClicked(System.Object source, System.EventArgs event_Renamed)
 		{
 			m_keyValue[0] = edit1.Text;
 			m_keyValue[1] = edit2.Text;
-			Dispose();
+			Close();
 		}
 
 		private void onCancelClicked(object source, EventArgs event_Renamed)
 		{
-			Dispose();
+			Close();
 		}
 	}
 }

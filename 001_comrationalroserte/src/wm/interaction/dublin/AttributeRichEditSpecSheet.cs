@@ -135,12 +135,12 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 			// The value passes through stripCharactersFromString with " " as the set to strip; the
 			// name is stored as typed.
 			m_keyValue[1] = Utilities.stripCharactersFromString(edit2.Text, " ");
-			Dispose();
+			Close();
 		}
 
 		private void onCancelClicked(object source, EventArgs event_Renamed)
 		{
-			Dispose();
+			Close();
 		}
 		#endregion
 	}

@@ -158,13 +158,14 @@ namespace com.rational.rose.rte.wm.interaction.dublin
             // Only OK writes back. Cancel leaves the caller's array untouched.
             this.m_keyValue[0] = this.edit1.Text;
             this.m_keyValue[1] = this.edit2.Text;
-            // Disposing closes the form, which ends the caller's ShowDialog.
-            this.Dispose();
+            // Closing ends the caller's ShowDialog; a dispose here left the calling sheet disabled
+            // under Mono.
+            this.Close();
         }
 
         private void onCancelClicked(object source, System.EventArgs event_Renamed)
         {
-            this.Dispose();
+            this.Close();
         }
     }
 }

@@ -120,14 +120,14 @@ namespace com.rational.rose.rte.wm.interaction.dublin {
 		private void onOKClicked(Object source, System.EventArgs event_Renamed) {
 			m_keyValue[0] = edit1.Text;
 			m_keyValue[1] = comboBox1.Text;
-			Dispose();
+			Close();
 		}
 
 		/// <summary>
 		/// Cancel leaves the caller's array untouched.
 		/// </summary>
 		private void onCancelClicked(System.Object source, System.EventArgs event_Renamed) {
-			Dispose();
+			Close();
 		}
 	}
 }

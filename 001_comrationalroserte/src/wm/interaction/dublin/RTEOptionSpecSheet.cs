@@ -131,7 +131,7 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 			m_keyValue[0] = edit1.Text;
 			m_keyValue[1] = edit2.Text;
 			// closing - should return object to caller
-			Dispose();
+			Close();
 		}
 		
 		/// <summary>
@@ -139,7 +139,7 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 		/// </summary>
 		private void  onCancelClicked(System.Object source, System.EventArgs event_Renamed)
 		{
-			Dispose();
+			Close();
 		}
 		internal System.ComponentModel.Container components;
 		internal System.Windows.Forms.Label attributeName;
