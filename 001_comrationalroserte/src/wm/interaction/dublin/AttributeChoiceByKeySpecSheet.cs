@@ -40,6 +40,7 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 				m_keyValue[1] = tempObject.ToString();
 			}
 			Close();
+			Dispose();
 		}
 	}
 }

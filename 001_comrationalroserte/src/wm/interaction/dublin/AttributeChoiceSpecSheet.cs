@@ -126,7 +126,7 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 		}
 
 		/// <summary>
-		/// Writes both fields into the shared array, then closes; Cancel writes nothing,
+		/// Writes both fields into the shared array, then closes and disposes; Cancel writes nothing,
 		/// leaving the caller's values as passed.
 		/// </summary>
 		protected virtual void onOKClicked(System.Object source, System.EventArgs event_Renamed)
@@ -134,11 +134,13 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 			m_keyValue[0] = edit1.Text;
 			m_keyValue[1] = edit2.Text;
 			Close();
+			Dispose();
 		}
 
 		private void onCancelClicked(object source, EventArgs event_Renamed)
 		{
 			Close();
+			Dispose();
 		}
 	}
 }

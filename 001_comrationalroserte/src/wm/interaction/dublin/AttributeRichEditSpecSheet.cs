@@ -136,11 +136,13 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 			// name is stored as typed.
 			m_keyValue[1] = Utilities.stripCharactersFromString(edit2.Text, " ");
 			Close();
+			Dispose();
 		}
 
 		private void onCancelClicked(object source, EventArgs event_Renamed)
 		{
 			Close();
+			Dispose();
 		}
 		#endregion
 	}

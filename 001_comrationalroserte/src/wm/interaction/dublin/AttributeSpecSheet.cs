@@ -8,7 +8,7 @@ namespace com.rational.rose.rte.wm.interaction.dublin {
         
         internal System.ComponentModel.Container components;
         // this is needed because we need to retrieve information from the dialog box after
-        // it has been closed!
+        // it has been disposed!
         internal System.Windows.Forms.Label attributeName;
         internal System.Windows.Forms.Label attributeValue;
         internal System.Windows.Forms.TextBox edit1;
@@ -31,7 +31,7 @@ namespace com.rational.rose.rte.wm.interaction.dublin {
             InitBlock();
             m_isDefault = isDefault;
             // The caller's array is kept, not copied, so OK writes the edited pair into it for
-            // reading after it closes.
+            // reading after disposal.
             m_keyValue = keyValue;
             // Runs after both fields are set because it reads them.
             InitializeComponent();
@@ -128,11 +128,13 @@ namespace com.rational.rose.rte.wm.interaction.dublin {
 			m_keyValue[0] = edit1.Text;
 			m_keyValue[1] = com.rational.rose.rte.common.utility.Utilities.stripCharactersFromString(edit2.Text, " ");  // need to get rid of spaces
 			Close();
+			Dispose();
 		}
         
 		private void onCancelClicked(object source, System.EventArgs event_Renamed) {
 			// Leaves the caller's array unchanged.
 			Close();
+			Dispose();
 		}
     }
 }

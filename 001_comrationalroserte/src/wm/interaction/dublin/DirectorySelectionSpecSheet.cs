@@ -158,14 +158,16 @@ namespace com.rational.rose.rte.wm.interaction.dublin
             // Only OK writes back. Cancel leaves the caller's array untouched.
             this.m_keyValue[0] = this.edit1.Text;
             this.m_keyValue[1] = this.edit2.Text;
-            // Closing ends the caller's ShowDialog; a dispose here left the calling sheet disabled
-            // under Mono.
+            // Closing ends the caller's ShowDialog (disposed without closing, the calling sheet stayed
+            // disabled under Mono); disposing frees the form.
             this.Close();
+            this.Dispose();
         }
 
         private void onCancelClicked(object source, System.EventArgs event_Renamed)
         {
             this.Close();
+            this.Dispose();
         }
     }
 }

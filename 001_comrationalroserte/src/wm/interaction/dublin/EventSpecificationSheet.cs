@@ -121,6 +121,7 @@ namespace com.rational.rose.rte.wm.interaction.dublin {
 			m_keyValue[0] = edit1.Text;
 			m_keyValue[1] = comboBox1.Text;
 			Close();
+			Dispose();
 		}
 
 		/// <summary>
@@ -128,6 +129,7 @@ namespace com.rational.rose.rte.wm.interaction.dublin {
 		/// </summary>
 		private void onCancelClicked(System.Object source, System.EventArgs event_Renamed) {
 			Close();
+			Dispose();
 		}
 	}
 }

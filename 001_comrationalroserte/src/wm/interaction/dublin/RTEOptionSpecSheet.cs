@@ -132,6 +132,7 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 			m_keyValue[1] = edit2.Text;
 			// closing - should return object to caller
 			Close();
+			Dispose();
 		}
 		
 		/// <summary>
@@ -140,6 +141,7 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 		private void  onCancelClicked(System.Object source, System.EventArgs event_Renamed)
 		{
 			Close();
+			Dispose();
 		}
 		internal System.ComponentModel.Container components;
 		internal System.Windows.Forms.Label attributeName;
