@@ -519,11 +519,12 @@ namespace Interop.Rational.RationalRose
 		private readonly RoseRoleClass m_Role2;
 		private RoseClassClass m_LinkClass;
 
-		/// <summary>Role1 is the supplier end, Role2 the client end.</summary>
+		/// <summary>Role1 is the supplier end, navigable from the client; Role2 the client end.</summary>
 		internal RoseAssociationClass(RoseModelClass model, RoseCategoryClass category, RoseClassClass supplier, string supplierRoleName, RoseClassClass client) : base(model, "")
 		{
 			m_Category = category;
 			m_Role1 = new RoseRoleClass(model, this, supplierRoleName, supplier);
+			m_Role1.Navigable = true;
 			m_Role2 = new RoseRoleClass(model, this, "", client);
 		}
 

@@ -197,6 +197,7 @@ namespace com.rational.rose.rte.common.fileSystem
 					buffer.Append(line);
 				}
 			}
+			reader.Close();
 			
 			char[] buf = new char[buffer.Length];
 			int nextChar = 0, i = 0;

@@ -134,7 +134,8 @@ namespace com.rational.rose.rte.wm.commands
 				feWizard = new FEWizardSheet(m_Result, rteType);
 				feWizard.showCompletion();
 			}			
-			else if(rteType == RoundTripEngineeringType.RTE_REVERSE)
+			// An invalid selection, reported above, left no file information: no wizard then.
+			else if(rteType == RoundTripEngineeringType.RTE_REVERSE && m_Result.SelectedItemFileInformation != null)
 			{
 				ISelectedItemFileInformation fileInfo = m_Result.SelectedItemFileInformation;
 				IFileSystemElementCollection elementCollection = fileInfo.SelectedDirectories;

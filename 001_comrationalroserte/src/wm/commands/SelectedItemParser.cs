@@ -119,7 +119,7 @@ namespace com.rational.rose.rte.wm.commands
                     }
                 }
             }
-            IEnumerator topLevelClassesValuesEnumerator2 = this.m_TopLevelClasses.Keys.GetEnumerator();
+            IEnumerator topLevelClassesValuesEnumerator2 = new ArrayList(this.m_TopLevelClasses.Keys).GetEnumerator();
             while (topLevelClassesValuesEnumerator2.MoveNext())
             {
                 System.String aString = ((System.String) topLevelClassesValuesEnumerator2.Current);
@@ -365,8 +365,7 @@ namespace com.rational.rose.rte.wm.commands
 		
 		public virtual void  stripClassesWhichDontHaveFileNameSet()
 		{
-			IEnumerator topLevelClassEnumerator = m_TopLevelClasses.Values.GetEnumerator();
-			// Entries are removed from the table while its value enumerator is still live.
+			IEnumerator topLevelClassEnumerator = new ArrayList(m_TopLevelClasses.Values).GetEnumerator();
 			while (topLevelClassEnumerator.MoveNext())
 			{
 				IRTEClass aClass = (IRTEClass) topLevelClassEnumerator.Current;

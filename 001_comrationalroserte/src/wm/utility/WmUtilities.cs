@@ -239,7 +239,7 @@ namespace com.rational.rose.rte.wm.utility
 		
 		public virtual System.String getDefaultClassNameFromFullyQualifiedFileName(System.String fullyQualifiedName)
 		{
-			return Utilities.getLastToken(fullyQualifiedName, "\\");
+			return Utilities.getLastToken(fullyQualifiedName, "\\/");
 		}
 		
 		public virtual IFileSystemElement getFileSystemElementFromRTEClass(IRTEClass rteClass)
@@ -271,11 +271,11 @@ namespace com.rational.rose.rte.wm.utility
 
 			// Climbs from the class's package to the nearest "Virtual Directory" package and
 			// prepends each package name, so sub-packages turn into sub-folders. Example: packages
-			// "a" and then "b" inside it give "\a\b". There is no null check, so the class must
-			// sit below a virtual directory package.
+			// "a" and then "b" inside it give "\a\b" ("/a/b" where "/" separates folders). There is
+			// no null check, so the class must sit below a virtual directory package.
 			while (!parentPackage.Stereotype.ToUpper().Equals("Virtual Directory".ToUpper()))
 			{
-				packages = (@"\" +( parentPackage.Name + packages ));
+				packages = (System.IO.Path.DirectorySeparatorChar +( parentPackage.Name + packages ));
 				parentPackage = parentPackage.ParentPackage;
 			}
 
@@ -284,9 +284,9 @@ namespace com.rational.rose.rte.wm.utility
 			// the fileName to be added.
 			System.String fileName = getFileName(rteClass);
 
-			// The full path is the virtual directory root, then the sub-package folders, then "\",
-			// then the file name.
-			fullyQualifiedName.Append(virtualDirectory.FileSystemElement.FullyQualifiedName).Append(packages).Append("\\").Append(fileName);
+			// The full path is the virtual directory root, then the sub-package folders, then the
+			// folder separator, then the file name.
+			fullyQualifiedName.Append(virtualDirectory.FileSystemElement.FullyQualifiedName).Append(packages).Append(System.IO.Path.DirectorySeparatorChar).Append(fileName);
 
 			return WebModelerFactory.Instance.FileSystemFacade.createFileSystemElementFromQualifiedFileName(fullyQualifiedName.ToString());
 		}

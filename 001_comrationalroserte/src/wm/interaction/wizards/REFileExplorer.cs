@@ -873,9 +873,9 @@ namespace com.rational.rose.rte.wm.interaction.wizards
 		{
 			if (aNode != null)
 			{
-				// FullPath joins node texts with the tree's separator, which is "\" by default, so
-				// it matches getPathFromNode.
-				String path = aNode.FullPath;
+				// The same path the file list was filled from, so a file is named as when it was
+				// pre-ticked.
+				String path = getPathFromNode(aNode);
 				ArrayList nodeFiles = aNode.Files;
 				for (int i = 0; i < nodeFiles.Count; i++)
 				{
@@ -884,7 +884,7 @@ namespace com.rational.rose.rte.wm.interaction.wizards
 					// is walked.
 					if (rfi.CheckedState == true)
 					{
-						String fileOfInterest = path + "\\" + rfi.Text;
+						String fileOfInterest = Path.Combine(path, rfi.Text);
 						((IRoundTripEngineeringResult)result).addSelectedFile(fileOfInterest);
 					}
 				}
