@@ -13,7 +13,7 @@ namespace Tests
 {
 	/// <summary>
 	/// Reverse engineering the small site under data/re (index.html with a link and a form, shop.asp
-	/// with a function and an include of footer.asp) into the stand-in host's model, through the
+	/// with a function and an include of inc/footer.asp) into the stand-in host's model, through the
 	/// add-in's tools menu and context menu, the wizard answered as a user would.
 	/// </summary>
 	public class ReverseEngineeringTests : WebModelerSession
@@ -25,8 +25,11 @@ namespace Tests
 		{
 			string copy = Path.Combine(Path.GetTempPath(), "ReverseEngineeringTests-" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(copy);
-			foreach (string file in Directory.GetFiles(Site))
-				File.Copy(file, Path.Combine(copy, Path.GetFileName(file)));
+			foreach (string file in Directory.GetFiles(Site, "*", SearchOption.AllDirectories))
+			{
+				Directory.CreateDirectory(Path.GetDirectoryName(copy + file.Substring(Site.Length)));
+				File.Copy(file, copy + file.Substring(Site.Length));
+			}
 			return copy;
 		}
 
@@ -61,7 +64,23 @@ namespace Tests
 				summary = field<RichTextBox>(field<object>(wizard, "m_completionPage"), "m_summary").Text;
 				field<Button>(wizard, "m_finishButton").PerformClick();
 			});
+			// An error box (the wizard's answer to a fault) is closed and reported, not left waiting.
+			string error = null;
+			Timer closer = new Timer();
+			closer.Interval = 200;
+			closer.Tick += delegate
+			{
+				Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
+				if (box != null)
+				{
+					error = box.Text;
+					box.Close();
+				}
+			};
+			closer.Start();
 			Assert.True(pick("7", item));
+			closer.Dispose();
+			Assert.Null(error);
 			return summary;
 		}
 
@@ -118,7 +137,9 @@ namespace Tests
 			IRoseAssociation link = associations(page("index.html"), "Link").Single();
 			Assert.Same(shop, link.Role1.GetSupplier());
 			Assert.Equal("shop.asp", tag(link, "HREF"));
-			Assert.Same(page("footer.asp"), associations(shop, "Include").Single().Role1.GetSupplier());
+			IRoseClass footer = (IRoseClass) associations(shop, "Include").Single().Role1.GetSupplier();
+			Assert.Equal("footer.asp", footer.Name);
+			Assert.Equal("inc", footer.ParentCategory.Name);
 			Assert.Same(shop, associations(form, "Submit").Single().Role1.GetSupplier());
 
 			// The new package has the focus; the wizard's values are remembered for the next time.
@@ -132,7 +153,7 @@ namespace Tests
 			string copy = copySite();
 			newWebApplication(copy);
 			File.WriteAllText(Path.Combine(copy, "index.html"), File.ReadAllText(Path.Combine(copy, "index.html")).Replace("</form>", "<input type=\"text\" name=\"email\">\n</form>"));
-			File.WriteAllText(Path.Combine(copy, "shop.asp"), "<html>\n<body>\n<!-- #include file=\"footer.asp\" -->\n</body>\n</html>\n");
+			File.WriteAllText(Path.Combine(copy, "shop.asp"), "<html>\n<body>\n<!-- #include file=\"inc/footer.asp\" -->\n</body>\n</html>\n");
 
 			string summary = reverseAgain(Shop);
 			Directory.Delete(copy, true);
@@ -147,21 +168,21 @@ namespace Tests
 		}
 
 		[Fact]
-		public void ReverseEngineeringAgainLeavesPagesWithoutFileOrUntickedAlone()
+		public void ReverseEngineeringAgainLeavesPagesWithoutFileAndUntickedFilesAlone()
 		{
 			string copy = copySite();
 			newWebApplication(copy);
-			// A page drawn in the model has no file yet; footer.asp is unticked in the wizard.
+			// A page drawn in the model has no file yet; shop.asp changes but is unticked in the wizard.
 			Shop.AddClass("draft").Stereotype = "Client Page";
-			File.WriteAllText(Path.Combine(copy, "footer.asp"), "<html>\n</html>\n");
+			File.WriteAllText(Path.Combine(copy, "shop.asp"), "<html>\n</html>\n");
 			File.WriteAllText(Path.Combine(copy, "index.html"), File.ReadAllText(Path.Combine(copy, "index.html")).Replace("value=\"1\"", "value=\"2\""));
 
-			reverseAgain(Shop, "footer.asp");
+			reverseAgain(Shop, "shop.asp");
 			Directory.Delete(copy, true);
 
 			Assert.Equal("Client Page", page("draft").Stereotype);
 			Assert.Equal("2", tag(page("index.html").GetAllNestedClasses().GetAt(1).Attributes.GetAt(1), "Value"));
-			Assert.Single(associations(page("footer.asp"), "Include"));
+			Assert.Equal("total", page("shop.asp").Operations.GetAt(1).Name);
 		}
 
 		[Fact]

@@ -1,6 +1,6 @@
 <html>
 <body>
-<!-- #include file="footer.asp" -->
+<!-- #include file="inc/footer.asp" -->
 <%
 Function total(price, count)
 total = price * count

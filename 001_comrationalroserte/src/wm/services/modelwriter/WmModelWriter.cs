@@ -466,8 +466,8 @@ namespace com.rational.rose.rte.wm.services.modelwriter
 			else 
 			{
 				// For root C:\app and folder C:\app\a\b, the relative path "\a\b\" yields the
-				// tokens a and b, with keys "a\" and "a\b\".
-				SupportClass.Tokenizer tok=new SupportClass.Tokenizer(fileRelativePath,"\\");								
+				// tokens a and b, with keys "a\" and "a\b\"; "/" separates folders as well.
+				SupportClass.Tokenizer tok=new SupportClass.Tokenizer(fileRelativePath,"\\/");								
 				string key = "";
 				string name;
 				System.Collections.Hashtable packagesHashTable =mapping.ComponentPackages;			
