@@ -180,32 +180,12 @@ namespace com.rational.rose.rte.common.fileSystem
 				return ;
 			}
 			
-			System.String line;
-			System.Text.StringBuilder buffer = new System.Text.StringBuilder();
-			// The file is decoded as UTF-7, so any other encoding outside plain ASCII will not
-			// read back as written.
-			System.IO.StreamReader reader = new System.IO.StreamReader(new System.IO.StreamReader(m_File.FullName).BaseStream, System.Text.Encoding.UTF7);
-			
-			if (reader.Peek() != - 1)
-			{
-				// ReadLine drops each line ending and CR LF is put back between lines, so every
-				// ending becomes CR LF and a trailing newline is lost.
-				while ((line = reader.ReadLine()) != null)
-				{
-					if (buffer.Length > 0)
-						buffer.Append("\r\n");
-					buffer.Append(line);
-				}
-			}
-			
-			char[] buf = new char[buffer.Length];
-			int nextChar = 0, i = 0;
-			
-			while (nextChar < buffer.Length)
-			{
-				buf[i] = buffer[nextChar++];
-				i++;
-			}
+			// Read as UTF-8, the encoding writeFile writes; the reader is closed so the file can be
+			// written back. Every line ending becomes CR LF, the last line's included.
+			System.IO.StreamReader reader = new System.IO.StreamReader(m_File.FullName, System.Text.Encoding.UTF8);
+			System.String text = reader.ReadToEnd();
+			reader.Close();
+			char[] buf = text.Replace("\r\n", "\n").Replace('\r', '\n').Replace("\n", "\r\n").ToCharArray();
 			
 			m_CharacterBuffer = new CharacterBuffer(buf);
 		}
