@@ -22,7 +22,7 @@ namespace com.rational.rose.rte.wm.services.codewriter
 				int index = 0;
 				try
 				{
-					index = text.IndexOf(System.Environment.NewLine, position);
+					index = text.IndexOf("\r\n", position);
 				}
 				catch (System.ArgumentOutOfRangeException ae)
 				{
@@ -75,7 +75,7 @@ namespace com.rational.rose.rte.wm.services.codewriter
 			{
 				// An offset past the end of the text throws; index is then left at 0 and the
 				// cursor moves to offset 2.
-				index = text.IndexOf(System.Environment.NewLine, position);
+				index = text.IndexOf("\r\n", position);
 			}
 			catch (System.ArgumentOutOfRangeException ae)
 			{
@@ -92,8 +92,8 @@ namespace com.rational.rose.rte.wm.services.codewriter
 			}
 			else
 			{
-				// The extra 2 skips the two characters of the CRLF, so this holds only where
-				// NewLine is "\r\n".
+				// The extra 2 skips the two characters of the CRLF; page text always has CR LF line
+				// endings, whatever the platform's NewLine.
 				m_position.Offset = index + 2;
 			}
 			return m_position;
