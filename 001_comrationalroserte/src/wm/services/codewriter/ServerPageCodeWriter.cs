@@ -30,6 +30,21 @@ namespace com.rational.rose.rte.wm.services.codewriter
 			return items;
 		}
 		
+		/// <summary>
+		/// A new server page gets the client page's skeleton, its html and body tags tagged here, so
+		/// the items of its built client page go into the body. The server parts (page directive,
+		/// declaration or script block) are written by their item writers.
+		/// </summary>
+		protected internal override void getNewPageString(MetaModelItemTaggedText taggedText)
+		{
+			WmClientPageCodeWriter clientPageCodeWriter = new WmClientPageCodeWriter();
+			clientPageCodeWriter.getNewPageString(taggedText);
+			m_htmlTagStart = clientPageCodeWriter.m_htmlTagStart;
+			m_bodyTagStart = clientPageCodeWriter.m_bodyTagStart;
+			m_bodyTagEnd = clientPageCodeWriter.m_bodyTagEnd;
+			m_htmlTagEnd = clientPageCodeWriter.m_htmlTagEnd;
+		}
+		
 		protected internal override IMetaModelItemCollection getAllItemsOnPage(HtmlPage page)
 		{
 			IMetaModelItemCollection items = new MetaModelItemCollection();

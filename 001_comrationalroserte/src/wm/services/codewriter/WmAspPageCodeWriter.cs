@@ -22,6 +22,7 @@ namespace com.rational.rose.rte.wm.services.codewriter
 		
 		protected internal override void  getNewPageString(MetaModelItemTaggedText taggedText)
 		{
+			base.getNewPageString(taggedText);
 		}
 		
 		// Public methods
@@ -116,8 +117,9 @@ namespace com.rational.rose.rte.wm.services.codewriter
 					cw.writeCode((IHtmlPage) item, taggedText, result);
 				}
 					// VBScriptFunction
-				else if (item is IFunction)
+				else if (item is IFunction && item.Parent == page)
 				{
+					// The functions of the built client page are JavaScript; its writer writes them.
 					itemWriter = new WmCodeWriterVBScriptFunction((IFunction) item, taggedText, this);
 					itemWriter.update();
 				}

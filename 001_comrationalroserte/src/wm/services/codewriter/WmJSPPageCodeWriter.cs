@@ -6,7 +6,9 @@ namespace com.rational.rose.rte.wm.services.codewriter {
 
         public WmJSPPageCodeWriter() {}
 
-        protected internal override void getNewPageString(MetaModelItemTaggedText taggedText) {}
+        protected internal override void getNewPageString(MetaModelItemTaggedText taggedText) {
+            base.getNewPageString(taggedText);
+        }
 
         /// <summary>
         /// Write the body of the file.
@@ -119,7 +121,8 @@ namespace com.rational.rose.rte.wm.services.codewriter {
                         writer = new WmCodeWriterForward((com.rational.rose.rte.wm.models.metaModel.classes.IForward)metaModelItem, taggedText, this);
                         writer.update();
                     }
-                    else if (metaModelItem is com.rational.rose.rte.wm.models.metaModel.classes.IFunction) {
+                    else if (metaModelItem is com.rational.rose.rte.wm.models.metaModel.classes.IFunction && metaModelItem.Parent == page) {
+                        // The functions of the built client page are JavaScript; its writer writes them.
                         writer = new WmCodeWriterFunction((com.rational.rose.rte.wm.models.metaModel.classes.IFunction)metaModelItem, taggedText, this);
                         writer.update();
                     }
