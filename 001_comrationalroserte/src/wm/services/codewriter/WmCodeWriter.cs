@@ -143,8 +143,8 @@ namespace com.rational.rose.rte.wm.services.codewriter
 				}
 				page++;
 			}
-			// Always returns null; the results gather in the result object that was passed in.
-			return null;
+			// The page writers hand back the result object that was passed in.
+			return result;
 		}
 		
 		public virtual IWmCodeWriterResult writeCode(IHtmlPage page, IWmCodeWriterResult result)

@@ -23,7 +23,8 @@ using com.rational.rose.rte.wm.constants;
 namespace com.rational.rose.rte.wm.services.codewriter
 {
 	/// <summary>
-	/// Writes a client-side JavaScript function with an empty body at the first insert position.
+	/// Writes a client-side JavaScript function with an empty body in a script block, inside the
+	/// body when the page has one, else at the first insert position.
 	/// </summary>
 	public class WmCodeWriterHtmlFunction: WmClientPageItemCodeWriter
 	{
@@ -59,7 +60,18 @@ namespace com.rational.rose.rte.wm.services.codewriter
 		public override void itemAdded()
 		{
 			TextPosition openPos = FirstInsertPosition;
+			System.String preFill = "";
+			// The function gets its own script block, just after the body start tag when there is
+			// one, as anchors and forms do.
+			if (m_codeWriter.m_bodyTagStart != null)
+			{
+				openPos = m_taggedText.gotoStartOfTag(m_codeWriter.m_bodyTagStart);
+				preFill = getPreFillString(openPos);
+				openPos = m_taggedText.gotoEndOfTag(m_codeWriter.m_bodyTagStart);
+				openPos = m_taggedText.insertTextAt(openPos, "\r\n");
+			}
             ItemExpression expression = constructExpression();
+			openPos = m_taggedText.insertTextAt(openPos, preFill + "<script language=\"JavaScript\">\r\n");
 			// The layout produced is the header, then "{" and "}" on their own lines.
 			openPos = m_taggedText.insertTextAt(openPos, expression.Expression);
             openPos = m_taggedText.insertTextAt(openPos, "\r\n");
@@ -67,6 +79,11 @@ namespace com.rational.rose.rte.wm.services.codewriter
             openPos = m_taggedText.insertTextAt(openPos, "\r\n");
             openPos = m_taggedText.insertTextAt(openPos, "}");
             openPos = m_taggedText.insertTextAt(openPos, "\r\n");
+			openPos = m_taggedText.insertTextAt(openPos, preFill + "</script>");
+			if (m_codeWriter.m_bodyTagStart == null)
+			{
+				openPos = m_taggedText.insertTextAt(openPos, "\r\n");
+			}
         }
 
         public override ItemExpression constructExpression()
