@@ -252,7 +252,7 @@ namespace Host
 			for (short i = 1; i <= count; i++) yield return getAt(i);
 		}
 
-		/// <summary>"category Parent name", "class Parent name [stereotype]", "association A -> B".</summary>
+		/// <summary>"category Parent | name", "class Parent | name [| stereotype]", "association A -> B", "dependency Module -> Module".</summary>
 		private static IRoseItem create(string what)
 		{
 			string[] words = what.Split(new[] { ' ' }, 2);
@@ -266,6 +266,11 @@ namespace Host
 					IRoseClass created = parent is IRoseClass ? ((IRoseClass) parent).AddNestedClass(args[1]) : ((IRoseCategory) parent).AddClass(args[1]);
 					if (args.Length > 2) created.Stereotype = args[2];
 					return created;
+				case "dependency":
+					string[] modules = args[0].Split(new[] { "->" }, StringSplitOptions.None);
+					IRoseModuleDependency dependency = ((IRoseModule) find(modules[0].Trim())).AddDependency("");
+					dependency.SetSupplier(find(modules[1].Trim()));
+					return dependency;
 				case "association":
 					string[] ends = args[0].Split(new[] { "->" }, StringSplitOptions.None);
 					IRoseClass supplier = (IRoseClass) find(ends[1].Trim());
@@ -315,9 +320,29 @@ namespace Host
 		{
 			string stereotype = string.IsNullOrEmpty(item.Stereotype) ? "" : " <<" + item.Stereotype + ">>";
 			Console.WriteLine(indent + item.IdentifyClass() + " " + item.Name + stereotype + properties(item));
+			if (item is IRoseModule)
+			{
+				IRoseModuleDependencyCollection dependencies = ((IRoseModule) item).GetDependencies();
+				for (short i = 1; i <= dependencies.Count; i++)
+				{
+					IRoseModuleDependency dependency = dependencies.GetAt(i);
+					Console.WriteLine(indent + "  Dependency -> " + qualifiedName(dependency.GetSupplier()) + (string.IsNullOrEmpty(dependency.Stereotype) ? "" : " <<" + dependency.Stereotype + ">>"));
+				}
+			}
 			if (item is IRoseClass)
 			{
 				IRoseClass theClass = (IRoseClass) item;
+				IRoseModuleCollection assigned = theClass.GetAssignedModules();
+				for (short i = 1; i <= assigned.Count; i++)
+				{
+					Console.WriteLine(indent + "  Assigned to " + assigned.GetAt(i).GetQualifiedName());
+				}
+				IRoseClassDependencyCollection classDependencies = theClass.GetClassDependencies();
+				for (short i = 1; i <= classDependencies.Count; i++)
+				{
+					IRoseClassDependency dependency = classDependencies.GetAt(i);
+					Console.WriteLine(indent + "  Dependency -> " + dependency.GetSupplierClass().GetQualifiedName() + (string.IsNullOrEmpty(dependency.Stereotype) ? "" : " <<" + dependency.Stereotype + ">>"));
+				}
 				IRoseAssociationCollection associations = theClass.GetAssociations();
 				for (short i = 1; i <= associations.Count; i++)
 				{
