@@ -123,12 +123,18 @@ namespace com.rational.rose.rte.wm.commands
 		public virtual void  execute()
 		{
 			prepareExecution();
-			testRelativePaths();
+			try
+			{
+				testRelativePaths();
+			}
+			finally
+			{
+				cleanupExecution();
+			}
         }
 
 		public virtual void  testRelativePaths()
 		{
-			prepareExecution();
 			IRTEFacade facade = WebModelerFactory.Instance.RTEFacade;
 			System.Object[] selectedItems = facade.SelectedItems;
 			// Needs at least two selected items: the first is treated as the client class and the
