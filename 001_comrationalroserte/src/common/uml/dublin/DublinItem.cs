@@ -472,6 +472,10 @@ namespace com.rational.rose.rte.common.uml.dublin
 				tagSetName.CompareTo("Client Page Tagged Value Set") == 0 ||
 				tagSetName.CompareTo("Link Tagged Value Set") == 0 ||
 				tagSetName.CompareTo("Server Page Tagged Value Set") == 0 ||
+				tagSetName.CompareTo("Form Tagged Value Set") == 0 ||
+				tagSetName.CompareTo("Input Tagged Value Set") == 0 ||
+				tagSetName.CompareTo("Select Tagged Value Set") == 0 ||
+				tagSetName.CompareTo("TextArea Tagged Value Set") == 0 ||
 				tagSetName.CompareTo(com.rational.rose.rte.xml.constants.XmlAddinConst.TAGVALUESETNAME) == 0
 				)
 			{
