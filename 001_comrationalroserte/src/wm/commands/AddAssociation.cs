@@ -152,10 +152,10 @@ namespace com.rational.rose.rte.wm.commands
 									addAssociationDialog = new AddAssociationFromServerToClientDialog(addAssociationResult);
 								}
 								addAssociationDialog.display();
-								// Whatever type the dialog reports is written directly, with no
-								// check that the user completed it.
-								m_association.Stereotype = addAssociationResult.Type;
-								return;
+								// Like the server-to-server choice, the type goes through the
+								// shared null check at the end: a cancelled dialog leaves the
+								// stereotype unchanged.
+								stereotype = addAssociationResult.Type;
 							}
 						}
 						else if (roleClassB.Stereotype.CompareTo(WebModelerAddin.Stereotypes.CLASS_SERVER_PAGE) == 0)
