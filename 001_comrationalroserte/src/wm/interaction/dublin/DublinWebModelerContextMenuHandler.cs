@@ -298,11 +298,10 @@ namespace com.rational.rose.rte.wm.interaction.dublin
    short enabledState = 1;
    // The selection is taken from the facade, not from the rose argument.
    Object[] roseItems = (Object[])WebModelerFactory.Instance.RTEFacade.SelectedItems;
-   if (roseItems == null)
+   if (roseItems == null || roseItems.Length == 0)
    {
     return OK;
    }
-   // Read before the length test, so an empty non-null array throws here.
    Object roseItem = roseItems[0];
    // Gives an empty string, which is then overwritten by the selected element's stereotype.
    String stereotype = new System.Text.StringBuilder().ToString();
@@ -602,7 +601,7 @@ namespace com.rational.rose.rte.wm.interaction.dublin
   {
    Object[] items = (Object[])WebModelerFactory.Instance.RTEFacade.SelectedItems;
 	    
-   if(items == null)
+   if(items == null || items.Length == 0)
    {
     return false;
    }
