@@ -382,8 +382,8 @@ namespace com.rational.rose.rte.wm.services.modelwriter
         }
 
         /// <summary>
-        /// Returns the attribute that was renamed, or the changed attribute whose variable name
-        /// matches inputToReturn ignoring case; otherwise null.
+        /// Returns the attribute added for inputToReturn, the attribute that was renamed, or the
+        /// changed attribute whose variable name matches inputToReturn ignoring case; otherwise null.
         /// </summary>
         public virtual IRTEAttribute addInputElements(IRTEClass rteform, IForm form, IInput inputToReturn)
         {
@@ -458,6 +458,10 @@ namespace com.rational.rose.rte.wm.services.modelwriter
                         tokendata.setValueAtIndex(index, variableName);
                     }
                     setTagValuesForAttribute(rteAttribute, tokendata);
+                    if (input == inputToReturn)
+                    {
+                        rteAttribute1 = rteAttribute;
+                    }
                 }
                 else if (syncState.Changed)
                 {
