@@ -20,11 +20,11 @@ namespace Tests
 			return owner.GetAllNestedClasses().GetFirst(name);
 		}
 
-		/// <summary>The stereotype of the association between the two classes.</summary>
-		static string association(IRoseClass from, IRoseClass to)
+		/// <summary>The association between the two classes.</summary>
+		static IRoseAssociation association(IRoseClass from, IRoseClass to)
 		{
 			IRoseAssociationCollection associations = from.GetAssociations();
-			return Enumerable.Range(1, associations.Count).Select(i => associations.GetAt((short) i)).Single(a => a.Role1.GetSupplier() == to || a.Role2.GetSupplier() == to).Stereotype;
+			return Enumerable.Range(1, associations.Count).Select(i => associations.GetAt((short) i)).Single(a => a.Role1.GetSupplier() == to || a.Role2.GetSupplier() == to);
 		}
 
 		/// <summary>Answers the next dialog with these text fields (field name, text pairs) and presses OK.</summary>
@@ -113,7 +113,7 @@ namespace Tests
 			pick("8", cart);
 			IRoseClass built = nested(cart, "cart_Client");
 			Assert.Equal("Client Page", built.Stereotype);
-			Assert.Equal("Build", association(cart, built));
+			Assert.Equal("Build", association(cart, built).Stereotype);
 			assertFocusedForRename(built);
 		}
 
@@ -129,7 +129,7 @@ namespace Tests
 			Assert.Contains("|ContentType=|", tags(serverPage));
 			IRoseClass built = nested(serverPage, "ServerPage_Client");
 			Assert.Equal("Client Page", built.Stereotype);
-			Assert.Equal("Build", association(serverPage, built));
+			Assert.Equal("Build", association(serverPage, built).Stereotype);
 			assertFocusedForRename(serverPage);
 		}
 
@@ -145,7 +145,8 @@ namespace Tests
 			IRoseClass form = nested(page, "Form");
 			Assert.Equal("HTML Form", form.Stereotype);
 			Assert.Contains("|Name=Form|", tags(form));
-			Assert.Equal("", association(page, form));
+			IRoseAssociation aggregation = association(page, form);
+			Assert.True(aggregation.Role1.Aggregate || aggregation.Role2.Aggregate);
 			assertFocusedForRename(form);
 		}
 

@@ -63,11 +63,13 @@ namespace Tests
 			drawnServerPage.Stereotype = "Server Page";
 
 			Assert.Equal(new[] { "1", "2", "6", "7" }, enabled(2, site));
+			Assert.Equal(new[] { "1", "2", "6", "7" }, enabled(2, site.AddCategory("images")));
 			Assert.Equal(new[] { "5" }, enabled(2, Model.RootCategory.AddCategory("lib")));
 			Assert.Empty(enabled(2, Model.RootUseCaseCategory.AddCategory("actors")));
 			Assert.Equal(new[] { "3", "6", "7" }, enabled(4, page));
 			Assert.Equal(new[] { "4", "9", "10", "6", "7" }, enabled(4, page.GetAllNestedClasses().GetFirst("Form")));
 			Assert.Equal(new[] { "6", "7" }, enabled(4, serverPage));
+			Assert.True(Addin.OnEnableContextMenuItems(Rose, 4));
 			Assert.Equal(new[] { "8", "6", "7" }, enabled(4, drawnServerPage));
 			Assert.Equal(new[] { "6", "7" }, enabled(4, serverPage, page));
 			select(site);

@@ -396,6 +396,7 @@ namespace com.rational.rose.rte.wm.interaction.dublin
      }
      else if (stereotype.CompareTo("Server Page")==0)
      {
+      OK = true;
       //add_form context menu item
       t.MenuState = menuState;
       //add_input context menu item
