@@ -368,7 +368,9 @@ namespace Host
 				string tool = tools.GetAt(i);
 				foreach (KeyValuePair<string, string> property in ((RoseItemClass) item).Properties(tool))
 				{
-					if (property.Value != "") shown.Add(tool + "." + property.Key + "=" + property.Value);
+					// The add-ins keep tags as "key=value|key=value|"; only the tags with a value are shown.
+					string[] tags = property.Value.Split('|').Where(t => t != "" && !t.EndsWith("=")).ToArray();
+					if (tags.Length > 0) shown.Add(tool + "." + property.Key + ": " + string.Join(", ", tags));
 				}
 			}
 			return shown.Count == 0 ? "" : "  {" + string.Join("; ", shown) + "}";
