@@ -54,23 +54,6 @@ namespace Tests
 	[Collection("SharedServices")]
 	public class DialogTests : IClassFixture<DialogSettings>
 	{
-		// Answers the first form of type T that shows up, from this thread's message loop, as a
-		// user would.
-		static void answer<T>(Action<T> user) where T : Form
-		{
-			Timer timer = new Timer();
-			timer.Interval = 50;
-			timer.Tick += delegate
-			{
-				T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-				if (form == null)
-					return;
-				timer.Dispose();
-				user(form);
-			};
-			timer.Start();
-		}
-
 		static T[] all<T>(Control control) where T : Control
 		{
 			return control.Controls.Cast<Control>().SelectMany(c => all<T>(c).Concat(c is T ? new[] { (T)c } : new T[0])).ToArray();
@@ -85,7 +68,7 @@ namespace Tests
 		public void AddVirtualRootDialogReturnsWhatWasTypedOnOk()
 		{
 			AddVirtualRootResult result = new AddVirtualRootResult();
-			answer<AddVirtualRootDialog>(dialog =>
+			WebModelerSession.answer<AddVirtualRootDialog>(dialog =>
 			{
 				all<RadioButton>(dialog).First(r => r.Text == DialogProperties.ReverseEngineer.ASP_PLATFORM_TEXT).Checked = true;
 				TextBox[] boxes = all<TextBox>(dialog).OrderBy(t => t.TabIndex).ToArray();
@@ -107,7 +90,7 @@ namespace Tests
 		public void AddVirtualRootDialogCancelledLeavesTheResultUnfilled()
 		{
 			AddVirtualRootResult result = new AddVirtualRootResult();
-			answer<AddVirtualRootDialog>(dialog =>
+			WebModelerSession.answer<AddVirtualRootDialog>(dialog =>
 			{
 				all<TextBox>(dialog).OrderBy(t => t.TabIndex).Last().Text = "/srv/shop";
 				click(dialog, CommonDialogProperties.CANCEL_BUTTON_TEXT);
@@ -123,7 +106,7 @@ namespace Tests
 		{
 			AddUseComponentResult result = new AddUseComponentResult();
 			bool accepted = true;
-			answer<AddAssociationFromJspToJavaClassDialog>(dialog =>
+			WebModelerSession.answer<AddAssociationFromJspToJavaClassDialog>(dialog =>
 			{
 				click(dialog, CommonDialogProperties.OK_BUTTON_TEXT);
 				accepted = dialog.DialogResult == DialogResult.OK;
@@ -145,7 +128,7 @@ namespace Tests
 			RoundTripEngineeringResult result = new RoundTripEngineeringResult(RoundTripEngineeringType.RTE_REVERSE_NEW, null);
 			string[] listed = null;
 			int icons = 0;
-			answer<REWizardSheet>(wizard =>
+			WebModelerSession.answer<REWizardSheet>(wizard =>
 			{
 				click(wizard, CommonDialogProperties.NEXT_BUTTON_TEXT);
 				TextBox[] boxes = all<TextBox>(wizard).OrderBy(t => t.TabIndex).ToArray();

@@ -51,7 +51,7 @@ namespace Tests
 		}
 
 		/// <summary>Answers the first form of type T that shows, from the dialog's message loop, as a user would.</summary>
-		protected static void answer<T>(Action<T> user) where T : Form
+		internal static void answer<T>(Action<T> user) where T : Form
 		{
 			Timer timer = new Timer();
 			timer.Interval = 50;
@@ -67,7 +67,7 @@ namespace Tests
 		}
 
 		/// <summary>A private field of a form or page, as the user sees its control.</summary>
-		protected static T field<T>(object owner, string name)
+		internal static T field<T>(object owner, string name)
 		{
 			for (Type type = owner.GetType(); type != null; type = type.BaseType)
 			{

@@ -69,33 +69,6 @@ namespace Tests
 			m_Addin.OnSelectedContextMenuItem(m_Rose, id.ToString());
 		}
 
-		/// <summary>Answers the first form of type T that shows, from the dialog's message loop.</summary>
-		private static void answer<T>(Action<T> user) where T : Form
-		{
-			Timer timer = new Timer();
-			timer.Interval = 50;
-			timer.Tick += delegate
-			{
-				T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-				if (form == null)
-					return;
-				timer.Dispose();
-				user(form);
-			};
-			timer.Start();
-		}
-
-		private static T field<T>(object owner, string name)
-		{
-			for (Type type = owner.GetType(); type != null; type = type.BaseType)
-			{
-				System.Reflection.FieldInfo info = type.GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly);
-				if (info != null)
-					return (T) info.GetValue(owner);
-			}
-			throw new ArgumentException(name);
-		}
-
 		/// <summary>A tag as the add-in reads it.</summary>
 		private static string tag(IRoseItem item, string name)
 		{
@@ -145,12 +118,12 @@ namespace Tests
 		{
 			setPreference("NEW_NAMESPACE_DIALOG", "TRUE");
 			activate();
-			answer<AddSchemaNamespaceDialog>(dialog =>
+			WebModelerSession.answer<AddSchemaNamespaceDialog>(dialog =>
 			{
-				field<TextBox>(dialog, "m_namespaceNameEdit").Text = "po";
-				field<TextBox>(dialog, "m_targetNamespaceURIEdit").Text = "http://example.org/po";
-				field<TextBox>(dialog, "m_schemaFileNameEdit").Text = "/srv/po.xsd";
-				field<Button>(dialog, "m_okButton").PerformClick();
+				WebModelerSession.field<TextBox>(dialog, "m_namespaceNameEdit").Text = "po";
+				WebModelerSession.field<TextBox>(dialog, "m_targetNamespaceURIEdit").Text = "http://example.org/po";
+				WebModelerSession.field<TextBox>(dialog, "m_schemaFileNameEdit").Text = "/srv/po.xsd";
+				WebModelerSession.field<Button>(dialog, "m_okButton").PerformClick();
 			});
 			pick(Root, 103);
 
@@ -295,10 +268,10 @@ namespace Tests
 		[Fact]
 		public void UserPreferencesAreStoredInTheRegistry()
 		{
-			answer<XmlUserPreferenceSheet>(sheet =>
+			WebModelerSession.answer<XmlUserPreferenceSheet>(sheet =>
 			{
-				field<CheckBox>(sheet, "showNewNamespace").Checked = true;
-				field<Button>(sheet, "OK").PerformClick();
+				WebModelerSession.field<CheckBox>(sheet, "showNewNamespace").Checked = true;
+				WebModelerSession.field<Button>(sheet, "OK").PerformClick();
 			});
 			m_Addin.OnEditUserPreferences(m_Rose);
 
