@@ -286,7 +286,8 @@ namespace Host
 
 		private static void fire(string method, IRoseItem item, params object[] more)
 		{
-			foreach (string addIn in s_AddIns.Keys)
+			// Each add-in gets the events it has a handler for.
+			foreach (string addIn in s_AddIns.Keys.Where(a => s_AddIns[a].GetType().GetMethod(method) != null))
 			{
 				call(addIn, method, new object[] { s_App, item }.Concat(more).ToArray());
 			}

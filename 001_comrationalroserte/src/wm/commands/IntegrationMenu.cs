@@ -145,7 +145,7 @@ namespace com.rational.rose.rte.wm.commands
 			IRTEClass serverClass = facade.getClass(selectedItems[1]);
 			IWmUtilities wmUtilities = WebModelerFactory.Instance.WmUtilities;
 			System.String relativeName=wmUtilities.getRelativePath(clientClass, serverClass);
-			System.Console.Out.WriteLine("done");
+			System.Console.Out.WriteLine(relativeName);
 		}
 	}
 }
