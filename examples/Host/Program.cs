@@ -17,6 +17,7 @@ namespace Host
 		private static RoseApplicationClass s_App;
 		private static readonly Dictionary<string, object> s_AddIns = new Dictionary<string, object>();
 		private static FormAnswerer s_Answerer;
+		private static int s_Shown;
 
 		[STAThread]
 		public static int Main(string[] args)
@@ -46,6 +47,13 @@ namespace Host
 				}
 				foreach (string text in s_App.ErrorLog) Console.WriteLine("log: " + text);
 				s_App.ErrorLog.Clear();
+				// The host's editor shows each file the add-in asked it to open.
+				foreach (string file in s_App.OpenedFiles.Skip(s_Shown))
+				{
+					Console.WriteLine("editor: " + file);
+					Console.WriteLine(File.ReadAllText(file));
+				}
+				s_Shown = s_App.OpenedFiles.Count;
 			}
 			return 0;
 		}
@@ -133,7 +141,6 @@ namespace Host
 				case "print":
 					print(Model.RootCategory, "");
 					print(Model.RootSubsystem, "");
-					foreach (string file in s_App.OpenedFiles) Console.WriteLine("opened " + file);
 					break;
 				case "deactivate":
 					foreach (string addIn in s_AddIns.Keys) call(addIn, "OnDeactivate", s_App);
