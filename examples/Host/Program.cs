@@ -17,6 +17,7 @@ namespace Host
 		private static RoseApplicationClass s_App;
 		private static readonly Dictionary<string, object> s_AddIns = new Dictionary<string, object>();
 		private static FormAnswerer s_Answerer;
+		private static int s_Shown;
 
 		[STAThread]
 		public static int Main(string[] args)
@@ -46,6 +47,13 @@ namespace Host
 				}
 				foreach (string text in s_App.ErrorLog) Console.WriteLine("log: " + text);
 				s_App.ErrorLog.Clear();
+				// The host's editor shows each file the add-in asked it to open.
+				foreach (string file in s_App.OpenedFiles.Skip(s_Shown))
+				{
+					Console.WriteLine("editor: " + file);
+					Console.WriteLine(File.ReadAllText(file));
+				}
+				s_Shown = s_App.OpenedFiles.Count;
 			}
 			return 0;
 		}
@@ -133,7 +141,6 @@ namespace Host
 				case "print":
 					print(Model.RootCategory, "");
 					print(Model.RootSubsystem, "");
-					foreach (string file in s_App.OpenedFiles) Console.WriteLine("opened " + file);
 					break;
 				case "deactivate":
 					foreach (string addIn in s_AddIns.Keys) call(addIn, "OnDeactivate", s_App);
@@ -252,7 +259,7 @@ namespace Host
 			for (short i = 1; i <= count; i++) yield return getAt(i);
 		}
 
-		/// <summary>"category Parent name", "class Parent name [stereotype]", "association A -> B".</summary>
+		/// <summary>"category Parent | name", "class Parent | name [| stereotype]", "association A -> B", "dependency Module -> Module".</summary>
 		private static IRoseItem create(string what)
 		{
 			string[] words = what.Split(new[] { ' ' }, 2);
@@ -266,6 +273,11 @@ namespace Host
 					IRoseClass created = parent is IRoseClass ? ((IRoseClass) parent).AddNestedClass(args[1]) : ((IRoseCategory) parent).AddClass(args[1]);
 					if (args.Length > 2) created.Stereotype = args[2];
 					return created;
+				case "dependency":
+					string[] modules = args[0].Split(new[] { "->" }, StringSplitOptions.None);
+					IRoseModuleDependency dependency = ((IRoseModule) find(modules[0].Trim())).AddDependency("");
+					dependency.SetSupplier(find(modules[1].Trim()));
+					return dependency;
 				case "association":
 					string[] ends = args[0].Split(new[] { "->" }, StringSplitOptions.None);
 					IRoseClass supplier = (IRoseClass) find(ends[1].Trim());
@@ -281,7 +293,8 @@ namespace Host
 
 		private static void fire(string method, IRoseItem item, params object[] more)
 		{
-			foreach (string addIn in s_AddIns.Keys)
+			// Each add-in gets the events it has a handler for.
+			foreach (string addIn in s_AddIns.Keys.Where(a => s_AddIns[a].GetType().GetMethod(method) != null))
 			{
 				call(addIn, method, new object[] { s_App, item }.Concat(more).ToArray());
 			}
@@ -315,9 +328,29 @@ namespace Host
 		{
 			string stereotype = string.IsNullOrEmpty(item.Stereotype) ? "" : " <<" + item.Stereotype + ">>";
 			Console.WriteLine(indent + item.IdentifyClass() + " " + item.Name + stereotype + properties(item));
+			if (item is IRoseModule)
+			{
+				IRoseModuleDependencyCollection dependencies = ((IRoseModule) item).GetDependencies();
+				for (short i = 1; i <= dependencies.Count; i++)
+				{
+					IRoseModuleDependency dependency = dependencies.GetAt(i);
+					Console.WriteLine(indent + "  Dependency -> " + qualifiedName(dependency.GetSupplier()) + (string.IsNullOrEmpty(dependency.Stereotype) ? "" : " <<" + dependency.Stereotype + ">>"));
+				}
+			}
 			if (item is IRoseClass)
 			{
 				IRoseClass theClass = (IRoseClass) item;
+				IRoseModuleCollection assigned = theClass.GetAssignedModules();
+				for (short i = 1; i <= assigned.Count; i++)
+				{
+					Console.WriteLine(indent + "  Assigned to " + assigned.GetAt(i).GetQualifiedName());
+				}
+				IRoseClassDependencyCollection classDependencies = theClass.GetClassDependencies();
+				for (short i = 1; i <= classDependencies.Count; i++)
+				{
+					IRoseClassDependency dependency = classDependencies.GetAt(i);
+					Console.WriteLine(indent + "  Dependency -> " + dependency.GetSupplierClass().GetQualifiedName() + (string.IsNullOrEmpty(dependency.Stereotype) ? "" : " <<" + dependency.Stereotype + ">>"));
+				}
 				IRoseAssociationCollection associations = theClass.GetAssociations();
 				for (short i = 1; i <= associations.Count; i++)
 				{
@@ -343,7 +376,9 @@ namespace Host
 				string tool = tools.GetAt(i);
 				foreach (KeyValuePair<string, string> property in ((RoseItemClass) item).Properties(tool))
 				{
-					if (property.Value != "") shown.Add(tool + "." + property.Key + "=" + property.Value);
+					// The add-ins keep tags as "key=value|key=value|"; only the tags with a value are shown.
+					string[] tags = property.Value.Split('|').Where(t => t != "" && !t.EndsWith("=")).ToArray();
+					if (tags.Length > 0) shown.Add(tool + "." + property.Key + ": " + string.Join(", ", tags));
 				}
 			}
 			return shown.Count == 0 ? "" : "  {" + string.Join("; ", shown) + "}";
