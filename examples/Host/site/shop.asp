@@ -1,0 +1,10 @@
+<html>
+<body>
+<!-- #include file="inc/footer.asp" -->
+<%
+Function total(price, count)
+total = price * count
+End Function
+%>
+</body>
+</html>
