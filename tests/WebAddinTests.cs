@@ -72,6 +72,7 @@ namespace Tests
 			Assert.True(Addin.OnEnableContextMenuItems(Rose, 4));
 			Assert.Equal(new[] { "8", "6", "7" }, enabled(4, drawnServerPage));
 			Assert.Equal(new[] { "6", "7" }, enabled(4, serverPage, page));
+			Assert.Empty(enabled(4, Model.RootCategory.AddClass("Plain")));
 			select(site);
 			Assert.True(Addin.OnEnableStandardSpecContextMenuItem(Rose, site));
 			Assert.Empty(crashes());

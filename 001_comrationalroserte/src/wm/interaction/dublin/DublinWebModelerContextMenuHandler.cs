@@ -315,8 +315,10 @@ namespace com.rational.rose.rte.wm.interaction.dublin
      // type throws here.
      IRoseClass ck = (IRoseClass)roseItem;
      com.rational.rose.rte.common.uml.interfaces.IRTEClass rc = WebModelerFactory.Instance.RTEFacade.getClass(ck);
-     // Browse code is offered only when the generated file for this class already exists on disk.
-     bool isGenerated = WebModelerFactory.Instance.WmUtilities.getFileSystemElementFromRTEClass(rc).exists();
+     // Browse code is offered only when the generated file for this class already exists on disk;
+     // a class outside a virtual directory has no file.
+     com.rational.rose.rte.common.fileSystem.IFileSystemElement classFile = WebModelerFactory.Instance.WmUtilities.getFileSystemElementFromRTEClass(rc);
+     bool isGenerated = classFile != null && classFile.exists();
 			
      stereotype = ck.Stereotype;
 			
