@@ -123,12 +123,18 @@ namespace com.rational.rose.rte.wm.commands
 		public virtual void  execute()
 		{
 			prepareExecution();
-			testRelativePaths();
+			try
+			{
+				testRelativePaths();
+			}
+			finally
+			{
+				cleanupExecution();
+			}
         }
 
 		public virtual void  testRelativePaths()
 		{
-			prepareExecution();
 			IRTEFacade facade = WebModelerFactory.Instance.RTEFacade;
 			System.Object[] selectedItems = facade.SelectedItems;
 			// Needs at least two selected items: the first is treated as the client class and the
@@ -139,7 +145,7 @@ namespace com.rational.rose.rte.wm.commands
 			IRTEClass serverClass = facade.getClass(selectedItems[1]);
 			IWmUtilities wmUtilities = WebModelerFactory.Instance.WmUtilities;
 			System.String relativeName=wmUtilities.getRelativePath(clientClass, serverClass);
-			System.Console.Out.WriteLine("done");
+			System.Console.Out.WriteLine(relativeName);
 		}
 	}
 }

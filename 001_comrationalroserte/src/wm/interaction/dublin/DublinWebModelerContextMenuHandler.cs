@@ -298,11 +298,10 @@ namespace com.rational.rose.rte.wm.interaction.dublin
    short enabledState = 1;
    // The selection is taken from the facade, not from the rose argument.
    Object[] roseItems = (Object[])WebModelerFactory.Instance.RTEFacade.SelectedItems;
-   if (roseItems == null)
+   if (roseItems == null || roseItems.Length == 0)
    {
     return OK;
    }
-   // Read before the length test, so an empty non-null array throws here.
    Object roseItem = roseItems[0];
    // Gives an empty string, which is then overwritten by the selected element's stereotype.
    String stereotype = new System.Text.StringBuilder().ToString();
@@ -316,8 +315,10 @@ namespace com.rational.rose.rte.wm.interaction.dublin
      // type throws here.
      IRoseClass ck = (IRoseClass)roseItem;
      com.rational.rose.rte.common.uml.interfaces.IRTEClass rc = WebModelerFactory.Instance.RTEFacade.getClass(ck);
-     // Browse code is offered only when the generated file for this class already exists on disk.
-     bool isGenerated = WebModelerFactory.Instance.WmUtilities.getFileSystemElementFromRTEClass(rc).exists();
+     // Browse code is offered only when the generated file for this class already exists on disk;
+     // a class outside a virtual directory has no file.
+     com.rational.rose.rte.common.fileSystem.IFileSystemElement classFile = WebModelerFactory.Instance.WmUtilities.getFileSystemElementFromRTEClass(rc);
+     bool isGenerated = classFile != null && classFile.exists();
 			
      stereotype = ck.Stereotype;
 			
@@ -397,6 +398,7 @@ namespace com.rational.rose.rte.wm.interaction.dublin
      }
      else if (stereotype.CompareTo("Server Page")==0)
      {
+      OK = true;
       //add_form context menu item
       t.MenuState = menuState;
       //add_input context menu item
@@ -602,7 +604,7 @@ namespace com.rational.rose.rte.wm.interaction.dublin
   {
    Object[] items = (Object[])WebModelerFactory.Instance.RTEFacade.SelectedItems;
 	    
-   if(items == null)
+   if(items == null || items.Length == 0)
    {
     return false;
    }
