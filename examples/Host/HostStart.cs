@@ -25,11 +25,11 @@ namespace Host
 				key.SetValue(RegistryConstants.GRAPHICS_KEY_VALUE_NAME, Path.Combine(repo, "001_comrationalroserte", "graphics"));
 				key.SetValue(RegistryConstants.DEBUG_OUTPUT_DIRECTORY_KEY_VALUE_NAME, debug);
 				key.SetValue(RegistryConstants.STATUS_OUTPUT_FILE, "status.txt");
-				key.SetValue(RegistryConstants.HELPFILENAME_KEY_VALUE_NAME, "webmodeler.hlp");
+				key.SetValue(RegistryConstants.HELPFILENAME_KEY_VALUE_NAME, "webmodeler");
 			}
 			using (RegistryKey key = Registry.LocalMachine.CreateSubKey(RegistryConstants.WM_HKEY_LOCAL_MACHINE_ROSEINSTALL))
 			{
-				key.SetValue(RegistryConstants.HELPFILEDIR_KEY_VALUE_NAME, Path.Combine(repo, "001_comrationalroserte") + Path.DirectorySeparatorChar);
+				key.SetValue(RegistryConstants.HELPFILEDIR_KEY_VALUE_NAME, Path.Combine(repo, "001_comrationalroserte"));
 			}
 		}
 
