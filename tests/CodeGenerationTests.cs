@@ -37,20 +37,6 @@ namespace Tests
 			Directory.Delete(m_site, true);
 		}
 
-		IRoseCategory virtualDirectory(bool asp)
-		{
-			answer<AddVirtualRootDialog>(dialog =>
-			{
-				field<RadioButton>(dialog, asp ? "m_aspRadioButton" : "m_jspRadioButton").Checked = true;
-				field<TextBox>(dialog, "m_virtualDirectoryName").Text = "site";
-				field<TextBox>(dialog, "m_urlName").Text = "localhost";
-				field<TextBox>(dialog, "m_virtualDirectoryLocation").Text = m_site;
-				field<Button>(dialog, "m_okButton").PerformClick();
-			});
-			pick("5", Model.RootCategory);
-			return Model.RootCategory.Categories.GetFirst("site");
-		}
-
 		/// <summary>Adds a form with a text input "item" to the page; returns the form.</summary>
 		IRoseClass formWithInput(IRoseClass page)
 		{
@@ -81,7 +67,7 @@ namespace Tests
 		[Fact]
 		public void GeneratedClientPageHoldsTheNewFormAndInputAndKeepsItsText()
 		{
-			IRoseCategory site = virtualDirectory(false);
+			IRoseCategory site = addVirtualDirectory("site", m_site, false);
 			pick("1", site);
 			IRoseClass page = site.Classes.GetFirst("ClientPage");
 			formWithInput(page);
@@ -102,7 +88,7 @@ namespace Tests
 			IPropertyContainer preferences = storage.UserPreferences;
 			int key = preferences.getIndexOfKey("USER_PREFS_HTML_TAGS");
 			string saved = preferences.getValueByKey("USER_PREFS_HTML_TAGS");
-			IRoseCategory site = virtualDirectory(false);
+			IRoseCategory site = addVirtualDirectory("site", m_site, false);
 			pick("1", site);
 			IRoseClass page = site.Classes.GetFirst("ClientPage");
 			IRoseClass form = formWithInput(page);
@@ -131,7 +117,7 @@ namespace Tests
 		public void NewServerPageIsWrittenWithItsSkeletonAndItsBuiltPageInTheBody(bool asp, string file)
 		{
 			File.Delete(Path.Combine(m_site, "ServerPage.asp"));
-			IRoseCategory site = virtualDirectory(asp);
+			IRoseCategory site = addVirtualDirectory("site", m_site, asp);
 			pick("2", site);
 			IRoseClass page = site.Classes.GetFirst("ServerPage");
 			IRoseClass built = page.GetAllNestedClasses().GetFirst("ServerPage_Client");
@@ -147,7 +133,7 @@ namespace Tests
 		[Fact]
 		public void DeletedAspFunctionIsCommentedOutLineByLine()
 		{
-			IRoseCategory site = virtualDirectory(true);
+			IRoseCategory site = addVirtualDirectory("site", m_site, true);
 			pick("2", site);
 
 			generate(site.Classes.GetFirst("ServerPage"));
@@ -158,7 +144,7 @@ namespace Tests
 		[Fact]
 		public void BrowseCodeAsksTheHostToOpenThePageFile()
 		{
-			IRoseCategory site = virtualDirectory(false);
+			IRoseCategory site = addVirtualDirectory("site", m_site, false);
 			pick("1", site);
 
 			Assert.True(pick("11", site.Classes.GetFirst("ClientPage")));

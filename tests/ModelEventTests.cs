@@ -11,21 +11,6 @@ namespace Tests
 	/// </summary>
 	public class ModelEventTests : WebModelerSession
 	{
-		/// <summary>A virtual directory made through the add-in's menu.</summary>
-		private IRoseCategory site()
-		{
-			answer<AddVirtualRootDialog>(d =>
-			{
-				field<TextBox>(d, "m_virtualDirectoryName").Text = "site";
-				field<TextBox>(d, "m_urlName").Text = "http://localhost/site";
-				field<TextBox>(d, "m_virtualDirectoryLocation").Text = "/tmp/site";
-				field<RadioButton>(d, "m_jspRadioButton").Checked = true;
-				field<Button>(d, "m_okButton").PerformClick();
-			});
-			pick("5", Model.RootCategory);
-			return Model.RootCategory.Categories.GetAt(1);
-		}
-
 		/// <summary>A page made through the add-in's menu: "1" a client page, "2" a server page.</summary>
 		private IRoseClass page(IRoseCategory vd, string menuItem)
 		{
@@ -49,7 +34,7 @@ namespace Tests
 		[Fact]
 		public void LinkBetweenClientPagesButNotToABuiltPage()
 		{
-			IRoseCategory vd = site();
+			IRoseCategory vd = addVirtualDirectory("site", "/tmp/site");
 			IRoseClass a = page(vd, "1"), b = page(vd, "1"), s = page(vd, "2");
 			Assert.Equal("Link", draw(a, b).Stereotype);
 			bool told = false;
@@ -61,7 +46,7 @@ namespace Tests
 		[Fact]
 		public void ClientPageBuildsItsOwnFormOnly()
 		{
-			IRoseCategory vd = site();
+			IRoseCategory vd = addVirtualDirectory("site", "/tmp/site");
 			IRoseClass a = page(vd, "1"), b = page(vd, "1");
 			pick("3", a);
 			IRoseClass form = a.GetAllNestedClasses().GetAt(1);
@@ -72,7 +57,7 @@ namespace Tests
 		[Fact]
 		public void ServerPageAssociationTakesTheDialogsChoice()
 		{
-			IRoseCategory vd = site();
+			IRoseCategory vd = addVirtualDirectory("site", "/tmp/site");
 			IRoseClass client = page(vd, "1"), s = page(vd, "2"), t = page(vd, "2");
 			answer<AddAssociationFromServerToServerDialog>(d =>
 			{
@@ -89,7 +74,7 @@ namespace Tests
 		[Fact]
 		public void JspPageUsesAJavaClassAsABean()
 		{
-			IRoseClass s = page(site(), "2");
+			IRoseClass s = page(addVirtualDirectory("site", "/tmp/site"), "2");
 			IRoseModule module = Model.RootSubsystem.AddSubsystem("shop").AddModule("Cart");
 			module.AssignedLanguage = "Java";
 			IRoseClass cart = Model.RootCategory.AddClass("Cart");
@@ -110,7 +95,7 @@ namespace Tests
 		[Fact]
 		public void ServerPageDrawnFromTheToolbarGetsItsBuiltPage()
 		{
-			IRoseClass search = site().AddClass("Search");
+			IRoseClass search = addVirtualDirectory("site", "/tmp/site").AddClass("Search");
 			search.Stereotype = "Server Page";
 			Addin.OnNewModelElement(Rose, search);
 			IRoseClass built = search.GetAllNestedClasses().GetAt(1);
@@ -123,7 +108,7 @@ namespace Tests
 		[Fact]
 		public void InputTagsFollowNameTypeAndValue()
 		{
-			IRoseClass form = site().AddClass("find");
+			IRoseClass form = addVirtualDirectory("site", "/tmp/site").AddClass("find");
 			IRoseAttribute input = form.AddAttribute("user", "text", "");
 			input.Stereotype = "HTML Input";
 			input.Name = "login";
@@ -140,7 +125,7 @@ namespace Tests
 		[Fact]
 		public void DeletingASubmitClearsTheFormsAction()
 		{
-			IRoseCategory vd = site();
+			IRoseCategory vd = addVirtualDirectory("site", "/tmp/site");
 			IRoseClass a = page(vd, "1"), s = page(vd, "2");
 			pick("3", a);
 			IRoseClass form = a.GetAllNestedClasses().GetAt(1);
@@ -155,7 +140,7 @@ namespace Tests
 		[Fact]
 		public void EventsAreHandledAfterTestFromToolsMenu()
 		{
-			IRoseCategory vd = site();
+			IRoseCategory vd = addVirtualDirectory("site", "/tmp/site");
 			IRoseClass a = page(vd, "1"), b = page(vd, "1");
 			select(a, b);
 			Addin.TestFromToolsMenu(Rose);

@@ -21,16 +21,7 @@ namespace Tests
 		/// <summary>A form in a client page in a JSP virtual directory, made with the add-in's menu items.</summary>
 		IRoseClass form()
 		{
-			answer<AddVirtualRootDialog>(d =>
-			{
-				field<TextBox>(d, "m_virtualDirectoryName").Text = "site";
-				field<TextBox>(d, "m_urlName").Text = "http://localhost/site";
-				field<TextBox>(d, "m_virtualDirectoryLocation").Text = "/tmp/site";
-				field<RadioButton>(d, "m_jspRadioButton").Checked = true;
-				field<Button>(d, "m_okButton").PerformClick();
-			});
-			pick("5", Model.RootCategory);
-			IRoseCategory vd = Model.RootCategory.Categories.GetAt(1);
+			IRoseCategory vd = addVirtualDirectory("site", "/tmp/site");
 			pick("1", vd);
 			IRoseClass page = vd.Classes.GetAt(1);
 			pick("3", page);

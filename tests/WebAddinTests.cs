@@ -30,18 +30,6 @@ namespace Tests
 			return WebModelerFactory.Instance.ReportingFacade.StatusMessageSummary.Errors;
 		}
 
-		IRoseCategory addVirtualDirectory(string name)
-		{
-			answer<Form>(dialog =>
-			{
-				field<TextBox>(dialog, "m_virtualDirectoryName").Text = name;
-				field<TextBox>(dialog, "m_virtualDirectoryLocation").Text = "/srv/" + name;
-				field<Button>(dialog, "m_okButton").PerformClick();
-			});
-			pick("5", Model.RootCategory);
-			return Model.RootCategory.Categories.GetFirst(name);
-		}
-
 		[Fact]
 		public void ActivationAddsThePackageAndClassMenus()
 		{
@@ -54,7 +42,7 @@ namespace Tests
 		[Fact]
 		public void TheItemsEnabledFollowTheSelection()
 		{
-			IRoseCategory site = addVirtualDirectory("site");
+			IRoseCategory site = addVirtualDirectory("site", "/srv/site");
 			pick("1", site);
 			pick("2", site);
 			IRoseClass page = site.Classes.GetFirst("ClientPage"), serverPage = site.Classes.GetFirst("ServerPage");

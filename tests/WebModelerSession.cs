@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Interop.Rational.RationalRose;
+using com.rational.rose.rte.wm.interaction.dialogs;
 using com.rational.rose.rte.wm.interaction.dublin;
 using Xunit;
 
@@ -48,6 +49,21 @@ namespace Tests
 		{
 			select(items);
 			return Addin.OnSelectedContextMenuItem(Rose, internalName);
+		}
+
+		/// <summary>A virtual directory made with the add-in's menu item "5", its dialog answered.</summary>
+		protected IRoseCategory addVirtualDirectory(string name, string location, bool asp = false)
+		{
+			answer<AddVirtualRootDialog>(dialog =>
+			{
+				field<RadioButton>(dialog, asp ? "m_aspRadioButton" : "m_jspRadioButton").Checked = true;
+				field<TextBox>(dialog, "m_virtualDirectoryName").Text = name;
+				field<TextBox>(dialog, "m_urlName").Text = "http://localhost/" + name;
+				field<TextBox>(dialog, "m_virtualDirectoryLocation").Text = location;
+				field<Button>(dialog, "m_okButton").PerformClick();
+			});
+			pick("5", Model.RootCategory);
+			return Model.RootCategory.Categories.GetFirst(name);
 		}
 
 		/// <summary>Answers the first form of type T that shows, from the dialog's message loop, as a user would.</summary>
