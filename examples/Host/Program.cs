@@ -125,7 +125,7 @@ namespace Host
 					s_Answerer.enqueue(rest);
 					break;
 				case "new":
-					fireNew(create(rest));
+					fire("OnNewModelElement", create(rest));
 					break;
 				case "rename":
 					string[] renameWords = rest.Split(new[] { " to " }, StringSplitOptions.None);
@@ -149,10 +149,6 @@ namespace Host
 				default:
 					Console.WriteLine("unknown: " + words[0]);
 					break;
-			}
-			if (s_Answerer.Pending > 0 && words[0] != "answer")
-			{
-				Console.WriteLine("  (no dialog took the answer)");
 			}
 		}
 
@@ -284,11 +280,6 @@ namespace Host
 					return ((IRoseClass) find(ends[0].Trim())).AddAssociation("", supplier.GetQualifiedName());
 			}
 			throw new ArgumentException("cannot create " + words[0]);
-		}
-
-		private static void fireNew(IRoseItem item)
-		{
-			fire("OnNewModelElement", item);
 		}
 
 		private static void fire(string method, IRoseItem item, params object[] more)
