@@ -233,6 +233,7 @@ namespace Tests
 			IRoseClassDependency instanceOf = complexType.GetClassDependencies().GetAt(1);
 			Assert.Equal("instanceOf", instanceOf.Stereotype);
 			Assert.Same(element, instanceOf.GetSupplierClass());
+			Assert.Equal("Schema1", element.GetAssignedModules().GetAt(1).Name);
 		}
 
 		[Fact]

@@ -20,6 +20,8 @@ namespace com.rational.rose.rte.xml.services.modelWriter
 			if (rteTopLevelElementClass.Null)
 				return null;
 			rteTopLevelElementClass.Stereotype = element.GetAttribute("Stereotype");
+			foreach (IRTEComponent rteComponent in rteAssignedComponent)
+				rteTopLevelElementClass.addComponent(rteComponent);
 			
 			// If the dependency fails, the class has already been added and stays in the model
 			// while null is returned.
