@@ -118,8 +118,10 @@ namespace Tests
 		{
 			setPreference("NEW_NAMESPACE_DIALOG", "TRUE");
 			activate();
+			string showAgainText = null;
 			WebModelerSession.answer<AddSchemaNamespaceDialog>(dialog =>
 			{
+				showAgainText = WebModelerSession.field<CheckBox>(dialog, "m_showThisAgain").Text;
 				WebModelerSession.field<TextBox>(dialog, "m_namespaceNameEdit").Text = "po";
 				WebModelerSession.field<TextBox>(dialog, "m_targetNamespaceURIEdit").Text = "http://example.org/po";
 				WebModelerSession.field<TextBox>(dialog, "m_schemaFileNameEdit").Text = "/srv/po.xsd";
@@ -135,7 +137,8 @@ namespace Tests
 			Assert.Equal("true", tag(schema, "defaultSchema"));
 			Assert.Equal("/srv/po.xsd", tag(schema, "fullyQualifiedPath"));
 			Assert.Same(po, supplier(schema));
-			// "Show this again" was left as it was: the dialog stays on.
+			// "Show this again" has its text and was left as it was: the dialog stays on.
+			Assert.Equal("&Do not show this dialog again", showAgainText);
 			Assert.Equal("TRUE", preference("NEW_NAMESPACE_DIALOG"));
 		}
 

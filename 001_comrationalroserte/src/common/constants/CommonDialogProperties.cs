@@ -73,6 +73,7 @@ namespace com.rational.rose.rte.common.constants
 			public static readonly Point INTERIOR_PANEL_SIZE		=	localizationFacade.getLocalizedPoint("DIALOGSHEET_INTERIOR_PANEL_SIZE");
 			public static readonly Point SHOW_AGAIN_CHECKBOX_LOCATION	=	localizationFacade.getLocalizedPoint("DIALOGSHEET_SHOW_AGAIN_CHECKBOX_LOCATION");
 			public static readonly Point SHOW_AGAIN_CHECKBOX_SIZE	=	localizationFacade.getLocalizedPoint("DIALOGSHEET_SHOW_AGAIN_CHECKBOX_SIZE");
+			public static readonly string SHOW_AGAIN_CHECKBOX_TEXT	=	localizationFacade.getLocalizedMessage("DIALOGSHEET_SHOW_AGAIN_CHECKBOX_TEXT");
 		}
 
 		/// <summary>

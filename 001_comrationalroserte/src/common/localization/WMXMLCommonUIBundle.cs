@@ -59,6 +59,7 @@ namespace com.rational.rose.rte.common.localization {
                     new Object[] { "DIALOGSHEET_INTERIOR_PANEL_LOCATION", new System.Drawing.Point(44, 73) }, 
                     new Object[] { "DIALOGSHEET_SHOW_AGAIN_CHECKBOX_SIZE", new System.Drawing.Point(300, 21) }, 
                     new Object[] { "DIALOGSHEET_SHOW_AGAIN_CHECKBOX_LOCATION", new System.Drawing.Point(10, 300) }, 
+                    new Object[] { "DIALOGSHEET_SHOW_AGAIN_CHECKBOX_TEXT", "&Do not show this dialog again" }, 
                     new Object[] { "ERRORDIALOG_AUTO_SCALE_BASE_SIZE", new System.Drawing.Point(5, 13) }, 
                     new Object[] { "ERRORDIALOG_CLIENT_SIZE", new System.Drawing.Point(326, 90) }, 
                     new Object[] { "ERRORDIALOG_BUTTON1_SIZE", new System.Drawing.Point(75, 23) }, 

@@ -46,6 +46,7 @@ namespace com.rational.rose.rte.common.localization {
 			new object[] {"DIALOGSHEET_INTERIOR_PANEL_LOCATION", new Point(44, 73)},
 			new object[] {"DIALOGSHEET_SHOW_AGAIN_CHECKBOX_SIZE", new Point(300, 21)},
 			new object[] {"DIALOGSHEET_SHOW_AGAIN_CHECKBOX_LOCATION", new Point(10, 300)},
+			new object[] {"DIALOGSHEET_SHOW_AGAIN_CHECKBOX_TEXT", "今後このダイアログを表示しない(&D)"},
 			new object[] {"ERRORDIALOG_AUTO_SCALE_BASE_SIZE", new Point(5,12)},
 			new object[] {"ERRORDIALOG_CLIENT_SIZE", new Point(326,90)},
 			new object[] {"ERRORDIALOG_BUTTON1_SIZE", new Point(75,23)},

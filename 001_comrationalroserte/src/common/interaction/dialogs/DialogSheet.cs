@@ -83,6 +83,7 @@ namespace com.rational.rose.rte.common.interaction.dialogs
 
 			m_showThisAgain.Location = CommonDialogProperties.DialogSheet.SHOW_AGAIN_CHECKBOX_LOCATION;
 			m_showThisAgain.Size = new Size(CommonDialogProperties.DialogSheet.SHOW_AGAIN_CHECKBOX_SIZE);
+			m_showThisAgain.Text = CommonDialogProperties.DialogSheet.SHOW_AGAIN_CHECKBOX_TEXT;
 			m_showThisAgain.Visible = false;
 
 			m_okButton.Location = CommonDialogProperties.DialogSheet.OK_BUTTON_LOCATION;
