@@ -64,6 +64,26 @@ namespace Tests
 			return File.ReadAllText(Path.Combine(m_site, file));
 		}
 
+		/// <summary>Runs the job with the user preference stored as this value, and the stored value back after.</summary>
+		static void withPreference(string name, string value, Action job)
+		{
+			IWmPersistantStorageFacade storage = WebModelerFactory.Instance.PersistantStorageFacade;
+			IPropertyContainer preferences = storage.UserPreferences;
+			int key = preferences.getIndexOfKey(name);
+			string saved = preferences.getValueByKey(name);
+			try
+			{
+				preferences.setValueAtIndex(key, value);
+				storage.UserPreferences = preferences;
+				job();
+			}
+			finally
+			{
+				preferences.setValueAtIndex(key, saved);
+				storage.UserPreferences = preferences;
+			}
+		}
+
 		[Fact]
 		public void GeneratedClientPageHoldsTheNewFormAndInputAndKeepsItsText()
 		{
@@ -84,10 +104,6 @@ namespace Tests
 		[InlineData("USER_PREFS_DELETE", "\t\t\r\n")]
 		public void DeletedInputIsCommentedOutOrRemovedAsThePreferenceSays(string preference, string left)
 		{
-			IWmPersistantStorageFacade storage = WebModelerFactory.Instance.PersistantStorageFacade;
-			IPropertyContainer preferences = storage.UserPreferences;
-			int key = preferences.getIndexOfKey("USER_PREFS_HTML_TAGS");
-			string saved = preferences.getValueByKey("USER_PREFS_HTML_TAGS");
 			IRoseCategory site = addVirtualDirectory("site", m_site, false);
 			pick("1", site);
 			IRoseClass page = site.Classes.GetFirst("ClientPage");
@@ -96,17 +112,7 @@ namespace Tests
 			IRoseAttribute input = form.Attributes.GetFirst("item");
 			form.DeleteAttribute(input);
 			Addin.OnDeletedModelElement(Rose, input);
-			try
-			{
-				preferences.setValueAtIndex(key, preference);
-				storage.UserPreferences = preferences;
-				generate(page);
-			}
-			finally
-			{
-				preferences.setValueAtIndex(key, saved);
-				storage.UserPreferences = preferences;
-			}
+			withPreference("USER_PREFS_HTML_TAGS", preference, () => generate(page));
 
 			Assert.Contains("\t" + FORM + "\r\n" + left + "\t</form>", text("ClientPage.html"));
 		}
@@ -136,7 +142,8 @@ namespace Tests
 			IRoseCategory site = addVirtualDirectory("site", m_site, true);
 			pick("2", site);
 
-			generate(site.Classes.GetFirst("ServerPage"));
+			withPreference("USER_PREFS_FUNCTIONS", "USER_PREFS_COMMENT", () =>
+				withPreference("USER_PREFS_SERVER_SCRIPT_TAGS", "USER_PREFS_COMMENT", () => generate(site.Classes.GetFirst("ServerPage"))));
 
 			Assert.Contains("<%\r\n\r\n' Set cart = Server.CreateObject(\"Shop.Cart\")\r\n\r\n\r\n' Function total(ByVal price, count)\r\n' total = price * count\r\n' End Function\r\n\r\n%>", text("ServerPage.asp"));
 		}
