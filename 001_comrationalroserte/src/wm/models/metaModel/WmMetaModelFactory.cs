@@ -133,22 +133,28 @@ namespace com.rational.rose.rte.wm.models.metaModel
 		}
 
 		/// <summary>
-		/// Also creates a client page that the JSP page builds; it gets a new file system element
-		/// with the server page's fully qualified name, or none when fileSystemElement is null, and
-		/// its own empty token data.
+		/// Also creates the client page that the JSP page builds (createBuiltClientPage).
 		/// </summary>
 		public static IJspPage createJspPage(IFileSystemElement fileSystemElement, ITokenData tokenData)
 		{
 			IJspPage jspPage = createJspPageSimple(fileSystemElement, tokenData);
-			IFileSystemElement virtualRequest = null;
-		    if (fileSystemElement != null)
-		    {
-                string serverPageName = fileSystemElement.FullyQualifiedName;
-		        virtualRequest = new com.rational.rose.rte.common.fileSystem.FileSystemElement(serverPageName);
-		    }
-		    IClientPage clientPage = createHtmlPage(virtualRequest, createTokenData());
-			jspPage.createBuildRelation(clientPage);
+			jspPage.createBuildRelation(createBuiltClientPage(fileSystemElement));
 			return jspPage;
+		}
+
+		/// <summary>
+		/// The client page a server page builds: it gets a new file system element with the server
+		/// page's fully qualified name, or none when fileSystemElement is null, and its own empty
+		/// token data.
+		/// </summary>
+		private static IClientPage createBuiltClientPage(IFileSystemElement fileSystemElement)
+		{
+			IFileSystemElement virtualRequest = null;
+			if (fileSystemElement != null)
+			{
+				virtualRequest = new com.rational.rose.rte.common.fileSystem.FileSystemElement(fileSystemElement.FullyQualifiedName);
+			}
+			return createHtmlPage(virtualRequest, createTokenData());
 		}
 
 		public static IAspPage createASPPageSimple()
@@ -180,20 +186,12 @@ namespace com.rational.rose.rte.wm.models.metaModel
 		}
 
 		/// <summary>
-		/// Mirrors createJspPage: the ASP page gets a built client page whose file element copies
-		/// the server page's full name.
+		/// Mirrors createJspPage: the ASP page gets its built client page (createBuiltClientPage).
 		/// </summary>
 		public static IAspPage createAspPage(IFileSystemElement fileSystemElement, ITokenData tokenData)
 		{
 			IAspPage aspPage = createAspPageSimple(fileSystemElement, tokenData);
-			IFileSystemElement virtualRequest = null;
-		    if (fileSystemElement != null)
-		    {
-                string serverPageName = fileSystemElement.FullyQualifiedName;
-		        virtualRequest = new com.rational.rose.rte.common.fileSystem.FileSystemElement(serverPageName);
-		    }
-		    IClientPage clientPage = createHtmlPage(virtualRequest, createTokenData());
-			aspPage.createBuildRelation(clientPage);
+			aspPage.createBuildRelation(createBuiltClientPage(fileSystemElement));
 			return aspPage;
 		}
 
