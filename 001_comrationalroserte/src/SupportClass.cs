@@ -412,7 +412,7 @@ public class SupportClass
 			{
 				myBinaryReader.BaseStream.Position = this.Position;
 				returnValue = myBinaryReader.ReadInt32();
-				this.Position = myBinaryReader.BaseStream.Position + 4;
+				this.Position = myBinaryReader.BaseStream.Position;
 			}
 			return returnValue;
 		}
@@ -425,7 +425,7 @@ public class SupportClass
 			{
 				myBinaryReader.BaseStream.Position = this.Position;
 				returnValue = myBinaryReader.ReadBytes(count);
-				this.Position = myBinaryReader.BaseStream.Position + count;
+				this.Position = myBinaryReader.BaseStream.Position;
 			}
 			return returnValue;
 		}
@@ -436,7 +436,7 @@ public class SupportClass
 			{
 				myBinaryReader.BaseStream.Position = this.Position;
 				myBinaryReader.Read(array, offset, count);
-				this.Position = myBinaryReader.BaseStream.Position + count;
+				this.Position = myBinaryReader.BaseStream.Position;
 			}
 		}
 	
@@ -482,7 +482,7 @@ public class SupportClass
 			{
 				myBinaryReader.BaseStream.Position = this.Position;
 				returnValue = myBinaryReader.ReadDouble();
-				this.Position = myBinaryReader.BaseStream.Position + 8;
+				this.Position = myBinaryReader.BaseStream.Position;
 			}
 			return returnValue;
 		}
@@ -503,7 +503,7 @@ public class SupportClass
 				for(int i = 0; i < count;)
 					returnValue[i++] = myBinaryReader.ReadDouble();
 
-				this.Position = myBinaryReader.BaseStream.Position + (count * 8);
+				this.Position = myBinaryReader.BaseStream.Position;
 			}
 			return returnValue;
 		}
@@ -523,7 +523,7 @@ public class SupportClass
 					array[i] = myBinaryReader.ReadDouble();
 				}
 
-				this.Position = myBinaryReader.BaseStream.Position + (count * 8);
+				this.Position = myBinaryReader.BaseStream.Position;
 			}
 		}
 	
@@ -586,7 +586,7 @@ public class SupportClass
 			{
 				myBinaryReader.BaseStream.Position = this.Position;
 				returnValue = myBinaryReader.ReadInt32();
-				this.Position = myBinaryReader.BaseStream.Position + 4;
+				this.Position = myBinaryReader.BaseStream.Position;
 			}
 			return returnValue;
 		}
@@ -603,7 +603,7 @@ public class SupportClass
 				for(int i = 0; i < count;)
 					returnValue[i++] = myBinaryReader.ReadInt32();
 
-				this.Position = myBinaryReader.BaseStream.Position + (count * 4);
+				this.Position = myBinaryReader.BaseStream.Position;
 			}
 			return returnValue;
 		}
@@ -620,7 +620,7 @@ public class SupportClass
 					array[i] = myBinaryReader.ReadInt32();
 				}
 
-				this.Position = myBinaryReader.BaseStream.Position + (count * 4);
+				this.Position = myBinaryReader.BaseStream.Position;
 			}
 		}
 		
@@ -756,7 +756,7 @@ public class SupportClass
 				// BinaryReader.ReadString expects a length prefix, the format WriteString produces
 				// through BinaryWriter.
 				returnValue = myBinaryReader.ReadString();
-				this.Position = myBinaryReader.BaseStream.Position + returnValue.Length;
+				this.Position = myBinaryReader.BaseStream.Position;
 			}
 			return returnValue;
 		}
@@ -796,7 +796,7 @@ public class SupportClass
 			{
 				myBinaryWriter.BaseStream.Position = this.Position;
 				myBinaryWriter.Write(val);
-				this.Position = myBinaryWriter.BaseStream.Position + 4;
+				this.Position = myBinaryWriter.BaseStream.Position;
 			}
 		}
 
@@ -947,7 +947,7 @@ public class SupportClass
 			{
 				myBinaryWriter.BaseStream.Position = this.Position;
 				myBinaryWriter.Write(val);
-				this.Position = myBinaryWriter.BaseStream.Position + 4;
+				this.Position = myBinaryWriter.BaseStream.Position;
 			}
 		}
 
@@ -963,7 +963,7 @@ public class SupportClass
 					myBinaryWriter.Write(array[i++]);
 				}
 
-				this.Position = myBinaryWriter.BaseStream.Position + (array.Length * 4);
+				this.Position = myBinaryWriter.BaseStream.Position;
 			}
 		}
 
@@ -979,7 +979,7 @@ public class SupportClass
 					myBinaryWriter.Write(array[j++]);
 				}
 
-				this.Position = myBinaryWriter.BaseStream.Position + (count * 4);
+				this.Position = myBinaryWriter.BaseStream.Position;
 			}
 		}
 
@@ -1077,7 +1077,7 @@ public class SupportClass
 			{
 				myBinaryWriter.BaseStream.Position = this.Position;
 				myBinaryWriter.Write(val);
-				this.Position = myBinaryWriter.BaseStream.Position + val.Length;
+				this.Position = myBinaryWriter.BaseStream.Position;
 			}
 		}
 		
@@ -1639,7 +1639,7 @@ public class SupportClass
 			// test never reaches the later ones.
 			if (type == null)
 				return 0;
-			else if (type.GetType() == typeof(System.Array))
+			else if (type is System.Array)
 				return 8192;
 			else if (type.GetType() == typeof(bool))
 				return 11;
