@@ -43,7 +43,7 @@ namespace com.rational.rose.rte.common.fileSystem
 			return m_LineColumnInformation.getLineColumn(offset);
 		}
 		public virtual string getNextNCharacters(int numberOfCharactersToFetch) {
-			string returnString = new System.Text.StringBuilder(m_Buffer.Substring(m_Index, (numberOfCharactersToFetch-m_Index))).ToString();
+			string returnString = new System.Text.StringBuilder(m_Buffer.Substring(m_Index, numberOfCharactersToFetch)).ToString();
 			m_Index = m_Index + numberOfCharactersToFetch;
 			return returnString;
 		}
