@@ -48,7 +48,7 @@ namespace com.rational.rose.rte.common.fileSystem
 			int uIndex = 0;
 			
 			int lineNumber = 1;
-			int lastNewLine = - 1;
+			int lastNewLine = fileOffset + 1;
 			int thisNewLine = 0;
 			int lastNewLinePlus2 = 1;
 			// allow for \r\n
@@ -65,7 +65,7 @@ namespace com.rational.rose.rte.common.fileSystem
 					lineNumber++;
 					if (lineNumber > m_NewLineMarkers.Count)
 					{
-						lastNewLine = fileOffset - lastNewLinePlus2 + 1;
+						lastNewLine = fileOffset - thisNewLine - (m_CharsInNewLine - 1);
 						break;
 					}
 				}
@@ -106,9 +106,9 @@ namespace com.rational.rose.rte.common.fileSystem
 		private void  scanForCharacters(System.String inputString, System.String characters, System.Collections.ArrayList placementVector)
 		{
 			int buflen = inputString.Length; // Size of buffer
-			// Starting at -2 with a two-character search string makes the first IndexOf begin at
+			// Starting at minus the search string length makes the first IndexOf begin at
 			// 0.
-			int offset = - 2; // Current offset
+			int offset = - characters.Length; // Current offset
 			bool loop = true;
 			while (offset > - 1 || loop)
 			{
