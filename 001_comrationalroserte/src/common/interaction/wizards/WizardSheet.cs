@@ -336,6 +336,7 @@ namespace com.rational.rose.rte.common.interaction.wizards
 			catch (System.Exception e)
 			{
                 string message = e.Message;
+                throw;
 			}
 		}
 		protected override void Dispose(bool disposing)
