@@ -53,14 +53,14 @@ namespace com.rational.rose.rte.common.models.metaModel
 		}
 		
 		/// <summary>
-		/// Keeps the cursor on the same following element. Removing at or before the cursor moves
+		/// Keeps the cursor on the same following element. Removing before the cursor moves
 		/// the cursor back by one. For example, with the cursor at 3, removing index 1 moves it to
-		/// 2. Removing index 0 while the cursor is 0 leaves the cursor at -1.
+		/// 2. Removing the element at the cursor leaves the cursor where it is.
 		/// </summary>
 		public virtual void  removeElementAt(int index)
 		{
 			m_Elements.RemoveAt(index);
-			if (index <= m_Index)
+			if (index < m_Index)
 			{
 				m_Index--;
 			}
