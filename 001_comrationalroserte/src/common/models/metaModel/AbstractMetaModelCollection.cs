@@ -46,8 +46,9 @@ namespace com.rational.rose.rte.common.models.metaModel
 				AbstractMetaModelCollection tmp = (AbstractMetaModelCollection) metaModelCollection;
 				int tmpIndex = m_Index;
 				tmp.resetIndex();
+				int remaining = tmp.m_Elements.Count;
 				
-				while (tmp.hasMoreElements())
+				while (remaining-- > 0 && tmp.hasMoreElements())
 				{
 					addMetaModelItem(tmp.nextMetaModelItem());
 				}
