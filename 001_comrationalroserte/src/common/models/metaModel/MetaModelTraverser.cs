@@ -135,6 +135,14 @@ namespace com.rational.rose.rte.common.models.metaModel
 			else
 			{
 				m_currentItem = popItem();
+				while (isVisited(m_currentItem) && m_visitStack.Count != 0)
+				{
+					m_currentItem = popItem();
+				}
+				if (isVisited(m_currentItem))
+				{
+					m_currentItem = hasMoreRoots() ? NextRoot : null;
+				}
 			}
 			
 			if (m_currentItem != null)
