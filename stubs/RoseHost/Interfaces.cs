@@ -79,6 +79,7 @@ namespace Interop.Rational.RationalRose
 	public interface IRoseModule : IRoseItem
 	{
 		string AssignedLanguage { get; set; }
+		IRoseSubsystem ParentSubsystem { get; }
 		IRoseClassCollection GetAssignedClasses();
 		string GetQualifiedName();
 		IRoseModuleDependencyCollection GetDependencies();

@@ -701,6 +701,8 @@ namespace Interop.Rational.RationalRose
 
 		public string AssignedLanguage { get; set; }
 
+		public IRoseSubsystem ParentSubsystem { get { return m_Subsystem; } }
+
 		/// <summary>The classes assigned to this module.</summary>
 		public IRoseClassCollection GetAssignedClasses()
 		{

@@ -236,9 +236,9 @@ namespace com.rational.rose.rte.common.uml.dublin
 				string			baseName = uml.IRTEFacade_Fields.DEFAULT_NEW_PACKAGE_NAME;
 				string			name = baseName;
 
-				// Candidate package names are checked against the class collection of the root
-				// category, not against its categories.
-				while (RoseModel.RootCategory.GetAllClasses().FindFirst(name) > 0)
+				// Candidate package names are checked against all categories under the root
+				// category.
+				while (RoseModel.RootCategory.GetAllCategories().FindFirst(name) > 0)
 				{
 					name = baseName + suffix++;
 				}
@@ -359,9 +359,9 @@ namespace com.rational.rose.rte.common.uml.dublin
 		/// </summary>
 		public virtual bool removeComponent(uml.IRTEComponent component)
 		{
-			// Deletion is asked of the root subsystem only, so the result depends on where the
-			// module lives.
-			return RoseModel.RootSubsystem.DeleteModule((RoseModule) DublinComponent.getNativeObject(component));
+			// Deletion is asked of the subsystem that owns the module.
+			RoseModule roseModule = (RoseModule) DublinComponent.getNativeObject(component);
+			return roseModule.ParentSubsystem.DeleteModule(roseModule);
 		}
 
 		/// <summary>
@@ -371,8 +371,8 @@ namespace com.rational.rose.rte.common.uml.dublin
 		{
 			IRoseModuleCollection roseComponentUnits = RoseModel.GetAllModules();
 			IRoseModule roseModule = roseComponentUnits.GetFirst(componentName);
-			// Takes the module out of the collection returned by GetAllModules.
-			roseComponentUnits.Remove((RoseModule) roseModule);
+			// Deletes the module from the subsystem that owns it.
+			roseModule.ParentSubsystem.DeleteModule((RoseModule) roseModule);
 		}
 
 		/// <summary>
