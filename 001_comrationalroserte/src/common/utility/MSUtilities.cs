@@ -77,9 +77,9 @@ namespace com.rational.rose.rte.common.utility
 			System.Threading.Monitor.Enter((_lock = typeof(MSUtilities)));
 			try
 			{
-				// The argument is never read; a fixed two-slot array of nulls is converted
-				// instead.
-				rawItems = new System.Object[2];
+				// The argument is read as an object array of boxed shorts, each of which is
+				// converted.
+				rawItems = (System.Object[]) aVariant;
 				size = rawItems.Length;
 				items = new short[size];
 				for (i = 0; i < size; i++)
@@ -132,9 +132,9 @@ namespace com.rational.rose.rte.common.utility
 			System.Threading.Monitor.Enter((_lock = typeof(MSUtilities)));
 			try
 			{
-				// As in shortArrayFromVariant, the argument is ignored and the fixed two-slot
-				// array is converted.
-				rawItems = new System.Object[2];
+				// As in shortArrayFromVariant, the argument is read as an object array
+				// and each slot is converted.
+				rawItems = (System.Object[]) aVariant;
 				size = rawItems.Length;
 				items = new System.String[size];
 				for (i = 0; i < size; i++)
