@@ -152,6 +152,7 @@ namespace com.rational.rose.rte.common.xmlDiff
 				XmlNode matchingNode = getMatchingNode(vChildren2, node1);
 				if (matchingNode != null)
 				{
+					vMismatchErrors.Clear();
 					if (vChildren2.Contains(matchingNode))
 					{
 						SupportClass.VectorRemoveElement(vChildren2, matchingNode);
