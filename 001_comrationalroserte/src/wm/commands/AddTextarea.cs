@@ -40,33 +40,38 @@ namespace com.rational.rose.rte.wm.commands
 			rteFacade.CurrentModel = selectedElements[0];
 			// The undo interval opens before the dialog and closes on both completion and cancel.
 			rteFacade.startActionAndUndointerval();
-			
-			ISetNameAndIDResult result = new SetNameAndIDResult();
-			AddTextareaDialog inputDialog = new AddTextareaDialog(result);
-			inputDialog.display();
-			if (result.ResultCode is UserCompleted)
+			try
 			{
-				string id = result.ID;
-				string name = result.Name;
-				ITokenData tokenData = new TokenData();
-				tokenData.addValue(WebModelerAddin.TextArea.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.TextArea.ID], id);
-				tokenData.addValue(WebModelerAddin.TextArea.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.TextArea.NAME], name);
-
-				// A throwaway form holds the textarea so the form writer can copy it into the
-				// selected form class.
-				IForm newForm = WmMetaModelFactory.createForm(null);
-				ITextArea textArea = newForm.createTextArea(tokenData);
-				IRTEClass formClass = (IRTEClass)rteFacade.getClass(selectedElements[0]);
-
-				IRTEAttribute attrib = WebModelerFactory.Instance.FormWriter.addTextArea(formClass, newForm);
-				if (attrib != null)
+				ISetNameAndIDResult result = new SetNameAndIDResult();
+				AddTextareaDialog inputDialog = new AddTextareaDialog(result);
+				inputDialog.display();
+				if (result.ResultCode is UserCompleted)
 				{
-					attrib.setFocus();
-				}//end if
+					string id = result.ID;
+					string name = result.Name;
+					ITokenData tokenData = new TokenData();
+					tokenData.addValue(WebModelerAddin.TextArea.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.TextArea.ID], id);
+					tokenData.addValue(WebModelerAddin.TextArea.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.TextArea.NAME], name);
+
+					// A throwaway form holds the textarea so the form writer can copy it into the
+					// selected form class.
+					IForm newForm = WmMetaModelFactory.createForm(null);
+					ITextArea textArea = newForm.createTextArea(tokenData);
+					IRTEClass formClass = (IRTEClass)rteFacade.getClass(selectedElements[0]);
+
+					IRTEAttribute attrib = WebModelerFactory.Instance.FormWriter.addTextArea(formClass, newForm);
+					if (attrib != null)
+					{
+						attrib.setFocus();
+					}//end if
+				}
 			}
-			// There is no finally, so an exception above leaves the undo interval open.
-			rteFacade.completeActionAndUndointerval();
-			cleanupExecution();
+			finally
+			{
+				// The undo interval is closed even when an exception is thrown above.
+				rteFacade.completeActionAndUndointerval();
+				cleanupExecution();
+			}
 		}//end execute
 	}//end class
 }
