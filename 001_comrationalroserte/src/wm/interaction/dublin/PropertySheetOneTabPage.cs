@@ -334,13 +334,15 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 			System.Windows.Forms.ListViewItem selectedItem = SelectedAttribute;
 			
 			m_dragEnterObject = selectedItem;
-			System.String text = m_dragEnterObject.Text;
 		}
 		private void  onDragLeave(System.Object source, System.EventArgs event_Renamed)
 		{
 			System.Windows.Forms.ListViewItem selectedItem = SelectedAttribute;
-			System.String text = selectedItem.Text;
-			Console.Out.WriteLine(text.ToString());
+			if (selectedItem != null)
+			{
+				System.String text = selectedItem.Text;
+				Console.Out.WriteLine(text.ToString());
+			}
 		}
 		/// <summary>
 		/// Default tags cannot be deleted, so the Delete menu item is disabled while one is
