@@ -281,7 +281,7 @@ General.BackColor = System.Drawing.SystemColors.ControlLight;
 				
 				// The stored value is an index into the allowed values, "0" or "1". It is shown in
 				// localized form, and the raw index is kept in m_modifiedKeyValues.
-				if (newItemValue.CompareTo("0") == 0 || newItemValue.CompareTo("1") == 0)
+				if (index >= 0 && index <= 3 && (newItemValue.CompareTo("0") == 0 || newItemValue.CompareTo("1") == 0))
 				{
 					int indexOf = System.Int32.Parse(newItemValue);
 					// index also selects OPTIONS here, so it relies on the same four-row rule as
