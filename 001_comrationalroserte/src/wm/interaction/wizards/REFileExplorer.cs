@@ -454,7 +454,7 @@ namespace com.rational.rose.rte.wm.interaction.wizards
 		/// A copy into the selected folder stops the whole drop as soon as one dropped item already
 		/// sits in that folder. Folders are refused with a warning. A name that already exists
 		/// makes File.Copy throw, and that file is reported and skipped while the rest still copy.
-		/// The list is then reloaded from the node.
+		/// The folder's files are then read again from disk, keeping their check marks.
 		/// </summary>
 		private void  fileList_dragDrop(object source, DragEventArgs e)
 		{
@@ -485,7 +485,14 @@ namespace com.rational.rose.rte.wm.interaction.wizards
             }
 			
 			// Update the file list.
-			fillFileList(directoryTree.SelectedNode, true, null);
+			REDirectoryNode dropNode = (REDirectoryNode) directoryTree.SelectedNode;
+			ArrayList oldFiles = new ArrayList(dropNode.Files);
+			dropNode.Files.Clear();
+			fillFileList(dropNode, true, null);
+			foreach (REFileItem oldItem in oldFiles)
+				foreach (REFileItem newItem in dropNode.Files)
+					if (oldItem.CheckedState && newItem.Text.Equals(oldItem.Text))
+						newItem.Checked = true;
 		}
 		
 		/// <summary>
