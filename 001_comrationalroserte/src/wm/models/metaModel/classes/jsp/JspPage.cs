@@ -108,10 +108,11 @@ namespace com.rational.rose.rte.wm.models.metaModel.classes.jsp {
         /// are: &lt;%@taglib uri="tld-info" prefix="tagname" %&gt;
         /// *  </summary>
         public virtual ITaglib createTablib(com.rational.rose.rte.common.models.storage.ITokenData tokenData) {
-            // The new taglib is not added to m_Taglibs, so it never appears in AllTaglibs or in
+            // The new taglib is added to m_Taglibs, so it appears in AllTaglibs and in
             // MetaModelItemChildren.
             ITaglib theTaglib = new Taglib(this);
             theTaglib.TokenData = tokenData;
+            m_Taglibs.addElement(theTaglib);
             return theTaglib;
         }
         /// <summary>Create a new Taglib instance on this page with no 
