@@ -100,9 +100,10 @@ namespace com.rational.rose.rte.wm.models.metaModel.synchronizer
 					// The clone is consumed below, so the source's own token data is not changed.
 					sourceData = (ITokenData)sourceData.deepClone();
 					if(targetData == null){
-						// This new token data is never assigned to target, so the merged values
-						// only reach target when it already had token data.
+						// This new token data is assigned to target, so the merged values reach
+						// target even when it had no token data.
 						targetData = WmMetaModelFactory.createTokenData();
+						target.TokenData = targetData;
 					}
 					string[]  fixTargetKeyList = targetData.Keys;
 					int size = fixTargetKeyList.Length;
