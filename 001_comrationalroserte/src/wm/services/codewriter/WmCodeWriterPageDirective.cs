@@ -86,15 +86,15 @@ namespace com.rational.rose.rte.wm.services.codewriter {
          * getBeginDeleteString
          */
         public override string getBeginDeleteString(com.rational.rose.rte.common.models.metaModel.IMetaModelItem item) {
-            // Deleted directives are wrapped in an HTML comment pair instead of being cut out.
-            return "<!--";
+            // Deleted directives are wrapped in a JSP comment pair instead of being cut out.
+            return "<%--";
 
         }
         /*===========================================
          * getEndDeleteString
          */
         public override string getEndDeleteString(com.rational.rose.rte.common.models.metaModel.IMetaModelItem item) {
-            return "-->";
+            return "--%>";
         }
     }
 }
