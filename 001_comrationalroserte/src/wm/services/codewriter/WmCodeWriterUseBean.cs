@@ -3,8 +3,8 @@ namespace com.rational.rose.rte.wm.services.codewriter {
     /// Writes a jsp:usebean declaration for a bean relation at the first insert position.
     /// </summary>
     public class WmCodeWriterUseBean : WmServerPageItemCodeWriter {
-        private const string m_tagStringStartStart = "<jsp:usebean ";
-        private const string m_tagStringStartEnd = ">";
+        private const string m_tagStringStartStart = "<jsp:useBean ";
+        private const string m_tagStringStartEnd = "/>";
 
         internal WmCodeWriterUseBean(com.rational.rose.rte.wm.models.metaModel.classes.jsp.IBeanRelation item, MetaModelItemTaggedText taggedText, WmJSPPageCodeWriter codeWriter) : base(item, taggedText, codeWriter) {}
 
@@ -23,7 +23,7 @@ namespace com.rational.rose.rte.wm.services.codewriter {
         }
         public override com.rational.rose.rte.common.models.metaModel.ItemExpression constructExpression() {
             com.rational.rose.rte.common.models.metaModel.ItemExpression sb = base.constructExpression();
-            // The text ends with > and not />, so no closing tag is written here.
+            // The text ends with />, so the action is closed without a separate closing tag.
             string expression = m_tagStringStartStart + sb.Expression + m_tagStringStartEnd;
             sb.Expression = expression;
             return sb;
