@@ -621,9 +621,9 @@ namespace com.rational.rose.rte.wm.services.metaModelConstruction.fromRoseModel
 							
 							System.String tagKey = WebModelerAddin.JSP_Include.TAGVALUEDEFINITIONS[0];
 							IIncludeType includeType = Include.HtmlIncludeType;
-							// The cast assumes the mapped item is a page; a form class with an
-							// Include association would fail this cast.
-							IPage includeFrom = (IPage) mmItem;
+							// The mapped item is taken as a page; a form class with an
+							// Include association gives null and builds no include.
+							IPage includeFrom = mmItem as IPage;
 							
 							// The include type is always JSP action here, whatever the first
 							// assignment set.
