@@ -133,9 +133,10 @@ namespace com.rational.rose.rte.wm.services.modelwriter
                         }
                         else if (anchor.getSynchronizeState().Changed && linkSynchState.Unchanged)
                         {
+                            rteRelation = (IRTEAssociation) link.RTEItem;
+                            rteSynchOption = wmUtilities.getRteSynchOptionValue(rteRelation);
                             if (rteSynchOption)
                             {
-                                rteRelation = (IRTEAssociation) link.RTEItem;
                                 rteRelation.resetTagValues();
                                 setTagValues(rteRelation, anchor);
                             }
