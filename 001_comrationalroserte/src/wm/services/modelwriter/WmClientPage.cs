@@ -118,8 +118,8 @@ namespace com.rational.rose.rte.wm.services.modelwriter
 				// collection was walked before.
 				allParams.resetIndex();
 				short argIndex = 0;
-				// This array is read once, so parameters removed or added inside the loop are not
-				// reflected in it.
+				// This array is read again after each removal; parameters added inside the loop are
+				// not reflected in it.
 				IRTEParameter[] rteParams = rteOperationP.Parameters;
 				while(allParams.hasMoreElements())
 				{ 
@@ -130,6 +130,7 @@ namespace com.rational.rose.rte.wm.services.modelwriter
 						// Parameter positions here are one-based, so argIndex plus one is the slot
 						// of the current parameter; argIndex is not advanced for a deleted one.
 						rteOperationP.removeParameter((short) (argIndex+1));
+						rteParams = rteOperationP.Parameters;
 					}
 					else if(argIndex >= rteParams.Length)
 					{                       
