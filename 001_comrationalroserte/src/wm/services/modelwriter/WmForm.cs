@@ -224,9 +224,9 @@ namespace com.rational.rose.rte.wm.services.modelwriter
 					synchOptionCheck = wmUtilities.getRteSynchOptionValue(rteAttribute);
 					if(synchOptionCheck)
 					{					        					        
-						// Removal goes by the name read from the token data, not by the name of
-						// the existing Rose attribute.
-						rteform.removeAttribute(name);			
+						// Removal goes by the name of the existing Rose attribute, not by the name
+						// read from the token data.
+						rteform.removeAttribute(rteAttribute.Name);			
 					}	
 				}
 				else if(syncState.Added || syncState.New) 
@@ -320,8 +320,8 @@ namespace com.rational.rose.rte.wm.services.modelwriter
 					synchOptionCheck = wmUtilities.getRteSynchOptionValue(rteAttribute);
 					if(synchOptionCheck)
 					{					        										
-						// As with selects, removal uses the name taken from the token data.
-						rteform.removeAttribute(name);			
+						// As with selects, removal uses the name of the existing Rose attribute.
+						rteform.removeAttribute(rteAttribute.Name);			
 					}	
 				}
 				else if(syncState.Added || syncState.New) 
@@ -398,7 +398,7 @@ namespace com.rational.rose.rte.wm.services.modelwriter
                 SynchronizeState syncState = input.getSynchronizeState();
                 tokendata = input.TokenData;
                 // A deep copy of the token data is taken before any renaming changes it.
-                ITokenData clonedtokendata = (ITokenData)tokendata.deepClone();
+                ITokenData clonedtokendata = tokendata != null ? (ITokenData)tokendata.deepClone() : null;
                 String name = (new StringBuilder()).ToString();
                 String variableName = (new StringBuilder()).ToString();
                 String initialValue = (new StringBuilder()).ToString();
