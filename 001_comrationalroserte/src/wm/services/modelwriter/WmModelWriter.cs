@@ -468,7 +468,7 @@ namespace com.rational.rose.rte.wm.services.modelwriter
 				// For root C:\app and folder C:\app\a\b, the relative path "\a\b\" yields the
 				// tokens a and b, with keys "a\" and "a\b\"; "/" separates folders as well.
 				SupportClass.Tokenizer tok=new SupportClass.Tokenizer(fileRelativePath,"\\/");								
-				string key = "";
+				string key = virtualdirectory.getName()+'\\';
 				string name;
 				System.Collections.Hashtable packagesHashTable =mapping.ComponentPackages;			
 				StringBuilder strBuilder = new StringBuilder();
@@ -661,6 +661,7 @@ namespace com.rational.rose.rte.wm.services.modelwriter
 						// Rose positions are 1-based, hence index+1. index is not advanced, so the
 						// next parameter takes over this slot.
 						rteOperation.removeParameter((short)(index+1));
+						paramArr=rteOperation.Parameters;
 					}
 					else if (index>=paramArr.Length)
 					{
