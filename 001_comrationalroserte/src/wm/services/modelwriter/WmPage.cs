@@ -363,6 +363,7 @@ namespace com.rational.rose.rte.wm.services.modelwriter
                                 if (rteSynchOption)
                                 {
                                     rteRelation = (IRTEAssociation) link.RTEItem;
+                                    rteSynchOption = wmUtilities.getRteSynchOptionValue(rteRelation);
                                     if (rteSynchOption)
                                     {
                                         rteRelation.resetTagValues();
@@ -437,9 +438,10 @@ namespace com.rational.rose.rte.wm.services.modelwriter
                             }
                             else if (forwardSynchState.Changed && linkSynchState.Unchanged)
                             {
+                                rteRelation = (IRTEAssociation) link.RTEItem;
+                                rteSynchOption = wmUtilities.getRteSynchOptionValue(rteRelation);
                                 if (rteSynchOption)
                                 {
-                                    rteRelation = (IRTEAssociation) link.RTEItem;
                                     rteRelation.resetTagValues();
                                     setTagvalue(forward.TokenData, rteRelation);
                                 }
@@ -477,9 +479,9 @@ namespace com.rational.rose.rte.wm.services.modelwriter
                 }
                 else if (synchState.Added || synchState.New || synchState.Changed)
                 {
+                    Modified.setModified(true);
                     if (synchState.Changed)
                     {
-                        Modified.setModified(true);
                         rteRelation = (IRTEAssociation) comObjectRelation.RTEItem;
                         if (!rteRelation.Null)
                         {
@@ -516,15 +518,15 @@ namespace com.rational.rose.rte.wm.services.modelwriter
             if (progID != null)
             {
                 System.String comProgID = Utilities.removeQuotes(progID);
-                // The CLSID is looked up for the ProgID as stored, with any quotes still in it.
-                System.String clsid = persistantStorageFacade.getClsidFromProgId(progID);
+                // The CLSID is looked up for the ProgID without its quotes.
+                System.String clsid = persistantStorageFacade.getClsidFromProgId(comProgID);
                 IRTEModel model = virtualRootPackage.getModel();
                 // Any coclass in the model with that CLSID is reused. Only when none is found is a
                 // class named after the ProgID added under "COM Objects".
                 coClassForProgID = wmUtilities.findCoclassByCLSID(clsid, model);
                 if (coClassForProgID == null)
                 {
-                    coClassForProgID = addCoClassToPackage(virtualRootPackage, progID);
+                    coClassForProgID = addCoClassToPackage(virtualRootPackage, comProgID);
                 }
                 // The "uuid" property under "COM" is set only when a CLSID is known, so a created
                 // coclass may have none.
@@ -627,9 +629,10 @@ namespace com.rational.rose.rte.wm.services.modelwriter
                             }
                             else if (includeSynchState.Changed && linkSynchState.Unchanged)
                             {
+                                rteRelation = (IRTEAssociation) link.RTEItem;
+                                rteSynchOption = wmUtilities.getRteSynchOptionValue(rteRelation);
                                 if (rteSynchOption)
                                 {
-                                    rteRelation = (IRTEAssociation) link.RTEItem;
                                     rteRelation.resetTagValues();
                                     setTagvalue(includeRelation.TokenData, rteRelation);
                                 }
@@ -689,7 +692,7 @@ namespace com.rational.rose.rte.wm.services.modelwriter
                                         rteClass.removeAssociation(rteRelation.UniqueId);
                                     }
                                 }
-                                if (mapping.PageMap.ContainsKey(target) == true)
+                                if (rteSynchOption && mapping.PageMap.ContainsKey(target) == true)
                                 {
                                     IRTEClass roseClass = (IRTEClass) mapping.getPage(target);
                                     rteRelation = rteClass.addAssociation(roseClass);
@@ -699,9 +702,10 @@ namespace com.rational.rose.rte.wm.services.modelwriter
                             }
                             else if (redirectSynchState.Changed && linkSynchState.Unchanged)
                             {
+                                rteRelation = (IRTEAssociation) link.RTEItem;
+                                rteSynchOption = wmUtilities.getRteSynchOptionValue(rteRelation);
                                 if (rteSynchOption)
                                 {
-                                    rteRelation = (IRTEAssociation) link.RTEItem;
                                     rteRelation.resetTagValues();
                                     setTagvalue(redirect.TokenData, rteRelation);
                                 }
