@@ -230,6 +230,7 @@ namespace com.rational.rose.rte.wm.services.parser {
 
             // at start of document
             m_CurrentParseErrors = 0;
+            m_LastInternalParserPosition = 0;
             // Cleared so that scriptlet lookups during this file never see offsets from the
             // previous file.
             m_ScripletLookupArray = null;
