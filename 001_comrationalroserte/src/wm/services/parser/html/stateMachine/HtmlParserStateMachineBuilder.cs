@@ -104,7 +104,9 @@ namespace com.rational.rose.rte.wm.services.parser.html.stateMachine{
 			inspectForValueCharState.AddTransition(endSymbolFound, inspectForBooleanCheckState);
 			
 			inspectForEqualsCharState.AddTransition(equalsFound, inspectForValueQualifierState);
-			inspectForEqualsCharState.AddTransition(nonWhiteSpaceFound, illegalState);
+			// A key followed by whitespace and then '>' or another key was a valueless attribute.
+			inspectForEqualsCharState.AddTransition(endSymbolFound, endState);
+			inspectForEqualsCharState.AddTransition(nonWhiteSpaceFound, inspectForValueCharState);
 			
 			inspectForValueQualifierState.AddTransition(tickFound, inspectForTickCharState);
 			inspectForValueQualifierState.AddTransition(quoteFound, inspectForQuoteCharState);
