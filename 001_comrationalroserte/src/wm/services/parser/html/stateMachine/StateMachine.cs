@@ -117,7 +117,7 @@ private bool m_inside_quote = false;
 		}
 		
 		public virtual IState submitInput(char ch, bool forceNonWhiteSpace) {
-			return submitInput('z');
+			return submitInput(forceNonWhiteSpace ? 'z' : ch);
 		}
 	}
 }
