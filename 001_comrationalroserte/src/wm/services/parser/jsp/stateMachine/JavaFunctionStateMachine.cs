@@ -52,7 +52,7 @@ namespace com.rational.rose.rte.wm.services.parser.jsp.stateMachine
 				else if(newState is State_Comment_Has_Ended)
 				{
 					// A comment ends a type or a name being parsed, so move on to the next
-					// expected element. Any other state keeps the state reached.
+					// expected element. Any other state returns to the state before the comment.
 					if(m_ReturnToAfterCommentParse is State_Looking_Argument_Type)
 						newState = m_ReturnToAfterCommentParse;
 
@@ -72,6 +72,9 @@ namespace com.rational.rose.rte.wm.services.parser.jsp.stateMachine
 						newState = m_ReturnToAfterCommentParse;
 
 					else if(m_ReturnToAfterCommentParse is State_Looking_Right_Bracket)
+						newState = m_ReturnToAfterCommentParse;
+
+					else if(m_ReturnToAfterCommentParse != null)
 						newState = m_ReturnToAfterCommentParse;
 				}
 				else if(newState is State_Right_Bracket_Found)
