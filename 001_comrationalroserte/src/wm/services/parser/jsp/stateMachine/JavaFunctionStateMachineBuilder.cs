@@ -245,9 +245,8 @@ namespace com.rational.rose.rte.wm.services.parser.jsp.stateMachine
 			vStatePossibleComment.AddTransition(vTransitionAnyCharacter, vStateCommentHasEnded);
 			
 			// Build state "state_single_line_comment"
-			vStateSingleLineComment.AddTransition(vTransitionLinefeed, vStateIsFunctionParseUntilEnd);
-			// Note the asymmetry: '\n' returns straight to the function state while '\r' goes
-			// through the comment-ended state.
+			vStateSingleLineComment.AddTransition(vTransitionLinefeed, vStateCommentHasEnded);
+			// Both '\n' and '\r' go through the comment-ended state.
 			vStateSingleLineComment.AddTransition(vTransitionCarriageReturn, vStateCommentHasEnded);
 			
 			// Build state "state_multi_line_comment"
