@@ -577,6 +577,10 @@ namespace com.rational.rose.rte.wm.utility
 		public virtual bool isMatch(IRTEClass rteClass, System.String fullyQualifiedClassName)
 		{
 			IRTEPackage virtualDirectory = getVirtualRootRTEPackage(rteClass);
+			if (virtualDirectory == null)
+			{
+				return false;
+			}
 			IVirtualDirectory vDirectory = getVirtualDirectory(virtualDirectory);
 			IFileSystemElement fileSysElement = getFileSystemElementFromRTEClass(vDirectory, rteClass);
             if(fileSysElement.FullyQualifiedName.ToUpper().Equals(fullyQualifiedClassName.ToUpper())){
