@@ -205,13 +205,17 @@ namespace com.rational.rose.rte.xml.interaction.dialogs
 		}
 		
 		/// <summary>
-		/// The characters are added before the name box handles the key, so every key press,
-		/// including control keys such as Backspace, appends its character to the other two fields.
-		/// Nothing is ever removed from them.
+		/// The characters are added before the name box handles the key, so every printable key
+		/// press appends its character to the other two fields; control keys such as Backspace
+		/// are skipped. Nothing is ever removed from them.
 		/// </summary>
 		private void  onKeyPressed(System.Object source, KeyPressEventArgs event_Renamed)
 		{
 			char keyChar = event_Renamed.KeyChar;
+			if (System.Char.IsControl(keyChar))
+			{
+				return;
+			}
 			
 			System.String namespaceURI = m_targetNamespaceURIEdit.Text;
 			namespaceURI = namespaceURI + keyChar;
