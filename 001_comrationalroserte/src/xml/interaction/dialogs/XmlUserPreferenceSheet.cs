@@ -555,9 +555,9 @@ namespace com.rational.rose.rte.xml.interaction.dialogs
 			System.Windows.Forms.ListViewItem[] selectedAttributes = tempItems;
 			if (selectedAttributes.Length > 0)
 			{
-				// A selected row enables Insert and disables Delete in the context menu.
+				// A selected row enables Insert and Delete in the context menu.
 				insertSchema.Enabled = true;
-				deleteSchema.Enabled = false;
+				deleteSchema.Enabled = true;
 			}
 
 		}
