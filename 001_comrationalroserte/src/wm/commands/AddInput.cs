@@ -40,40 +40,45 @@ namespace com.rational.rose.rte.wm.commands
 			// The undo interval opens before the dialog, so it is opened and closed even when the
 			// user cancels.
 			rteFacade.startActionAndUndointerval();
-			
-			ISelectInputTypeResult result = new SelectInputTypeResult();
-			AddInputDialog inputDialog = new AddInputDialog(result);
-			inputDialog.display();
-			if (result.ResultCode is UserCompleted)
+			try
 			{
-				string id = result.ID;
-				string name = result.Name;
-				string type = result.Type;
-				string val = result.Value;
-				
-				ITokenData tokenData = new TokenData();
-
-				tokenData.addValue(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Input.ID], id);
-				tokenData.addValue(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Input.NAME], name);
-				tokenData.addValue(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Input.TYPE], type);
-				tokenData.addValue(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Input.VALUE], val);
-
-				// A throwaway form holds the new input so the form writer can add it to the
-				// existing form class.
-				IForm newForm = WmMetaModelFactory.createForm(null);
-				IInput input = newForm.createInput(tokenData);
-			
-				IRTEClass formClass = (IRTEClass)rteFacade.getClass(selectedElements[0]);
-
-				IRTEAttribute attrib = WebModelerFactory.Instance.FormWriter.addInputElements(formClass, newForm, input);
-				if (attrib != null)
+				ISelectInputTypeResult result = new SelectInputTypeResult();
+				AddInputDialog inputDialog = new AddInputDialog(result);
+				inputDialog.display();
+				if (result.ResultCode is UserCompleted)
 				{
-					attrib.setFocus();
-				}//end if
+					string id = result.ID;
+					string name = result.Name;
+					string type = result.Type;
+					string val = result.Value;
+				
+					ITokenData tokenData = new TokenData();
+
+					tokenData.addValue(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Input.ID], id);
+					tokenData.addValue(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Input.NAME], name);
+					tokenData.addValue(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Input.TYPE], type);
+					tokenData.addValue(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Input.VALUE], val);
+
+					// A throwaway form holds the new input so the form writer can add it to the
+					// existing form class.
+					IForm newForm = WmMetaModelFactory.createForm(null);
+					IInput input = newForm.createInput(tokenData);
+			
+					IRTEClass formClass = (IRTEClass)rteFacade.getClass(selectedElements[0]);
+
+					IRTEAttribute attrib = WebModelerFactory.Instance.FormWriter.addInputElements(formClass, newForm, input);
+					if (attrib != null)
+					{
+						attrib.setFocus();
+					}//end if
+				}
 			}
-			// There is no try/finally here, so an exception above leaves the undo interval open.
-			rteFacade.completeActionAndUndointerval();
-			cleanupExecution();
+			finally
+			{
+				// The undo interval is closed even when an exception is thrown above.
+				rteFacade.completeActionAndUndointerval();
+				cleanupExecution();
+			}
 		}//end execute
 	}//end class
 }

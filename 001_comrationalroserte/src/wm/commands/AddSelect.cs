@@ -40,33 +40,38 @@ namespace com.rational.rose.rte.wm.commands
 			rteFacade.CurrentModel = selectedElements[0];
 			// The undo interval is opened even if the dialog is cancelled.
 			rteFacade.startActionAndUndointerval();
-			
-			ISetNameAndIDResult result = new SetNameAndIDResult();
-			AddSelectDialog inputDialog = new AddSelectDialog(result);
-			inputDialog.display();
-			if (result.ResultCode is UserCompleted)
+			try
 			{
-				string id = result.ID;
-				string name = result.Name;
-				ITokenData tokenData = new TokenData();
-				tokenData.addValue(WebModelerAddin.Select.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Select.ID], id);
-				tokenData.addValue(WebModelerAddin.Select.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Select.NAME], name);
-
-				// A throwaway form holds the select so the form writer can copy it into the
-				// selected form class.
-				IForm newForm = WmMetaModelFactory.createForm(null);
-				ISelect select = newForm.createSelect(tokenData);
-				IRTEClass formClass = (IRTEClass)rteFacade.getClass(selectedElements[0]);
-
-				IRTEAttribute attrib = WebModelerFactory.Instance.FormWriter.addSelect(formClass, newForm);
-				if (attrib != null)
+				ISetNameAndIDResult result = new SetNameAndIDResult();
+				AddSelectDialog inputDialog = new AddSelectDialog(result);
+				inputDialog.display();
+				if (result.ResultCode is UserCompleted)
 				{
-					attrib.setFocus();
-				}//end if
+					string id = result.ID;
+					string name = result.Name;
+					ITokenData tokenData = new TokenData();
+					tokenData.addValue(WebModelerAddin.Select.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Select.ID], id);
+					tokenData.addValue(WebModelerAddin.Select.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Select.NAME], name);
+
+					// A throwaway form holds the select so the form writer can copy it into the
+					// selected form class.
+					IForm newForm = WmMetaModelFactory.createForm(null);
+					ISelect select = newForm.createSelect(tokenData);
+					IRTEClass formClass = (IRTEClass)rteFacade.getClass(selectedElements[0]);
+
+					IRTEAttribute attrib = WebModelerFactory.Instance.FormWriter.addSelect(formClass, newForm);
+					if (attrib != null)
+					{
+						attrib.setFocus();
+					}//end if
+				}
 			}
-			// Not in a finally block, so an exception above skips closing the undo interval.
-			rteFacade.completeActionAndUndointerval();
-			cleanupExecution();
+			finally
+			{
+				// The undo interval is closed even when an exception is thrown above.
+				rteFacade.completeActionAndUndointerval();
+				cleanupExecution();
+			}
 		}//end execute
 	}//end class
 }
