@@ -69,6 +69,7 @@ namespace Tests
 			Assert.Equal(2, body.AllAnchors.size());
 			IForm form = body.AllForms.nextElement();
 			Assert.Equal("news.jsp", form.TokenData.getValueByKey("action"));
+			// The first input has valueless attributes before another key and before '>'.
 			Assert.Equal(2, form.AllInputs.size());
 			Assert.Equal("size", form.AllSelects.nextElement().TokenData.getValueByKey("name"));
 			Assert.Equal("note", form.AllTextAreas.nextElement().TokenData.getValueByKey("name"));
