@@ -151,8 +151,11 @@ namespace Tests
 		public void ReverseEngineeringAgainBringsTheChangedFilesIntoTheModel()
 		{
 			string copy = copySite();
+			string index = Path.Combine(copy, "index.html");
+			// A select without a name gets a default attribute name; it is then deleted from the file.
+			File.WriteAllText(index, File.ReadAllText(index).Replace("</form>", "<select></select>\n</form>"));
 			newWebApplication(copy);
-			File.WriteAllText(Path.Combine(copy, "index.html"), File.ReadAllText(Path.Combine(copy, "index.html")).Replace("</form>", "<input type=\"text\" name=\"email\">\n</form>"));
+			File.WriteAllText(index, File.ReadAllText(index).Replace("<select></select>\n</form>", "<input type=\"text\" name=\"email\">\n</form>"));
 			File.WriteAllText(Path.Combine(copy, "shop.asp"), "<html>\n<body>\n<!-- #include file=\"inc/footer.asp\" -->\n</body>\n</html>\n");
 
 			string summary = reverseAgain(Shop);
