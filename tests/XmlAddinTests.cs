@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Interop.Rational.RationalRose;
@@ -119,10 +120,16 @@ namespace Tests
 			setPreference("NEW_NAMESPACE_DIALOG", "TRUE");
 			activate();
 			string showAgainText = null;
+			string[] typed = null;
 			WebModelerSession.answer<AddSchemaNamespaceDialog>(dialog =>
 			{
 				showAgainText = WebModelerSession.field<CheckBox>(dialog, "m_showThisAgain").Text;
-				WebModelerSession.field<TextBox>(dialog, "m_namespaceNameEdit").Text = "po";
+				// A key typed in the name follows in the URI and the file name; Backspace adds nothing there.
+				TextBox name = WebModelerSession.field<TextBox>(dialog, "m_namespaceNameEdit");
+				foreach (char key in "p\b")
+					typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(name, new object[] { new KeyPressEventArgs(key) });
+				typed = new[] { WebModelerSession.field<TextBox>(dialog, "m_targetNamespaceURIEdit").Text, WebModelerSession.field<TextBox>(dialog, "m_schemaFileNameEdit").Text };
+				name.Text = "po";
 				WebModelerSession.field<TextBox>(dialog, "m_targetNamespaceURIEdit").Text = "http://example.org/po";
 				WebModelerSession.field<TextBox>(dialog, "m_schemaFileNameEdit").Text = "/srv/po.xsd";
 				WebModelerSession.field<Button>(dialog, "m_okButton").PerformClick();
@@ -139,6 +146,7 @@ namespace Tests
 			Assert.Same(po, supplier(schema));
 			// "Show this again" has its text and was left as it was: the dialog stays on.
 			Assert.Equal("&Do not show this dialog again", showAgainText);
+			Assert.Equal(new[] { "http://www.tempuri.org/p", "p.xsd" }, typed);
 			Assert.Equal("TRUE", preference("NEW_NAMESPACE_DIALOG"));
 		}
 
