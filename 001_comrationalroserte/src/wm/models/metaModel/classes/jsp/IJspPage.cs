@@ -43,12 +43,8 @@ namespace com.rational.rose.rte.wm.models.metaModel.classes.jsp
 			get;
 		}
 
-		/// <summary>
-		/// The name spells Tablib, but these create tag library entries; callers must use that
-		/// spelling.
-		/// </summary>
-		ITaglib createTablib(ITokenData tokenData);
-		ITaglib createTablib();
+		ITaglib createTaglib(ITokenData tokenData);
+		ITaglib createTaglib();
 
 		/// <summary>
 		/// The bool tells whether the item comes from a multiple tag.

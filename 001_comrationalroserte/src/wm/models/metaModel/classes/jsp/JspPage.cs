@@ -107,7 +107,7 @@ namespace com.rational.rose.rte.wm.models.metaModel.classes.jsp {
         /// <summary>Create a new Taglib instance on this page.  taglib
         /// are: &lt;%@taglib uri="tld-info" prefix="tagname" %&gt;
         /// *  </summary>
-        public virtual ITaglib createTablib(com.rational.rose.rte.common.models.storage.ITokenData tokenData) {
+        public virtual ITaglib createTaglib(com.rational.rose.rte.common.models.storage.ITokenData tokenData) {
             // The new taglib is added to m_Taglibs, so it appears in AllTaglibs and in
             // MetaModelItemChildren.
             ITaglib theTaglib = new Taglib(this);
@@ -117,9 +117,9 @@ namespace com.rational.rose.rte.wm.models.metaModel.classes.jsp {
         }
         /// <summary>Create a new Taglib instance on this page with no 
         /// token data.  </summary>
-        public virtual ITaglib createTablib() {
+        public virtual ITaglib createTaglib() {
             // A null token data is passed straight through to the new taglib.
-            return createTablib(null);
+            return createTaglib(null);
         }
         /// <summary>Create a new jsp:useBean relation.  Thes right syntax is: 
         /// &lt;jsp:useBean id="employee" class="model.Employee" scope="page" /&gt;
