@@ -420,10 +420,10 @@ namespace com.rational.rose.rte.wm.interaction.wizards
 		private void  directoryTree_mouseDown(object source, MouseEventArgs e)
 		{			
 			// Save the mouse down position.
-			Win32Api.RECT a = new Win32Api.RECT();
-			Win32Api.Windows.GetWindowRect(directoryTree.Handle.ToInt32(), a);
-			mouseDownX = e.X + a.left;
-			mouseDownY = e.Y + a.top;
+			Win32Api.RECT treeRect = new Win32Api.RECT();
+			Win32Api.Windows.GetWindowRect(directoryTree.Handle.ToInt32(), treeRect);
+			mouseDownX = e.X + treeRect.left;
+			mouseDownY = e.Y + treeRect.top;
 			
 			// Check if a check box was clicked and toggle it if true.
 			if (checked_Renamed(e.X, e.Y, mouseDownX, mouseDownY))
@@ -459,27 +459,27 @@ namespace com.rational.rose.rte.wm.interaction.wizards
 		private void  fileList_dragDrop(object source, DragEventArgs e)
 		{
 		    if (e.Data.GetDataPresent(DataFormats.FileDrop)) {
-		        String SA;
-                String[] dt = (String[])e.Data.GetData(DataFormats.FileDrop);
-                String MT = getPathFromNode(directoryTree.SelectedNode);
+		        String sourceDirectory;
+                String[] droppedPaths = (String[])e.Data.GetData(DataFormats.FileDrop);
+                String targetDirectory = getPathFromNode(directoryTree.SelectedNode);
 
-                for (int i = 0; i < dt.Length; i++)
+                for (int i = 0; i < droppedPaths.Length; i++)
                 {
-                    SA = Path.GetDirectoryName(dt[i]);
-                    if (SA.Equals(MT))
+                    sourceDirectory = Path.GetDirectoryName(droppedPaths[i]);
+                    if (sourceDirectory.Equals(targetDirectory))
                         return;
-                    String un = Path.Combine(MT, Path.GetFileName(dt[i]));
+                    String targetPath = Path.Combine(targetDirectory, Path.GetFileName(droppedPaths[i]));
                     try
                     {
-                        if (Directory.Exists(dt[i]))
+                        if (Directory.Exists(droppedPaths[i]))
                             MessageBox.Show(dp.CAN_DROP_DIR, dp.NO_DIR_ALLOWED, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         else
-                            File.Copy(dt[i], un);
+                            File.Copy(droppedPaths[i], targetPath);
                     }
                     catch (System.IO.IOException)
                     {
-                        String du = String.Format(dp.FILE_NOT_COPIED, new System.Text.StringBuilder(un).ToString());
-                        MessageBox.Show(du, dp.FILE_EXISTS, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        String message = String.Format(dp.FILE_NOT_COPIED, new System.Text.StringBuilder(targetPath).ToString());
+                        MessageBox.Show(message, dp.FILE_EXISTS, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
                 }
             }
@@ -502,9 +502,9 @@ namespace com.rational.rose.rte.wm.interaction.wizards
 		private void  fileList_itemActivate(object source, System.EventArgs e)
 		{
 			// Execute each of the selected files.
-			ListViewItem[] Ky = new ListViewItem[fileList.SelectedItems.Count];
-			fileList.SelectedItems.CopyTo(Ky, 0);
-			foreach (ListViewItem i in Ky)
+			ListViewItem[] selectedItems = new ListViewItem[fileList.SelectedItems.Count];
+			fileList.SelectedItems.CopyTo(selectedItems, 0);
+			foreach (ListViewItem i in selectedItems)
 			{
 				String rootDir = getPathFromNode(directoryTree.SelectedNode);
 				String text = i.Text;
@@ -523,12 +523,12 @@ namespace com.rational.rose.rte.wm.interaction.wizards
 			if (m_listening == true)
 			{
 				int index = e.Index;
-				int st = (int) e.NewValue;
+				int newValue = (int) e.NewValue;
 				
                 if (fileList.Items.Count > index)
                 {
                     REFileItem ri = (REFileItem)fileList.Items[index];
-                    if (st == 1)
+                    if (newValue == 1)
                         ri.Checked = true;
                     else
                         ri.Checked = false;
@@ -546,15 +546,15 @@ namespace com.rational.rose.rte.wm.interaction.wizards
 		{
 			// Drags the selected files out as a FileDrop of full paths within the selected folder,
 			// allowing only a copy.
-			ListViewItem[] pp = new ListViewItem[fileList.SelectedItems.Count];
-			fileList.SelectedItems.CopyTo(pp, 0);
-			string[] filenames = new string[pp.Length];
+			ListViewItem[] selectedItems = new ListViewItem[fileList.SelectedItems.Count];
+			fileList.SelectedItems.CopyTo(selectedItems, 0);
+			string[] filenames = new string[selectedItems.Length];
 			
 			ListViewItem[] lvi = new ListViewItem[fileList.SelectedItems.Count];
 			fileList.SelectedItems.CopyTo(lvi, 0);
 			for (int i = 0; i < lvi.Length; i++)
 			{
-				filenames[i] = Path.Combine(getPathFromNode(directoryTree.SelectedNode), pp[i].Text);
+				filenames[i] = Path.Combine(getPathFromNode(directoryTree.SelectedNode), selectedItems[i].Text);
 				
 				// I have to re-retrieve the selected items collection 
 				// each time through the loop, because it's broken if
@@ -775,20 +775,20 @@ namespace com.rational.rose.rte.wm.interaction.wizards
 			}
 			
 			// For all the directories in the directory tree.
-			int pp = new System.Drawing.Point(new System.Drawing.Size(dp.SMALLIMAGE_SIZE)).X;
-			TreeNode[] tns = new TreeNode[directoryTree.GetNodeCount(false)];
-			directoryTree.Nodes.CopyTo(tns, 0);
+			int checkBoxWidth = new System.Drawing.Point(new System.Drawing.Size(dp.SMALLIMAGE_SIZE)).X;
+			TreeNode[] rootNodes = new TreeNode[directoryTree.GetNodeCount(false)];
+			directoryTree.Nodes.CopyTo(rootNodes, 0);
 			
 			// Get the total location of the directoryTree within the window (all windows).
-			Win32Api.RECT a = new Win32Api.RECT();
-			Win32Api.Windows.GetWindowRect(directoryTree.Handle.ToInt32(), a);
+			Win32Api.RECT treeRect = new Win32Api.RECT();
+			Win32Api.Windows.GetWindowRect(directoryTree.Handle.ToInt32(), treeRect);
 			
 			// Find the node by matching the y-coords...
 			bool foundNode = false;
 			while (!foundNode) 
 			{
-				top = tns[reducer].Bounds.Y + a.top;
-				if (y < top && reducer < tns.Length)
+				top = rootNodes[reducer].Bounds.Y + treeRect.top;
+				if (y < top && reducer < rootNodes.Length)
 				{
 					reducer++;
 				}
@@ -801,20 +801,20 @@ namespace com.rational.rose.rte.wm.interaction.wizards
 			if (!foundNode)
 				return null;
 			// Then sifting through the x-crds.
-			TreeNode currentNode = tns[reducer];
-			bool Y = false;
-			while (currentNode != null && !Y) 
+			TreeNode currentNode = rootNodes[reducer];
+			bool nodeFound = false;
+			while (currentNode != null && !nodeFound) 
 			{
-				top = currentNode.Bounds.Y + a.top;
-				left = currentNode.Bounds.X - pp + a.left;
+				top = currentNode.Bounds.Y + treeRect.top;
+				left = currentNode.Bounds.X - checkBoxWidth + treeRect.left;
 				if (y <= top || y >= (top + currentNode.Bounds.Height))
 				{
 					currentNode = (REDirectoryNode) currentNode.NextVisibleNode;
 					continue;	// No more likely candidates..
 				}
-				if (x > left && x < (left + currentNode.Bounds.Width + pp))
+				if (x > left && x < (left + currentNode.Bounds.Width + checkBoxWidth))
 				{
-					Y = true;
+					nodeFound = true;
 				}
 				else
 				{
