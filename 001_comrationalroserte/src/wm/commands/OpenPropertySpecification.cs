@@ -170,61 +170,61 @@ namespace com.rational.rose.rte.wm.commands
 				executed = true;//command executing correctly (bug 5654)
 
 				//Construct a DoublePagePropertySpecification
-				DoublePagePropertySpecification ci = new DoublePagePropertySpecification(attributes, events, rteOption);
+				DoublePagePropertySpecification inputSpec = new DoublePagePropertySpecification(attributes, events, rteOption);
 
                 //launch Dialog and wait until user is done..
-                InputPropertySheet insheet = new InputPropertySheet((IPropertySpecification)ci, rteItem);
+                InputPropertySheet insheet = new InputPropertySheet((IPropertySpecification)inputSpec, rteItem);
 				insheet.ShowDialog();
 
 				//Copy attributes/events back to rose
-				rteItem.AttributeTagAndValues = ci.Attributes;
-				rteItem.EventTagAndValues = ci.Events;
-				rteItem.RTEOptionTagAndValues =ci.RTEOptions;
+				rteItem.AttributeTagAndValues = inputSpec.Attributes;
+				rteItem.EventTagAndValues = inputSpec.Events;
+				rteItem.RTEOptionTagAndValues =inputSpec.RTEOptions;
 
                 // The cast throws if an element stereotyped HTML Input was not resolved through
                 // getAttribute.
-                var ia = (IRTEAttribute)rteItem;
+                var inputAttribute = (IRTEAttribute)rteItem;
 
 				// Update IRTEAttribute's type and initial value from the properties selected in the form.
-                string returnValue = this.updateRoseItem(ci.Attributes, WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[16]);
+                string returnValue = this.updateRoseItem(inputSpec.Attributes, WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[16]);
                 // The value looked up by the previous call is discarded and only this lookup feeds
                 // the type.
-                returnValue = this.updateRoseItem(ci.Attributes, WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[20]);
+                returnValue = this.updateRoseItem(inputSpec.Attributes, WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[20]);
 				// A missing key yields an empty string, so the type is cleared rather than left
 				// unchanged.
-				ia.Type = returnValue;
-				returnValue = this.updateRoseItem(ci.Attributes, WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[23]);
+				inputAttribute.Type = returnValue;
+				returnValue = this.updateRoseItem(inputSpec.Attributes, WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[23]);
 				// Empty when the initial-value key is absent from the edited attributes.
-				ia.InitialValue = returnValue;
+				inputAttribute.InitialValue = returnValue;
 			}
 						else if(String.Compare(stereotype, "HTML Select") == 0)
 						{
 							executed = true;//command executing correctly (bug 5654)
 
-							DoublePagePropertySpecification cs = new DoublePagePropertySpecification(attributes, events,rteOption);
+							DoublePagePropertySpecification selectSpec = new DoublePagePropertySpecification(attributes, events,rteOption);
 
 							//launch Dialog and wait until user is done..
-							SelectPropertySheet ssheet = new SelectPropertySheet((IPropertySpecification)cs, rteItem);
+							SelectPropertySheet ssheet = new SelectPropertySheet((IPropertySpecification)selectSpec, rteItem);
 							ssheet.ShowDialog();
 
 							//Copy attributes/events back to rose
-							rteItem.AttributeTagAndValues = cs.Attributes;
-							rteItem.EventTagAndValues = cs.Events;
-							rteItem.RTEOptionTagAndValues =cs.RTEOptions;
+							rteItem.AttributeTagAndValues = selectSpec.Attributes;
+							rteItem.EventTagAndValues = selectSpec.Events;
+							rteItem.RTEOptionTagAndValues =selectSpec.RTEOptions;
 
 							IRTEAttribute sa = (IRTEAttribute)rteItem;
 						}
 						else if(String.Compare(stereotype, "HTML Textarea") == 0)
 						{
 							executed = true;//command executing correctly (bug 5654)
-							DoublePagePropertySpecification sat = new DoublePagePropertySpecification(attributes, events, rteOption);
+							DoublePagePropertySpecification textareaSpec = new DoublePagePropertySpecification(attributes, events, rteOption);
 							//launch Dialog and wait until user is done..
-							TextareaPropertySheet Tsheet = new TextareaPropertySheet((IPropertySpecification)sat, rteItem);
+							TextareaPropertySheet Tsheet = new TextareaPropertySheet((IPropertySpecification)textareaSpec, rteItem);
 							Tsheet.ShowDialog();
 							//Copy attributes/events back to rose
-							rteItem.AttributeTagAndValues = sat.Attributes;
-							rteItem.EventTagAndValues = sat.Events;
-							rteItem.RTEOptionTagAndValues = sat.RTEOptions;
+							rteItem.AttributeTagAndValues = textareaSpec.Attributes;
+							rteItem.EventTagAndValues = textareaSpec.Events;
+							rteItem.RTEOptionTagAndValues = textareaSpec.RTEOptions;
 							IRTEAttribute sat1 = (IRTEAttribute)rteItem;
 						}
 						else if(String.Compare(stereotype, "Link") == 0)
@@ -233,41 +233,41 @@ namespace com.rational.rose.rte.wm.commands
 							executed = true;//command executing correctly (bug 5654)
 
 							//Construct a DoublePagePropertySpecification
-							DoublePagePropertySpecification al = new DoublePagePropertySpecification(attributes, events, rteOption);
+							DoublePagePropertySpecification linkSpec = new DoublePagePropertySpecification(attributes, events, rteOption);
 
 							//launch Dialog and wait until user is done..
-							LinkPropertySheet lSheet = new LinkPropertySheet((IPropertySpecification)al);
+							LinkPropertySheet lSheet = new LinkPropertySheet((IPropertySpecification)linkSpec);
 							lSheet.ShowDialog();
 
 							//Copy attributes/events back to rose
-							rteItem.AttributeTagAndValues = al.Attributes;
-							rteItem.EventTagAndValues = al.Events;
-							rteItem.RTEOptionTagAndValues = al.RTEOptions;
+							rteItem.AttributeTagAndValues = linkSpec.Attributes;
+							rteItem.EventTagAndValues = linkSpec.Events;
+							rteItem.RTEOptionTagAndValues = linkSpec.RTEOptions;
 
 						}
 						else if(String.Compare(stereotype, "Use Bean") == 0)
 						//  'Use Bean' is the used model name for 'Use Component'
 						{
 							executed = true;//command executing correctly (bug 5654)
-							SinglePagePropertySpecification ub = new SinglePagePropertySpecification(attributes, rteOption);//specify SinglePagePropertySpec
+							SinglePagePropertySpecification useBeanSpec = new SinglePagePropertySpecification(attributes, rteOption);//specify SinglePagePropertySpec
 							//launch Dialog and wait until user is done..
-							UseComponentPropertySheet pSheet = new UseComponentPropertySheet((IPropertySpecification)ub);
+							UseComponentPropertySheet pSheet = new UseComponentPropertySheet((IPropertySpecification)useBeanSpec);
 							pSheet.ShowDialog();
 
 							//Copy the attributes/events back to rose
-							rteItem.AttributeTagAndValues = ub.Attributes;
-							rteItem.RTEOptionTagAndValues = ub.RTEOptions;
+							rteItem.AttributeTagAndValues = useBeanSpec.Attributes;
+							rteItem.RTEOptionTagAndValues = useBeanSpec.RTEOptions;
 						}
 						else if(String.Compare(stereotype, "Use COM Object") == 0)
 						{
 							executed = true;//command executing correctly (bug 5654)
-							SinglePagePropertySpecification uo = new SinglePagePropertySpecification(attributes, rteOption);  //specify SinglePagePropertySpec
+							SinglePagePropertySpecification comObjectSpec = new SinglePagePropertySpecification(attributes, rteOption);  //specify SinglePagePropertySpec
 							//launch Dialog and wait until user is done..
-							UseCOMObjectPropertySheet pSheetCom = new UseCOMObjectPropertySheet((IPropertySpecification)uo);
+							UseCOMObjectPropertySheet pSheetCom = new UseCOMObjectPropertySheet((IPropertySpecification)comObjectSpec);
 							pSheetCom.ShowDialog();
 							//Copy attributes/events back to rose
-							rteItem.AttributeTagAndValues = uo.Attributes;
-							rteItem.RTEOptionTagAndValues = uo.RTEOptions;
+							rteItem.AttributeTagAndValues = comObjectSpec.Attributes;
+							rteItem.RTEOptionTagAndValues = comObjectSpec.RTEOptions;
 						}
 						else if(String.Compare(stereotype, "Build") == 0)
 						{
@@ -333,14 +333,14 @@ namespace com.rational.rose.rte.wm.commands
 							executed = true;//command executing correctly (bug 5654)
 
 							//Construct a SinglePagePropertySpecification
-							SinglePagePropertySpecification sp = new SinglePagePropertySpecification(rteOption);
+							SinglePagePropertySpecification operationSpec = new SinglePagePropertySpecification(rteOption);
 
 							//launch Dialog and wait until user is done..
-							OperationPropertySheet oSheet = new OperationPropertySheet((IPropertySpecification)sp);
+							OperationPropertySheet oSheet = new OperationPropertySheet((IPropertySpecification)operationSpec);
 							oSheet.ShowDialog();
 
 							//Copy properties back to Rose model
-							rteItem.RTEOptionTagAndValues = sp.Attributes;
+							rteItem.RTEOptionTagAndValues = operationSpec.Attributes;
 						}// end if on operation
 
 			// Groups every write made since startActionAndUndointerval into a single undoable
