@@ -37,9 +37,7 @@ namespace com.rational.rose.rte.wm.services.codewriter
 			else
 			{
 				System.Collections.Hashtable itemHash = new System.Collections.Hashtable();
-				TextTag foo = tag;
-				System.String bar = name;
-				SupportClass.PutElement(itemHash, bar, foo);
+				SupportClass.PutElement(itemHash, name, tag);
 				SupportClass.PutElement(m_itemTags, item, itemHash);
 			}
 		}
