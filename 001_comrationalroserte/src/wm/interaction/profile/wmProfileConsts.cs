@@ -210,59 +210,59 @@ namespace com.rational.rose.rte.wm.interaction.profile
 		public wmProfileConsts()
 		{
 			InitBlock();
-			WMStereotype c1 = new WMStereotype(this, WebModelerAddin.ClientPage.STEREOTYPE, WebModelerAddin.ClientPage.STEREOTYPE, "Client Page Tagged Value Set", WebModelerAddin.ClientPage.ATTRIBUTETAGVALUEDEFINITIONS, WebModelerAddin.ClientPage.EVENTTAGVALUEDEFINITIONS, @"c:\work\web modeler\wm-xml\deployment\graphics\Smile.bmp", @"c:\work\web modeler\wm-xml\deployment\graphics\webstereotypes.bmp", 0);
+			WMStereotype clientPageStereotype = new WMStereotype(this, WebModelerAddin.ClientPage.STEREOTYPE, WebModelerAddin.ClientPage.STEREOTYPE, "Client Page Tagged Value Set", WebModelerAddin.ClientPage.ATTRIBUTETAGVALUEDEFINITIONS, WebModelerAddin.ClientPage.EVENTTAGVALUEDEFINITIONS, @"c:\work\web modeler\wm-xml\deployment\graphics\Smile.bmp", @"c:\work\web modeler\wm-xml\deployment\graphics\webstereotypes.bmp", 0);
 			
 			// The browser icon index picks an image from the shared strip file: 0 for client page,
 			// 1 for server page, 2 for form.
-			WMStereotype c2 = new WMStereotype(this, WebModelerAddin.ServerPage.STEREOTYPE, WebModelerAddin.ServerPage.STEREOTYPE, "Server Page Tagged Value Set", WebModelerAddin.ServerPage.TAGVALUEDEFINITIONS, new System.String[]{}, @"c:\work\web modeler\wm-xml\deployment\graphics\Smile.bmp", @"c:\work\web modeler\wm-xml\deployment\graphics\webstereotypes.bmp", 1);
+			WMStereotype serverPageStereotype = new WMStereotype(this, WebModelerAddin.ServerPage.STEREOTYPE, WebModelerAddin.ServerPage.STEREOTYPE, "Server Page Tagged Value Set", WebModelerAddin.ServerPage.TAGVALUEDEFINITIONS, new System.String[]{}, @"c:\work\web modeler\wm-xml\deployment\graphics\Smile.bmp", @"c:\work\web modeler\wm-xml\deployment\graphics\webstereotypes.bmp", 1);
 			
-			WMStereotype c3 = new WMStereotype(this, WebModelerAddin.Form.STEREOTYPE, WebModelerAddin.Form.STEREOTYPE, "Form Tagged Value Set", WebModelerAddin.Form.ATTRIBUTETAGVALUEDEFINITIONS, WebModelerAddin.Form.EVENTTAGVALUEDEFINITIONS, @"c:\work\web modeler\wm-xml\deployment\graphics\Smile.bmp", @"c:\work\web modeler\wm-xml\deployment\graphics\webstereotypes.bmp", 2);
+			WMStereotype formStereotype = new WMStereotype(this, WebModelerAddin.Form.STEREOTYPE, WebModelerAddin.Form.STEREOTYPE, "Form Tagged Value Set", WebModelerAddin.Form.ATTRIBUTETAGVALUEDEFINITIONS, WebModelerAddin.Form.EVENTTAGVALUEDEFINITIONS, @"c:\work\web modeler\wm-xml\deployment\graphics\Smile.bmp", @"c:\work\web modeler\wm-xml\deployment\graphics\webstereotypes.bmp", 2);
 			
-			WMStereotype c4 = new WMStereotype(this, WebModelerAddin.VirtualRoot.STEREOTYPE, WebModelerAddin.VirtualRoot.STEREOTYPE, "Virtual Directory Tagged Value Set", WebModelerAddin.VirtualRoot.TAGVALUEDEFINITIONS, new System.String[]{}, null, null, 0);
+			WMStereotype virtualDirectoryStereotype = new WMStereotype(this, WebModelerAddin.VirtualRoot.STEREOTYPE, WebModelerAddin.VirtualRoot.STEREOTYPE, "Virtual Directory Tagged Value Set", WebModelerAddin.VirtualRoot.TAGVALUEDEFINITIONS, new System.String[]{}, null, null, 0);
 			
-			WMStereotype c5 = new WMStereotype(this, WebModelerAddin.Build.STEREOTYPE, WebModelerAddin.Build.STEREOTYPE, "Build Tagged Value Set", WebModelerAddin.Build.TAGVALUEDEFINITIONS, new System.String[]{}, null, null, 0);
+			WMStereotype buildStereotype = new WMStereotype(this, WebModelerAddin.Build.STEREOTYPE, WebModelerAddin.Build.STEREOTYPE, "Build Tagged Value Set", WebModelerAddin.Build.TAGVALUEDEFINITIONS, new System.String[]{}, null, null, 0);
 			
-			WMStereotype c6 = new WMStereotype(this, WebModelerAddin.Forward.STEREOTYPE, WebModelerAddin.Forward.STEREOTYPE, "Forward Tagged Value Set", WebModelerAddin.Forward.TAGVALUEDEFINITIONS, new System.String[]{}, null, null, 0);
+			WMStereotype forwardStereotype = new WMStereotype(this, WebModelerAddin.Forward.STEREOTYPE, WebModelerAddin.Forward.STEREOTYPE, "Forward Tagged Value Set", WebModelerAddin.Forward.TAGVALUEDEFINITIONS, new System.String[]{}, null, null, 0);
 			
 			// For the two include stereotypes the display name differs from the stereotype
 			// constant, and populateProfile relies on that display name.
-			WMStereotype c7 = new WMStereotype(this, WebModelerAddin.ASP_Include.STEREOTYPE, "ASP_Include", "ASP Include Tagged Value Set", WebModelerAddin.ASP_Include.TAGVALUEDEFINITIONS, new System.String[]{}, null, null, 0);
+			WMStereotype aspIncludeStereotype = new WMStereotype(this, WebModelerAddin.ASP_Include.STEREOTYPE, "ASP_Include", "ASP Include Tagged Value Set", WebModelerAddin.ASP_Include.TAGVALUEDEFINITIONS, new System.String[]{}, null, null, 0);
 			
-			WMStereotype c8 = new WMStereotype(this, WebModelerAddin.JSP_Include.STEREOTYPE, "JSP_Include", "JSP Include Tagged Value Set", WebModelerAddin.JSP_Include.TAGVALUEDEFINITIONS, new System.String[]{}, null, null, 0);
+			WMStereotype jspIncludeStereotype = new WMStereotype(this, WebModelerAddin.JSP_Include.STEREOTYPE, "JSP_Include", "JSP Include Tagged Value Set", WebModelerAddin.JSP_Include.TAGVALUEDEFINITIONS, new System.String[]{}, null, null, 0);
 
-			WMStereotype c9 = new WMStereotype(this, WebModelerAddin.Link.STEREOTYPE, WebModelerAddin.Link.STEREOTYPE, "Link Tagged Value Set", WebModelerAddin.Link.ATTRIBUTETAGVALUEDEFINITIONS, WebModelerAddin.Link.EVENTTAGVALUEDEFINITIONS, null, null, 0);
+			WMStereotype linkStereotype = new WMStereotype(this, WebModelerAddin.Link.STEREOTYPE, WebModelerAddin.Link.STEREOTYPE, "Link Tagged Value Set", WebModelerAddin.Link.ATTRIBUTETAGVALUEDEFINITIONS, WebModelerAddin.Link.EVENTTAGVALUEDEFINITIONS, null, null, 0);
 			
-			WMStereotype c10 = new WMStereotype(this, WebModelerAddin.Redirect.STEREOTYPE, WebModelerAddin.Redirect.STEREOTYPE, "Redirect Tagged Value Set", WebModelerAddin.Redirect.TAGVALUEDEFINITIONS, new System.String[]{}, null, null, 0);
+			WMStereotype redirectStereotype = new WMStereotype(this, WebModelerAddin.Redirect.STEREOTYPE, WebModelerAddin.Redirect.STEREOTYPE, "Redirect Tagged Value Set", WebModelerAddin.Redirect.TAGVALUEDEFINITIONS, new System.String[]{}, null, null, 0);
 			
-			WMStereotype c11 = new WMStereotype(this, WebModelerAddin.Submit.STEREOTYPE, WebModelerAddin.Submit.STEREOTYPE, "Submit Tagged Value Set", WebModelerAddin.Submit.TAGVALUEDEFINITIONS, new System.String[]{}, null, null, 0);
+			WMStereotype submitStereotype = new WMStereotype(this, WebModelerAddin.Submit.STEREOTYPE, WebModelerAddin.Submit.STEREOTYPE, "Submit Tagged Value Set", WebModelerAddin.Submit.TAGVALUEDEFINITIONS, new System.String[]{}, null, null, 0);
 			
-			WMStereotype c12 = new WMStereotype(this, WebModelerAddin.Input.STEREOTYPE, WebModelerAddin.Input.STEREOTYPE, "Input Tagged Value Set", WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS, WebModelerAddin.Input.EVENTTAGVALUEDEFINITIONS, null, null, 0);
+			WMStereotype inputStereotype = new WMStereotype(this, WebModelerAddin.Input.STEREOTYPE, WebModelerAddin.Input.STEREOTYPE, "Input Tagged Value Set", WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS, WebModelerAddin.Input.EVENTTAGVALUEDEFINITIONS, null, null, 0);
 			
-			WMStereotype c13 = new WMStereotype(this, WebModelerAddin.Select.STEREOTYPE, WebModelerAddin.Select.STEREOTYPE, "Select Tagged Value Set", WebModelerAddin.Select.ATTRIBUTETAGVALUEDEFINITIONS, WebModelerAddin.Select.EVENTTAGVALUEDEFINITIONS, null, null, 0);
+			WMStereotype selectStereotype = new WMStereotype(this, WebModelerAddin.Select.STEREOTYPE, WebModelerAddin.Select.STEREOTYPE, "Select Tagged Value Set", WebModelerAddin.Select.ATTRIBUTETAGVALUEDEFINITIONS, WebModelerAddin.Select.EVENTTAGVALUEDEFINITIONS, null, null, 0);
 			
-			WMStereotype c14 = new WMStereotype(this, WebModelerAddin.TextArea.STEREOTYPE, WebModelerAddin.TextArea.STEREOTYPE, "TextArea Tagged Value Set", WebModelerAddin.TextArea.ATTRIBUTETAGVALUEDEFINITIONS, WebModelerAddin.TextArea.EVENTTAGVALUEDEFINITIONS, null, null, 0);
+			WMStereotype textAreaStereotype = new WMStereotype(this, WebModelerAddin.TextArea.STEREOTYPE, WebModelerAddin.TextArea.STEREOTYPE, "TextArea Tagged Value Set", WebModelerAddin.TextArea.ATTRIBUTETAGVALUEDEFINITIONS, WebModelerAddin.TextArea.EVENTTAGVALUEDEFINITIONS, null, null, 0);
 			
-			WMStereotype c15 = new WMStereotype(this, WebModelerAddin.UseBean.STEREOTYPE, WebModelerAddin.UseBean.STEREOTYPE, "UseComponent Tagged Value Set", WebModelerAddin.UseBean.TAGVALUEDEFINITIONS, new System.String[]{}, null, null, 0);
+			WMStereotype useBeanStereotype = new WMStereotype(this, WebModelerAddin.UseBean.STEREOTYPE, WebModelerAddin.UseBean.STEREOTYPE, "UseComponent Tagged Value Set", WebModelerAddin.UseBean.TAGVALUEDEFINITIONS, new System.String[]{}, null, null, 0);
 			
-			WMStereotype c16 = new WMStereotype(this, WebModelerAddin.UseComObject.STEREOTYPE, WebModelerAddin.UseComObject.STEREOTYPE, "Use Com Object Tagged Value Set", WebModelerAddin.UseComObject.TAGVALUEDEFINITIONS, new System.String[]{}, null, null, 0);
+			WMStereotype useComObjectStereotype = new WMStereotype(this, WebModelerAddin.UseComObject.STEREOTYPE, WebModelerAddin.UseComObject.STEREOTYPE, "Use Com Object Tagged Value Set", WebModelerAddin.UseComObject.TAGVALUEDEFINITIONS, new System.String[]{}, null, null, 0);
 			
 			// Insertion order is the order populateProfile walks the stereotypes.
-			m_stereotypes.Add(c1);
-			m_stereotypes.Add(c2);
-			m_stereotypes.Add(c3);
-			m_stereotypes.Add(c4);
-			m_stereotypes.Add(c5);
-			m_stereotypes.Add(c6);
-			m_stereotypes.Add(c7);
-			m_stereotypes.Add(c8);
-            m_stereotypes.Add(c9);
-            m_stereotypes.Add(c10);
-			m_stereotypes.Add(c11);
-			m_stereotypes.Add(c12);
-			m_stereotypes.Add(c13);
-			m_stereotypes.Add(c14);
-			m_stereotypes.Add(c15);
-			m_stereotypes.Add(c16);
+			m_stereotypes.Add(clientPageStereotype);
+			m_stereotypes.Add(serverPageStereotype);
+			m_stereotypes.Add(formStereotype);
+			m_stereotypes.Add(virtualDirectoryStereotype);
+			m_stereotypes.Add(buildStereotype);
+			m_stereotypes.Add(forwardStereotype);
+			m_stereotypes.Add(aspIncludeStereotype);
+			m_stereotypes.Add(jspIncludeStereotype);
+            m_stereotypes.Add(linkStereotype);
+            m_stereotypes.Add(redirectStereotype);
+			m_stereotypes.Add(submitStereotype);
+			m_stereotypes.Add(inputStereotype);
+			m_stereotypes.Add(selectStereotype);
+			m_stereotypes.Add(textAreaStereotype);
+			m_stereotypes.Add(useBeanStereotype);
+			m_stereotypes.Add(useComObjectStereotype);
 		}
 		
 		/// <summary> Walks through each stereotype that was defined in this class and
