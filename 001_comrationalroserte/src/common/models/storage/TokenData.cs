@@ -15,10 +15,10 @@ namespace com.rational.rose.rte.common.models.storage
 			get
 			{
 				// Example: keys a=1 and b=2, offsets 10 and 20 give "a=1@b=2@10@20".
-				StringBuilder temp2 = new System.Text.StringBuilder(UniqueWithoutPosition);
+				StringBuilder uniqueID = new System.Text.StringBuilder(UniqueWithoutPosition);
 				{
-					temp2.Append(m_StartTagOffset).Append("@").Append(m_EndTagOffset);
-					return temp2.ToString();
+					uniqueID.Append(m_StartTagOffset).Append("@").Append(m_EndTagOffset);
+					return uniqueID.ToString();
 				}
 			}
 			

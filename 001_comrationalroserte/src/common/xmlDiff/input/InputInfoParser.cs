@@ -22,9 +22,9 @@ namespace com.rational.rose.rte.common.xmlDiff.input
                 // getOneChildElement throws BadInputFileException when FileInfo is missing or
                 // repeated.
                 XmlElement fileInfo = getOneChildElement(rootElement, IInputInfoTags.FILE_INFO_TAG);
-                XmlElement temp1 = getOneChildElement(fileInfo, IInputInfoTags.ABSOLUTE_PATH_PAIR_TAG);
-                XmlElement temp2 = getOneChildElement(temp1, IInputInfoTags.ABSOLUTE_PATH1_TAG);
-                return getText(temp2);
+                XmlElement pathPair = getOneChildElement(fileInfo, IInputInfoTags.ABSOLUTE_PATH_PAIR_TAG);
+                XmlElement path = getOneChildElement(pathPair, IInputInfoTags.ABSOLUTE_PATH1_TAG);
+                return getText(path);
             }
 
         }
@@ -35,9 +35,9 @@ namespace com.rational.rose.rte.common.xmlDiff.input
             get
             {
                 XmlElement fileInfo = getOneChildElement(rootElement, IInputInfoTags.FILE_INFO_TAG);
-                XmlElement temp1 = getOneChildElement(fileInfo, IInputInfoTags.ABSOLUTE_PATH_PAIR_TAG);
-                XmlElement temp2 = getOneChildElement(temp1, IInputInfoTags.ABSOLUTE_PATH2_TAG);
-                return getText(temp2);
+                XmlElement pathPair = getOneChildElement(fileInfo, IInputInfoTags.ABSOLUTE_PATH_PAIR_TAG);
+                XmlElement path = getOneChildElement(pathPair, IInputInfoTags.ABSOLUTE_PATH2_TAG);
+                return getText(path);
             }
 
         }
@@ -67,10 +67,10 @@ namespace com.rational.rose.rte.common.xmlDiff.input
             get
             {
                 XmlElement diffSettings = getOneChildElement(rootElement, IInputInfoTags.DIFF_SETTINGS_TAG);
-                XmlElement temp1 = getOneChildElement(diffSettings, IInputInfoTags.DELIMITER_TAG);
+                XmlElement delimiter = getOneChildElement(diffSettings, IInputInfoTags.DELIMITER_TAG);
                 // Only the delimiter is trimmed; paths, IDs and file names are kept exactly as
                 // written.
-                return (getText(temp1).Trim());
+                return (getText(delimiter).Trim());
             }
 
         }
@@ -80,10 +80,10 @@ namespace com.rational.rose.rte.common.xmlDiff.input
             get
             {
                 XmlElement whenComparingElement = getOneChildElement(rootElement, IInputInfoTags.WHEN_COMPARING_ELEMENT_TAG);
-                XmlElement temp1 = getOneChildElement(whenComparingElement, IInputInfoTags.USE_CHILD_COMPARISON_TAG);
+                XmlElement useChildComparison = getOneChildElement(whenComparingElement, IInputInfoTags.USE_CHILD_COMPARISON_TAG);
                 // Any text other than "true" in any case, including an empty element, reads as
                 // false.
-                return getText(temp1).ToUpper().Equals(("true".ToUpper()));
+                return getText(useChildComparison).ToUpper().Equals(("true".ToUpper()));
             }
 
         }
@@ -93,8 +93,8 @@ namespace com.rational.rose.rte.common.xmlDiff.input
             get
             {
                 XmlElement whenComparingElement = getOneChildElement(rootElement, IInputInfoTags.WHEN_COMPARING_ELEMENT_TAG);
-                XmlElement temp1 = getOneChildElement(whenComparingElement, IInputInfoTags.REPORT_CHILD_MISMATCH_TAG);
-                return getText(temp1).ToUpper().Equals(("true".ToUpper()));
+                XmlElement reportChildMismatch = getOneChildElement(whenComparingElement, IInputInfoTags.REPORT_CHILD_MISMATCH_TAG);
+                return getText(reportChildMismatch).ToUpper().Equals(("true".ToUpper()));
             }
 
         }
