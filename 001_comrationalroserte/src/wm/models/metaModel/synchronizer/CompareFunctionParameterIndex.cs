@@ -16,11 +16,11 @@ namespace com.rational.rose.rte.wm.models.metaModel.synchronizer {
 			int pos = 0;
 			bool found = false;
 			IParameter dsItem = (IParameter) item;
-			IFunction par = (IFunction) dsItem.Parent;
-			IParameterCollection pc = par.AllParameters;
-			// The cursor is not reset before this loop.
-			while (pc.hasMoreElements()) {
-				IParameter item_ = pc.nextElement();
+			IFunction function = (IFunction) dsItem.Parent;
+			IParameterCollection parameters = function.AllParameters;
+			// AllParameters resets the cursor, so the walk starts at the first parameter.
+			while (parameters.hasMoreElements()) {
+				IParameter item_ = parameters.nextElement();
 				if (item_ == dsItem) {
 					found = true;
 					break;

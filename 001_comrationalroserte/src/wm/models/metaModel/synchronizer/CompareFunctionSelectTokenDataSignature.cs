@@ -22,20 +22,20 @@ namespace com.rational.rose.rte.wm.models.metaModel.synchronizer {
 				MSUtilities.SortStringArray(keys);
 				
 				for (int i = 0; i < keys.Length; i++) {
-					string k1 = keys[i].ToUpper();
+					string key = keys[i].ToUpper();
                     //Special keys we don't care about. WEBMOD-310
-                    if (k1.ToUpper().Equals("multiple".ToUpper())) {
+                    if (key.ToUpper().Equals("multiple".ToUpper())) {
                         continue;
                     }
-					string v1 = tdItem.getValueByKey(k1);
+					string value = tdItem.getValueByKey(key);
                     // Missing values become "NULL" and empty values are left out of the key.
-                    if (v1 == null) {
-                        v1 = "NULL";
+                    if (value == null) {
+                        value = "NULL";
                     }
-					if(!v1.ToUpper().Equals("".ToUpper()))
+					if(!value.ToUpper().Equals("".ToUpper()))
 					{
-						signature =signature + k1 + "=" +
-							Utilities.removeQuotes(v1).ToLower() + ":";
+						signature =signature + key + "=" +
+							Utilities.removeQuotes(value).ToLower() + ":";
 					}				
 				}
 			}

@@ -20,15 +20,15 @@ namespace com.rational.rose.rte.wm.models.metaModel.synchronizer {
 				string[] keys = tdItem.Keys;
 				MSUtilities.SortStringArray(keys);          
 				for (int i = 0; i < keys.Length; i++) {
-					string k1 = keys[i].ToUpper();
-					string v1 = tdItem.getValueByKey(k1);
-					if (v1 == null) {
-						v1 = "NULL";
+					string key = keys[i].ToUpper();
+					string value = tdItem.getValueByKey(key);
+					if (value == null) {
+						value = "NULL";
 					}
-					if(!v1.ToUpper().Equals("".ToUpper()))
+					if(!value.ToUpper().Equals("".ToUpper()))
 					{
-						signature =signature + k1 + "=" +
-							Utilities.removeQuotes(v1).ToLower() + ":";
+						signature =signature + key + "=" +
+							Utilities.removeQuotes(value).ToLower() + ":";
 					}                
 				}
 			}
