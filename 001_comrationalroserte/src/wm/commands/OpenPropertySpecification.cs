@@ -41,7 +41,7 @@ namespace com.rational.rose.rte.wm.commands
 			// Native class comparisons uppercase both sides, so they ignore case, while the
 			// stereotype checks below are case-sensitive.
 			IRTEItem rteItem;
-			//bug Issue 5246 Bypasses mechanism for checking whether item is good for command
+			//Bypasses mechanism for checking whether item is good for command
 			if(String.CompareOrdinal(nativeClass.ToUpper(), ElementNames_Fields.idPackage.ToUpper())==0)
 			{
 				rteItem = rteFacade.getPackage(selectedItems[0]);
@@ -80,12 +80,12 @@ namespace com.rational.rose.rte.wm.commands
 			String stereotype = rteItem.Stereotype;
 			String name=rteItem.Name;
 
-			//check that element is HTML Form (bug 5246)
+			//check that element is HTML Form
 			if( String.Compare(stereotype, "HTML Form")==0)
 			{
 				// Write-back runs unconditionally after ShowDialog, so values from the spec are
 				// assigned whether the dialog was accepted or cancelled.
-				executed = true;//command executing correctly (bug 5654)
+				executed = true;//command executing correctly
 				DoublePagePropertySpecification formSpec = new DoublePagePropertySpecification(attributes, events,rteOption);
 				//launch Dialog and wait until user is done..
 				FormPropertySheet TabSheet = new FormPropertySheet((IPropertySpecification)formSpec, rteItem);
@@ -102,10 +102,10 @@ namespace com.rational.rose.rte.wm.commands
 				// it on OK (likewise for virtual directories, selects and textareas).
 			}// end if on HTML form
 
-			//check that element is client page (bug 5246)
+			//check that element is client page
 			else if( String.Compare(stereotype, "Client Page")==0)
 			{
-				executed = true;//command executing correctly (bug 5654)
+				executed = true;//command executing correctly
 
 				DoublePagePropertySpecification clientSpec = new DoublePagePropertySpecification(attributes, events, rteOption);
 				//launch Dialog and wait until user is done..
@@ -118,10 +118,10 @@ namespace com.rational.rose.rte.wm.commands
 				rteItem.RTEOptionTagAndValues =((DoublePagePropertySpecification)clientSpec).RTEOptions;
 			}// end if on client page
 
-			//check that element is server page (bug 5246)
+			//check that element is server page
 			else if( String.Compare(stereotype, "Server Page")==0)
 			{
-                executed = true;//command executing correctly (bug 5654)
+                executed = true;//command executing correctly
                 SinglePagePropertySpecification serverSpec = new SinglePagePropertySpecification(attributes, rteOption);//specify SinglePagePropertySpec
                 // A null platform, which getPlatform returns for anything that is not a class or
                 // association, or when there is no virtual root package, matches neither branch:
@@ -152,12 +152,12 @@ namespace com.rational.rose.rte.wm.commands
 				}
 			}// end if on Server page
 
-			//check that element is Virtual Directory (bug 5246)
+			//check that element is Virtual Directory
 			else if( String.Compare(stereotype, "Virtual Directory")==0)
 			{
 				// This spec gets only attributes and no RTE options, so only AttributeTagAndValues
 				// is written back.
-				executed = true;//command executing correctly (bug 5654)
+				executed = true;//command executing correctly
 				//Construct a SinglePagePropertySpecification
 				SinglePagePropertySpecification serverSpec = new SinglePagePropertySpecification(attributes);
 				//launch Dialog and wait until user is done..
@@ -167,7 +167,7 @@ namespace com.rational.rose.rte.wm.commands
 				rteItem.AttributeTagAndValues = serverSpec.Attributes;
 			} else if (String.Compare(stereotype, "HTML Input") == 0)
 			{
-				executed = true;//command executing correctly (bug 5654)
+				executed = true;//command executing correctly
 
 				//Construct a DoublePagePropertySpecification
 				DoublePagePropertySpecification inputSpec = new DoublePagePropertySpecification(attributes, events, rteOption);
@@ -199,7 +199,7 @@ namespace com.rational.rose.rte.wm.commands
 			}
 						else if(String.Compare(stereotype, "HTML Select") == 0)
 						{
-							executed = true;//command executing correctly (bug 5654)
+							executed = true;//command executing correctly
 
 							DoublePagePropertySpecification selectSpec = new DoublePagePropertySpecification(attributes, events,rteOption);
 
@@ -216,7 +216,7 @@ namespace com.rational.rose.rte.wm.commands
 						}
 						else if(String.Compare(stereotype, "HTML Textarea") == 0)
 						{
-							executed = true;//command executing correctly (bug 5654)
+							executed = true;//command executing correctly
 							DoublePagePropertySpecification textareaSpec = new DoublePagePropertySpecification(attributes, events, rteOption);
 							//launch Dialog and wait until user is done..
 							TextareaPropertySheet Tsheet = new TextareaPropertySheet((IPropertySpecification)textareaSpec, rteItem);
@@ -230,7 +230,7 @@ namespace com.rational.rose.rte.wm.commands
 						else if(String.Compare(stereotype, "Link") == 0)
 						// 'Link' is the used model name for 'anchor'
 						{
-							executed = true;//command executing correctly (bug 5654)
+							executed = true;//command executing correctly
 
 							//Construct a DoublePagePropertySpecification
 							DoublePagePropertySpecification linkSpec = new DoublePagePropertySpecification(attributes, events, rteOption);
@@ -248,7 +248,7 @@ namespace com.rational.rose.rte.wm.commands
 						else if(String.Compare(stereotype, "Use Bean") == 0)
 						//  'Use Bean' is the used model name for 'Use Component'
 						{
-							executed = true;//command executing correctly (bug 5654)
+							executed = true;//command executing correctly
 							SinglePagePropertySpecification useBeanSpec = new SinglePagePropertySpecification(attributes, rteOption);//specify SinglePagePropertySpec
 							//launch Dialog and wait until user is done..
 							UseComponentPropertySheet pSheet = new UseComponentPropertySheet((IPropertySpecification)useBeanSpec);
@@ -260,7 +260,7 @@ namespace com.rational.rose.rte.wm.commands
 						}
 						else if(String.Compare(stereotype, "Use COM Object") == 0)
 						{
-							executed = true;//command executing correctly (bug 5654)
+							executed = true;//command executing correctly
 							SinglePagePropertySpecification comObjectSpec = new SinglePagePropertySpecification(attributes, rteOption);  //specify SinglePagePropertySpec
 							//launch Dialog and wait until user is done..
 							UseCOMObjectPropertySheet pSheetCom = new UseCOMObjectPropertySheet((IPropertySpecification)comObjectSpec);
@@ -281,7 +281,7 @@ namespace com.rational.rose.rte.wm.commands
 						}
 						else if(String.Compare(stereotype, "Include") == 0)
 						{
-							executed = true;//command executing correctly (bug 5654)
+							executed = true;//command executing correctly
 							SinglePagePropertySpecification serverIncludeSpec = new SinglePagePropertySpecification(attributes, rteOption);//specify SinglePagePropertySpec
 							Platform platform = getPlatform(rteItem);
 														// The platform may be null here and is passed on as
@@ -297,7 +297,7 @@ namespace com.rational.rose.rte.wm.commands
 
 						else if(String.Compare(stereotype, "Forward") == 0)
 						{
-							executed = true;//command executing correctly (bug 5654)
+							executed = true;//command executing correctly
 
 							// Construct a SinglePagePropertySpecification
 							SinglePagePropertySpecification fwdSpec = new SinglePagePropertySpecification(attributes, rteOption);
@@ -312,7 +312,7 @@ namespace com.rational.rose.rte.wm.commands
 						}
 						else if(String.Compare(stereotype, "Redirect") == 0)
 						{
-							executed = true;//command executing correctly (bug 5654)
+							executed = true;//command executing correctly
 
 							// Construct a SinglePagePropertySpecification
 							SinglePagePropertySpecification redirSpec = new SinglePagePropertySpecification(attributes, rteOption);
@@ -330,7 +330,7 @@ namespace com.rational.rose.rte.wm.commands
 						{
 							// Reached only when no stereotype matched, so an operation carrying
 							// one of the stereotypes above gets that dialog instead.
-							executed = true;//command executing correctly (bug 5654)
+							executed = true;//command executing correctly
 
 							//Construct a SinglePagePropertySpecification
 							SinglePagePropertySpecification operationSpec = new SinglePagePropertySpecification(rteOption);

@@ -47,7 +47,6 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 		{
 			get
 			{
-				// Added on 01/23/02 for defect #0502140
 				// RTE Synchronization => 0th Item of the String[], default value = "TRUE"
 				// This option sets the "rteSynchronization" boolean in the IRTEArtifact object
 				// to generate forward tags in the target file or not.
@@ -81,7 +80,6 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 				AttributeChoiceSpecSheet tempAux = new AttributeChoiceSpecSheet(ss, WebModelerAddin.ASP_Include.VIRTUAL_OPTIONS);
 				a = tempAux;
 			}
-			// Added on 01/23/02 for defect #0502140
 			// This option sets the "rteSynchronization" boolean in the IRTEArtifact object
 			// to generate forward tags in the target file or not.
 			// RTE Synchronization => 0th Item of the String[], false means no

@@ -101,7 +101,7 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 			
 			m_modifiedKeyValues.Attributes.addValueAtIndex(key, value_Renamed, index);
 			
-			//BAY-87 - Make full row select => Mouse clicks or keystrokes no longer extend the 
+			//Make full row select => Mouse clicks or keystrokes no longer extend the 
 			// horizontal scroll area:j
 			newItem.Focused = true;
 			newItem.Selected = true;
@@ -235,7 +235,7 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 			GeneralListView.Columns.AddRange(new System.Windows.Forms.ColumnHeader[]{AttrubiteHeader, AttributeVAlueHenader});
 			GeneralListView.AllowDrop = true;
 			GeneralListView.AllowColumnReorder = true;
-			//BAY-87 - Make full row select => Mouse clicks or keystrokes no longer extend the 
+			//Make full row select => Mouse clicks or keystrokes no longer extend the 
 			// horizontal scroll area
 			GeneralListView.MultiSelect = false;
 			GeneralListView.FullRowSelect = true;

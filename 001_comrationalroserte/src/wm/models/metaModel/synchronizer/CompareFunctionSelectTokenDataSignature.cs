@@ -23,7 +23,7 @@ namespace com.rational.rose.rte.wm.models.metaModel.synchronizer {
 				
 				for (int i = 0; i < keys.Length; i++) {
 					string key = keys[i].ToUpper();
-                    //Special keys we don't care about. WEBMOD-310
+                    //Special keys we don't care about.
                     if (key.ToUpper().Equals("multiple".ToUpper())) {
                         continue;
                     }
