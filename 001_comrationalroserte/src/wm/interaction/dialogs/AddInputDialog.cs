@@ -36,8 +36,8 @@ namespace com.rational.rose.rte.wm.interaction.dialogs
 			/// This value is not read anywhere in the shown class.
 			/// </summary>
 			public static readonly System.Int32 INPUT_TYPE_STATIC_LABEL_TAB_INDEX = 8;
-			public static readonly System.Int32 INPUT_TYPE_COMBBOX_TAB_INDEX = com.rational.rose.rte.wm.interaction.dialogs.AddInputDialog.ControlPropertyConsts_Fields.INPUT_TYPE_ACTIVE_LABEL_TAB_INDEX + 2;
-			public static readonly System.Int32 NAME_LABEL_TAB_INDEX = com.rational.rose.rte.wm.interaction.dialogs.AddInputDialog.ControlPropertyConsts_Fields.INPUT_TYPE_COMBBOX_TAB_INDEX + 2;
+			public static readonly System.Int32 INPUT_TYPE_COMBOBOX_TAB_INDEX = com.rational.rose.rte.wm.interaction.dialogs.AddInputDialog.ControlPropertyConsts_Fields.INPUT_TYPE_ACTIVE_LABEL_TAB_INDEX + 2;
+			public static readonly System.Int32 NAME_LABEL_TAB_INDEX = com.rational.rose.rte.wm.interaction.dialogs.AddInputDialog.ControlPropertyConsts_Fields.INPUT_TYPE_COMBOBOX_TAB_INDEX + 2;
 			public static readonly System.Int32 NAME_EDIT_TAB_INDEX = com.rational.rose.rte.wm.interaction.dialogs.AddInputDialog.ControlPropertyConsts_Fields.NAME_LABEL_TAB_INDEX + 2;
 			public static readonly System.Int32 ID_LABEL_TAB_INDEX = com.rational.rose.rte.wm.interaction.dialogs.AddInputDialog.ControlPropertyConsts_Fields.NAME_EDIT_TAB_INDEX + 2;
 			public static readonly System.Int32 ID_EDIT_TAB_INDEX = com.rational.rose.rte.wm.interaction.dialogs.AddInputDialog.ControlPropertyConsts_Fields.ID_LABEL_TAB_INDEX + 2;
@@ -69,7 +69,7 @@ namespace com.rational.rose.rte.wm.interaction.dialogs
 
 			m_inputTypes.Location = new System.Drawing.Point(com.rational.rose.rte.wm.constants.DialogProperties.AddInputDialog.COMBOBOX_LOCATION.X, com.rational.rose.rte.wm.constants.DialogProperties.AddInputDialog.COMBOBOX_LOCATION.Y);
 			m_inputTypes.Size = (new System.Drawing.Size(new System.Drawing.Point(com.rational.rose.rte.wm.constants.DialogProperties.AddInputDialog.COMBOBOX_SIZE.X, com.rational.rose.rte.wm.constants.DialogProperties.AddInputDialog.COMBOBOX_SIZE.Y)));
-			m_inputTypes.TabIndex = com.rational.rose.rte.wm.interaction.dialogs.AddInputDialog.ControlPropertyConsts_Fields.INPUT_TYPE_COMBBOX_TAB_INDEX;
+			m_inputTypes.TabIndex = com.rational.rose.rte.wm.interaction.dialogs.AddInputDialog.ControlPropertyConsts_Fields.INPUT_TYPE_COMBOBOX_TAB_INDEX;
 			m_inputTypes.AllowDrop = true;
 			m_inputTypes.TabStop = true;
 			m_inputTypes.Text = System.String.Empty;

@@ -32,7 +32,7 @@ namespace com.rational.rose.rte.wm.services.parser {
         /// One [start, end] offset pair per tree node of the last parsed file; null when the tree
         /// is empty or before parsing begins.
         /// </summary>
-        private int[][] m_ScripletLookupArray;
+        private int[][] m_ScriptletLookupArray;
         /// <summary>
         /// Reset per file; once it exceeds the configured threshold, both parse loops stop
         /// retrying.
@@ -71,14 +71,14 @@ namespace com.rational.rose.rte.wm.services.parser {
             int localIterator = 0;
 
             if (numNodes == 0) {
-                m_ScripletLookupArray = null;
+                m_ScriptletLookupArray = null;
             } else {
-                m_ScripletLookupArray = new int[numNodes][];
-                for (int i = 0; i < numNodes; i++) m_ScripletLookupArray[i] = new int[2];
+                m_ScriptletLookupArray = new int[numNodes][];
+                for (int i = 0; i < numNodes; i++) m_ScriptletLookupArray[i] = new int[2];
                 while (nodes.hasMoreElements()) {
                     ICodeModelElement item = nodes.nextElement();
-                    m_ScripletLookupArray[localIterator][0] = item.TokenData.StartTagOffset;
-                    m_ScripletLookupArray[localIterator][1] = item.TokenData.EndTagOffset;
+                    m_ScriptletLookupArray[localIterator][0] = item.TokenData.StartTagOffset;
+                    m_ScriptletLookupArray[localIterator][1] = item.TokenData.EndTagOffset;
                     localIterator++;
                 }
             }
@@ -93,7 +93,7 @@ namespace com.rational.rose.rte.wm.services.parser {
             //       thus the results of this method are only valid after a call to the
             //       parse(IFileSystemElementCollection fileSystemElementCollection) methods
 
-            if (m_ScripletLookupArray == null) {
+            if (m_ScriptletLookupArray == null) {
                 return false;
             }
 
@@ -102,8 +102,8 @@ namespace com.rational.rose.rte.wm.services.parser {
             // look for a ?server-side? scriptlet that envolopes the start
             // position of the given token or that envelopes the end
             // position of the token data
-            for (int i = 0; !result && i < m_ScripletLookupArray.Length; i++) {
-                if ((position >= m_ScripletLookupArray[i][0] && position <= m_ScripletLookupArray[i][1])) {
+            for (int i = 0; !result && i < m_ScriptletLookupArray.Length; i++) {
+                if ((position >= m_ScriptletLookupArray[i][0] && position <= m_ScriptletLookupArray[i][1])) {
                     result = true;
                 }
             }
@@ -233,7 +233,7 @@ namespace com.rational.rose.rte.wm.services.parser {
             m_LastInternalParserPosition = 0;
             // Cleared so that scriptlet lookups during this file never see offsets from the
             // previous file.
-            m_ScripletLookupArray = null;
+            m_ScriptletLookupArray = null;
 
             // blank token tree receives the tokens after they've been recognized
             ITokenTree tokenTree = new TokenTree();

@@ -2,7 +2,7 @@ using com.rational.rose.rte.common.models.metaModel;
 using com.rational.rose.rte.wm.models.metaModel.classes.jsp;
 namespace com.rational.rose.rte.wm.models.metaModel.classes.jsp {
     /// <summary>Generated from RoseWM Model
-    /// ///  + This is similar to the JspPage/Taglib relation.  The tablib keyword is 'bean' for some odd reason.  A typical bean element looks like this:  &lt;struts prefix="custom"  tagname="submit"  /&gt;.  We have to look up submit in the struts taglib to be able to decide how to find out more about the tag.  Bean is probably a stupid choice of name for this.  It may have been 'bean' because there was a 'Bean' taglib.  There could be lots of families of tag names.  </summary>
+    /// ///  + This is similar to the JspPage/Taglib relation.  The taglib keyword is 'bean' for some odd reason.  A typical bean element looks like this:  &lt;struts prefix="custom"  tagname="submit"  /&gt;.  We have to look up submit in the struts taglib to be able to decide how to find out more about the tag.  Bean is probably a stupid choice of name for this.  It may have been 'bean' because there was a 'Bean' taglib.  There could be lots of families of tag names.  </summary>
     public class BeanRelation : MetaModelRelation, IBeanRelation {
         /// <summary>Initialize a BeanRelation object as a supplier of aPage.  </summary>
         public BeanRelation(IPage aPage) {
