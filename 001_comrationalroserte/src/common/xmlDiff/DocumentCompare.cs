@@ -636,14 +636,14 @@ namespace com.rational.rose.rte.common.xmlDiff
 			// With a delimiter of "__", "Port__12" becomes "Port" and "A__b__c" becomes "A__b". A
 			// value without the delimiter, or any value when there is no delimiter, is returned
 			// whole. This assumes strDelimiter is not null.
-			int indexOfUnderscore = strName.LastIndexOf((System.String) strDelimiter);
+			int indexOfUnderscore = strName.LastIndexOf(strDelimiter);
 			if (indexOfUnderscore == - 1 || strDelimiter.Length == 0)
 			{
 				return strName;
 			}
 			else
 			{
-				return strName.Substring(0, (System.Math.Min(strName.LastIndexOf((System.String) strDelimiter), strName.Length)) - (0));
+				return strName.Substring(0, (System.Math.Min(strName.LastIndexOf(strDelimiter), strName.Length)) - (0));
 			}
 		}
 		

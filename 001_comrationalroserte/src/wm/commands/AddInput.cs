@@ -64,7 +64,7 @@ namespace com.rational.rose.rte.wm.commands
 					IForm newForm = WmMetaModelFactory.createForm(null);
 					IInput input = newForm.createInput(tokenData);
 			
-					IRTEClass formClass = (IRTEClass)rteFacade.getClass(selectedElements[0]);
+					IRTEClass formClass = rteFacade.getClass(selectedElements[0]);
 
 					IRTEAttribute attrib = WebModelerFactory.Instance.FormWriter.addInputElements(formClass, newForm, input);
 					if (attrib != null)

@@ -57,7 +57,7 @@ namespace com.rational.rose.rte.wm.commands
 					// selected form class.
 					IForm newForm = WmMetaModelFactory.createForm(null);
 					ITextArea textArea = newForm.createTextArea(tokenData);
-					IRTEClass formClass = (IRTEClass)rteFacade.getClass(selectedElements[0]);
+					IRTEClass formClass = rteFacade.getClass(selectedElements[0]);
 
 					IRTEAttribute attrib = WebModelerFactory.Instance.FormWriter.addTextArea(formClass, newForm);
 					if (attrib != null)

@@ -550,7 +550,7 @@ namespace com.rational.rose.rte.wm.services.modelwriter
 		{		
 			IPageWriter wmPage = new WmPage();
 			IRTEClass rteServerPage=wmPage.addPage(rootPackage,mmServerPage);
-			buildFunctions((IRTEClass)rteServerPage,mmServerPage);						
+			buildFunctions(rteServerPage,mmServerPage);						
 			return rteServerPage;			
 		}
 

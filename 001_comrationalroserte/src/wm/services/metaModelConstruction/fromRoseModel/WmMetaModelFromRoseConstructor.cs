@@ -243,7 +243,7 @@ namespace com.rational.rose.rte.wm.services.metaModelConstruction.fromRoseModel
 				// Rose visibility codes 1 to 4 map to private, protected, public and friend; any
 				// other code leaves public.
 				IVisibility visibility = Visibility.PublicVisibility;
-				int roseVisibility = (int) roseOperation.getVisibility();
+				int roseVisibility = roseOperation.getVisibility();
 				if (1 == roseVisibility)
 				{
 					visibility = Visibility.PrivateVisibility;
