@@ -1117,14 +1117,14 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 		// this method processes the help in the Events stab
 		protected internal virtual void  onEventTabHelp(String HelpFilePath)
 		{
-			// 701 is the help context id passed to WinHelp for the Events tab.
-			Win32Api.User32.WinHelp(Handle.ToInt32(), HelpFilePath, Win32Api.Windows.HELP_CONTEXT, 701);
+			// SPECIFICATION_EVENTS is the help context id passed to WinHelp for the Events tab.
+			Win32Api.User32.WinHelp(Handle.ToInt32(), HelpFilePath, Win32Api.Windows.HELP_CONTEXT, DialogProperties.HelpTopics.SPECIFICATION_EVENTS);
 		}
 		// this method processes the help in the RTEOption stab
 		protected internal virtual void  onRTEOptionTabHelp(String HelpFilePath)
 		{
-			// 702 is the help context id passed to WinHelp for the RTE option tab.
-			Win32Api.User32.WinHelp(Handle.ToInt32(), HelpFilePath, Win32Api.Windows.HELP_CONTEXT, 702);
+			// SPECIFICATION_RTEOPTIONS is the help context id passed to WinHelp for the RTE option tab.
+			Win32Api.User32.WinHelp(Handle.ToInt32(), HelpFilePath, Win32Api.Windows.HELP_CONTEXT, DialogProperties.HelpTopics.SPECIFICATION_RTEOPTIONS);
 		}
 		// this method is invoked when the user double clicks on one of the RTEOption Item
 		// in the list view

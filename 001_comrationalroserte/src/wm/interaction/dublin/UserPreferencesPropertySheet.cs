@@ -110,7 +110,7 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 
 			// Only the first four rows have a choice dialog, one for each entry of OPTIONS. Other
 			// rows keep their text.
-			if (specIndex >= 0 && specIndex <= 3)
+			if (specIndex >= 0 && specIndex < com.rational.rose.rte.wm.constants.DialogProperties.UserPreferences.OPTIONS.Length)
 			{
 				System.Windows.Forms.Form dlg = new AttributeChoiceByKeySpecSheet(keyValue, m_persistantStorageFacade.getAllowedValuesForUserPreferences(com.rational.rose.rte.wm.constants.DialogProperties.UserPreferences.OPTIONS[specIndex]), specIndex);
 				dlg.ShowDialog();
@@ -263,7 +263,7 @@ General.BackColor = System.Drawing.SystemColors.ControlLight;
 		private void  onHelp0Clicked(System.Object source, System.EventArgs event_Renamed)
 		{
 			com.rational.rose.rte.wm.persistantStorage.IWmPersistantStorageFacade persistantStorageFacade = WebModelerFactory.Instance.PersistantStorageFacade;
-			Win32Api.User32.WinHelp(this.Handle.ToInt32(), persistantStorageFacade.HelpFile, Win32Api.Windows.HELP_CONTEXT, 906);
+			Win32Api.User32.WinHelp(this.Handle.ToInt32(), persistantStorageFacade.HelpFile, Win32Api.Windows.HELP_CONTEXT, com.rational.rose.rte.wm.constants.DialogProperties.HelpTopics.USER_PREFERENCE_DIALOG);
 		}
 		protected internal virtual void  onGeneralViewClicked(System.Object source, System.EventArgs event_Renamed)
 		{
@@ -281,7 +281,7 @@ General.BackColor = System.Drawing.SystemColors.ControlLight;
 				
 				// The stored value is an index into the allowed values, "0" or "1". It is shown in
 				// localized form, and the raw index is kept in m_modifiedKeyValues.
-				if (index >= 0 && index <= 3 && (newItemValue.CompareTo("0") == 0 || newItemValue.CompareTo("1") == 0))
+				if (index >= 0 && index < com.rational.rose.rte.wm.constants.DialogProperties.UserPreferences.OPTIONS.Length && (newItemValue.CompareTo("0") == 0 || newItemValue.CompareTo("1") == 0))
 				{
 					int indexOf = System.Int32.Parse(newItemValue);
 					// index also selects OPTIONS here, so it relies on the same four-row rule as
