@@ -56,7 +56,7 @@ namespace com.rational.rose.rte.wm.services.modelwriter
 				// to a default name from the page class only when that value is missing or empty.
 				if(syncState.Added)
 				{
-					String addedform = form.TokenData.getValueByKey(WebModelerAddin.Form.ATTRIBUTETAGVALUEDEFINITIONS[7]);
+					String addedform = form.TokenData.getValueByKey(WebModelerAddin.Form.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Form.NAME]);
 					if(addedform != null)
 					{
 						formname = addedform;
@@ -81,7 +81,7 @@ namespace com.rational.rose.rte.wm.services.modelwriter
 				if(syncState.New)
 				{
 					Modified.setModified(true);
-					rteForm.setTagValue("Web Modeler", "", WebModelerAddin.Form.ATTRIBUTETAGVALUEDEFINITIONS[7],formname);
+					rteForm.setTagValue("Web Modeler", "", WebModelerAddin.Form.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Form.NAME],formname);
 				}
                 setTagValuesforForm(rteForm,form);
 			}
@@ -202,9 +202,9 @@ namespace com.rational.rose.rte.wm.services.modelwriter
 				ITokenData tokendata = mmSelect.TokenData;			
 				if(tokendata != null)
 				{ 
-					if(tokendata.containsKey(WebModelerAddin.Select.ATTRIBUTETAGVALUEDEFINITIONS[7]))
+					if(tokendata.containsKey(WebModelerAddin.Select.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Select.NAME]))
 					{
-						String innerName = tokendata.getValueByKey(WebModelerAddin.Select.ATTRIBUTETAGVALUEDEFINITIONS[7]);
+						String innerName = tokendata.getValueByKey(WebModelerAddin.Select.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Select.NAME]);
 						name = innerName;
 					}
 
@@ -237,7 +237,7 @@ namespace com.rational.rose.rte.wm.services.modelwriter
 					if(rteform.doesNestedAttributeNameExist(name) ) 
 					{
 						name = renameAttributeName(rteform,name);							
-						int index = tokendata.getIndexOfKey(WebModelerAddin.TextArea.ATTRIBUTETAGVALUEDEFINITIONS[7]);
+						int index = tokendata.getIndexOfKey(WebModelerAddin.TextArea.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.TextArea.NAME]);
 						tokendata.setValueAtIndex(index,name);						
 						isAttrNameChange = true;
 					}				
@@ -261,7 +261,7 @@ namespace com.rational.rose.rte.wm.services.modelwriter
 							if(!oldName.ToUpper().Equals(name.ToUpper()) && rteform.doesNestedAttributeNameExist(name) ) 
 							{
 								name = renameAttributeName(rteform,name);								
-								int index = tokendata.getIndexOfKey(WebModelerAddin.TextArea.ATTRIBUTETAGVALUEDEFINITIONS[7]);
+								int index = tokendata.getIndexOfKey(WebModelerAddin.TextArea.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.TextArea.NAME]);
 								tokendata.setValueAtIndex(index,name);						
 								isAttrNameChange = true;
 							}
@@ -272,7 +272,7 @@ namespace com.rational.rose.rte.wm.services.modelwriter
 						
 						if(isAttrNameChange)
 						{
-							int index = tokendata.getIndexOfKey(WebModelerAddin.Select.ATTRIBUTETAGVALUEDEFINITIONS[7]);
+							int index = tokendata.getIndexOfKey(WebModelerAddin.Select.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Select.NAME]);
 							tokendata.setValueAtIndex(index,name);											
 						}
 
@@ -302,9 +302,9 @@ namespace com.rational.rose.rte.wm.services.modelwriter
 				ITokenData tokendata = mmTextArea.TokenData;
 				if(tokendata != null)
 				{ 
-					if(tokendata.containsKey(WebModelerAddin.TextArea.ATTRIBUTETAGVALUEDEFINITIONS[7]))
+					if(tokendata.containsKey(WebModelerAddin.TextArea.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.TextArea.NAME]))
 					{
-						String innerName = tokendata.getValueByKey(WebModelerAddin.TextArea.ATTRIBUTETAGVALUEDEFINITIONS[7]);
+						String innerName = tokendata.getValueByKey(WebModelerAddin.TextArea.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.TextArea.NAME]);
 						name = innerName;
 					}
 
@@ -330,7 +330,7 @@ namespace com.rational.rose.rte.wm.services.modelwriter
 					if(rteform.doesNestedAttributeNameExist(name) ) 
 					{
 						name = renameAttributeName(rteform,name);												
-						int index = tokendata.getIndexOfKey(WebModelerAddin.Select.ATTRIBUTETAGVALUEDEFINITIONS[7]);
+						int index = tokendata.getIndexOfKey(WebModelerAddin.Select.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Select.NAME]);
 						tokendata.setValueAtIndex(index,name);						
 						isAttrNameChange = true;
 					}				
@@ -350,7 +350,7 @@ namespace com.rational.rose.rte.wm.services.modelwriter
 							if(rteform.doesNestedAttributeNameExist(name) ) 
 							{
 								name = renameAttributeName(rteform,name);								
-								int index = tokendata.getIndexOfKey(WebModelerAddin.Select.ATTRIBUTETAGVALUEDEFINITIONS[7]);
+								int index = tokendata.getIndexOfKey(WebModelerAddin.Select.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Select.NAME]);
 								tokendata.setValueAtIndex(index,name);						
 								isAttrNameChange = true;
 							}
@@ -360,7 +360,7 @@ namespace com.rational.rose.rte.wm.services.modelwriter
 
 						if(isAttrNameChange)
 						{
-							int index = tokendata.getIndexOfKey(WebModelerAddin.TextArea.ATTRIBUTETAGVALUEDEFINITIONS[7]);
+							int index = tokendata.getIndexOfKey(WebModelerAddin.TextArea.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.TextArea.NAME]);
 							tokendata.setValueAtIndex(index,name);											
 						}
 
@@ -405,14 +405,14 @@ namespace com.rational.rose.rte.wm.services.modelwriter
                 String uniqueName = (new StringBuilder()).ToString();
                 if (tokendata != null)
                 {
-                    if (tokendata.containsKey(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[16]))
+                    if (tokendata.containsKey(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Input.NAME]))
                     {
-                        variableName = tokendata.getValueByKey(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[16]);
+                        variableName = tokendata.getValueByKey(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Input.NAME]);
                     }
 
-                    if (tokendata.containsKey(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[20]))
+                    if (tokendata.containsKey(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Input.TYPE]))
                     {
-                        name = tokendata.getValueByKey(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[20]);
+                        name = tokendata.getValueByKey(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Input.TYPE]);
                     }
 
                     if (name.Equals(""))
@@ -421,9 +421,9 @@ namespace com.rational.rose.rte.wm.services.modelwriter
                         name = "text";
                     }
 
-                    if (tokendata.containsKey(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[23]))
+                    if (tokendata.containsKey(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Input.VALUE]))
                     {
-                        initialValue = tokendata.getValueByKey(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[23]);
+                        initialValue = tokendata.getValueByKey(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Input.VALUE]);
                     }
                     // Quotes are stripped so names and types compare with the values stored in
                     // Rose.
@@ -454,7 +454,7 @@ namespace com.rational.rose.rte.wm.services.modelwriter
                     rteAttribute.InitialValue = initialValue;
                     if (isRenameRequired)
                     {
-                        int index = tokendata.getIndexOfKey(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[16]);
+                        int index = tokendata.getIndexOfKey(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Input.NAME]);
                         tokendata.setValueAtIndex(index, variableName);
                     }
                     setTagValuesForAttribute(rteAttribute, tokendata);
@@ -473,9 +473,9 @@ namespace com.rational.rose.rte.wm.services.modelwriter
                     // The earlier variable name comes from the tags stored on the Rose attribute,
                     // not from the incoming token data.
                     ITokenData existingTokenData = wmUtilities.getTokenData(rteAttribute);
-                    if (existingTokenData.containsKey(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[16]))
+                    if (existingTokenData.containsKey(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Input.NAME]))
                     {
-                        oldVariableValue = existingTokenData.getValueByKey(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[16]);
+                        oldVariableValue = existingTokenData.getValueByKey(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Input.NAME]);
                     }
 
                     // With no variable name before or now, a default name is generated and made
@@ -542,7 +542,7 @@ namespace com.rational.rose.rte.wm.services.modelwriter
                     rteAttribute.InitialValue = initialValue;
                     if (isRenameRequired)
                     {
-                        int index = tokendata.getIndexOfKey(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[16]);
+                        int index = tokendata.getIndexOfKey(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Input.NAME]);
                         // The unique name is written back only when a rename was required.
                         tokendata.setValueAtIndex(index, uniqueName);
                         rteAttribute1 = rteAttribute;
@@ -552,7 +552,7 @@ namespace com.rational.rose.rte.wm.services.modelwriter
                     if (inputToReturn != null)
                     {
                         ITokenData retTokenData = inputToReturn.TokenData;
-                        String retVariableName = retTokenData.getValueByKey(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[16]);
+                        String retVariableName = retTokenData.getValueByKey(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Input.NAME]);
                         if (retVariableName.ToUpper().Equals(variableName.ToUpper()))
                         {
                             rteAttribute1 = rteAttribute;

@@ -229,13 +229,13 @@ namespace com.rational.rose.rte.wm.services.modelwriter
             IRTEPackage classesPackage;
             System.String beanName = "";
             //should maintain 1 key per wmtype instead of different keys for same wmtype.
-            if (tokendata.containsKey(WebModelerAddin.UseBean.TAGVALUEDEFINITIONS[1].ToLower()))
+            if (tokendata.containsKey(WebModelerAddin.UseBean.TAGVALUEDEFINITIONS[WebModelerAddin.UseBean.CLASS].ToLower()))
             {
-                beanName = tokendata.getValueByKey(WebModelerAddin.UseBean.TAGVALUEDEFINITIONS[1].ToLower());
+                beanName = tokendata.getValueByKey(WebModelerAddin.UseBean.TAGVALUEDEFINITIONS[WebModelerAddin.UseBean.CLASS].ToLower());
             }
             else
             {
-                beanName = tokendata.getValueByKey(WebModelerAddin.UseBean.TAGVALUEDEFINITIONS[4].ToLower());
+                beanName = tokendata.getValueByKey(WebModelerAddin.UseBean.TAGVALUEDEFINITIONS[WebModelerAddin.UseBean.TYPE].ToLower());
             }
             if (beanName != null)
             {
@@ -509,11 +509,11 @@ namespace com.rational.rose.rte.wm.services.modelwriter
             System.String uuid = "uuid";
             IWmUtilities wmUtilities = WebModelerFactory.Instance.WmUtilities;
             IPersistantStorageFacade persistantStorageFacade = WebModelerFactory.Instance.PersistantStorageFacade;
-            // The ProgID key is looked up at index 0 as it stands, without lowercasing, unlike the
+            // The ProgID key is looked up as it stands, without lowercasing, unlike the
             // bean keys.
-            if (tokendata.containsKey(WebModelerAddin.UseComObject.TAGVALUEDEFINITIONS[0]))
+            if (tokendata.containsKey(WebModelerAddin.UseComObject.TAGVALUEDEFINITIONS[WebModelerAddin.UseComObject.PROGID]))
             {
-                progID = tokendata.getValueByKey(WebModelerAddin.UseComObject.TAGVALUEDEFINITIONS[0]);
+                progID = tokendata.getValueByKey(WebModelerAddin.UseComObject.TAGVALUEDEFINITIONS[WebModelerAddin.UseComObject.PROGID]);
             }
             if (progID != null)
             {
