@@ -770,61 +770,57 @@ namespace com.rational.rose.rte.wm.utility
 		
 		public virtual IForm createMetaModelFormForSelect(IRTEAttribute rteAttribute, System.String newName)
 		{
-			// Every input created here is marked with synchronize state 3.
-			int SYNCHRONIZED = 3;
 			IForm iform = WmMetaModelFactory.createForm(null);
 			if (rteAttribute != null)
 			{
-				rteAttribute.setTagValue("Web Modeler", "", WebModelerAddin.Select.ATTRIBUTETAGVALUEDEFINITIONS[7], newName);
-				ITokenData th = getTokenData(rteAttribute);
-				ISelect select = iform.createSelect(th);
+				rteAttribute.setTagValue("Web Modeler", "", WebModelerAddin.Select.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Select.NAME], newName);
+				ITokenData tokenData = getTokenData(rteAttribute);
+				ISelect select = iform.createSelect(tokenData);
 				select.RTEItem = rteAttribute;
-				select.setSynchronizeState(SYNCHRONIZED);
+				select.setSynchronizeState(SynchronizeState.ISCHANGED);
 			}
 			return iform;
 		}
 		
 		public virtual IForm createMetaModelFormForTextArea(IRTEAttribute rteAttribute, System.String newName)
 		{
-			int SYNCHRONIZED = 3;
 			IForm iform = WmMetaModelFactory.createForm(null);
 			if (rteAttribute != null)
 			{
-				rteAttribute.setTagValue("Web Modeler", "", WebModelerAddin.TextArea.ATTRIBUTETAGVALUEDEFINITIONS[7], newName);
-				ITokenData th = getTokenData(rteAttribute);
-				ITextArea area = iform.createTextArea(th);
+				rteAttribute.setTagValue("Web Modeler", "", WebModelerAddin.TextArea.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.TextArea.NAME], newName);
+				ITokenData tokenData = getTokenData(rteAttribute);
+				ITextArea area = iform.createTextArea(tokenData);
 				area.RTEItem = rteAttribute;
-				area.setSynchronizeState(SYNCHRONIZED);
+				area.setSynchronizeState(SynchronizeState.ISCHANGED);
 			}
 			return iform;
 		}
 		
 		public virtual IForm createMetaModelForm(IRTEAttribute rteAttribute, IPropertyContainer modifiedValues)
 		{
-			int SYNCHRONIZED = 3;
 			IForm iform = WmMetaModelFactory.createForm(null);
 			System.String originalName = (new System.Text.StringBuilder()).ToString();
 			// originalName stays "" when the attribute has no name tag. The second pass below then
 			// renames nothing.
-			if (rteAttribute.AttributeTagAndValues.containsKey(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[16]))
+			if (rteAttribute.AttributeTagAndValues.containsKey(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Input.NAME]))
 			{
-				originalName = rteAttribute.AttributeTagAndValues.getValueByKey(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[16]);
+				originalName = rteAttribute.AttributeTagAndValues.getValueByKey(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Input.NAME]);
 			}
-			System.String newName = modifiedValues.getValueByKey(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[16]);
+			System.String newName = modifiedValues.getValueByKey(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Input.NAME]);
 			System.String oldType = rteAttribute.Type;
-			System.String newType = modifiedValues.getValueByKey(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[20]);
+			System.String newType = modifiedValues.getValueByKey(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Input.TYPE]);
 			// When the name is unchanged apart from case, only this attribute is updated and
 			// turned into an input.
 			if (originalName.ToUpper().Equals(newName.ToUpper()))
 			{
 				// Values are not being modified
-				rteAttribute.setTagValue("Web Modeler", "", WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[16], newName);
-				rteAttribute.setTagValue("Web Modeler", "", WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[20], newType);
+				rteAttribute.setTagValue("Web Modeler", "", WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Input.NAME], newName);
+				rteAttribute.setTagValue("Web Modeler", "", WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Input.TYPE], newType);
 				
 				ITokenData td = getTokenData(rteAttribute);
 				IInput input = iform.createInput(td);
 				input.RTEItem = rteAttribute;
-				input.setSynchronizeState(SYNCHRONIZED);
+				input.setSynchronizeState(SynchronizeState.ISCHANGED);
 				return iform;
 			}
 			
@@ -838,39 +834,39 @@ namespace com.rational.rose.rte.wm.utility
 			for (int i = 0; i < attribute.Length; i++)
 			{
 				IRTEAttribute rteTest = attribute[i];
-				System.String name = rteTest.AttributeTagAndValues.getValueByKey(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[16]);
-				System.String type = rteTest.AttributeTagAndValues.getValueByKey(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[20]);
+				System.String name = rteTest.AttributeTagAndValues.getValueByKey(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Input.NAME]);
+				System.String type = rteTest.AttributeTagAndValues.getValueByKey(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Input.TYPE]);
 				if (newName.ToUpper().Equals(name.ToUpper()) && !rteTest.UniqueId.Equals(rteAttribute.UniqueId) && !newType.ToUpper().Equals(type.ToUpper()))
 				{
 					newName = renameAttributeName(rteform, newName);
 				}
 			}
 			// Here is the first pass, where the attribute being changed is updated.
-			rteAttribute.setTagValue("Web Modeler", "", WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[16], newName);
-			rteAttribute.setTagValue("Web Modeler", "", WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[20], newType);
+			rteAttribute.setTagValue("Web Modeler", "", WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Input.NAME], newName);
+			rteAttribute.setTagValue("Web Modeler", "", WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Input.TYPE], newType);
 
 			ITokenData token = getTokenData(rteAttribute);
 			IInput input2 = iform.createInput(token);
 			input2.RTEItem = rteAttribute;
-			input2.setSynchronizeState(SYNCHRONIZED);
+			input2.setSynchronizeState(SynchronizeState.ISCHANGED);
 			
 			// Here is the Second pass, where attributes are recreated.
 			for (int i = 0; i < attribute.Length; i++)
 			{
 				IRTEAttribute rteTest = attribute[i];
-				System.String name = rteTest.AttributeTagAndValues.getValueByKey(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[16]);
-				System.String type = rteTest.AttributeTagAndValues.getValueByKey(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[20]);
+				System.String name = rteTest.AttributeTagAndValues.getValueByKey(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Input.NAME]);
+				System.String type = rteTest.AttributeTagAndValues.getValueByKey(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Input.TYPE]);
 				if (!originalName.Equals("") && originalName.ToUpper().Equals(name.ToUpper()))
 				{
 					System.String testID = rteTest.UniqueId;
 					System.String orgID = rteAttribute.UniqueId;
 					if (!testID.Equals(orgID) && newType.ToUpper().Equals(type.ToUpper()))
 					{
-						rteTest.setTagValue("Web Modeler", "", WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[16], newName);
+						rteTest.setTagValue("Web Modeler", "", WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Input.NAME], newName);
 						token = getTokenData(rteTest);
 						input2 = iform.createInput(token);
 						input2.RTEItem = rteTest;
-						input2.setSynchronizeState(SYNCHRONIZED);
+						input2.setSynchronizeState(SynchronizeState.ISCHANGED);
 					}
 				}
 			}
