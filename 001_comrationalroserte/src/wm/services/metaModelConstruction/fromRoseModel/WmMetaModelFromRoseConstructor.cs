@@ -118,8 +118,8 @@ namespace com.rational.rose.rte.wm.services.metaModelConstruction.fromRoseModel
 					
 					System.String rteName = rteClass.QualifiedName;
 					System.String fileName = WebModelerFactory.Instance.WmUtilities.getFileSystemElementFromRTEClass(virtualDirectory, rteClass).FullyQualifiedName;
-					System.String comment = rteClass.Stereotype;
-					if (comment.Equals("Server Page"))
+					System.String stereotype = rteClass.Stereotype;
+					if (stereotype.Equals("Server Page"))
 					{
 						
 						IServerPage sp = createServerPage(virtualDirectory, fileName, isJSP);
@@ -151,7 +151,7 @@ namespace com.rational.rose.rte.wm.services.metaModelConstruction.fromRoseModel
 						}
 						SupportClass.PutElement(mapping, rteClass, sp);
 					}
-					else if (comment.Equals("Client Page") && !rteClass.IsNestedClass())
+					else if (stereotype.Equals("Client Page") && !rteClass.IsNestedClass())
 					{
 						IHtmlPage p = createClientPage(virtualDirectory, fileName);
 						IBody body = p.createBody();
