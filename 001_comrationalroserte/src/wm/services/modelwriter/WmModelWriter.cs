@@ -688,12 +688,11 @@ namespace com.rational.rose.rte.wm.services.modelwriter
 			ITokenData tokenData = mmFunction.TokenData;
 			if (tokenData != null)
 			{
-				string [] key=tokenData.Keys;
-				foreach (string key1 in key)
+				string [] keys=tokenData.Keys;
+				foreach (string key in keys)
 				{
-					string tag = key1;
-					string tagValue=tokenData.getValueByKey(key1);				
-					rteOperation.setTagValue("Web Modeler","",tag,tagValue);
+					string tagValue=tokenData.getValueByKey(key);				
+					rteOperation.setTagValue("Web Modeler","",key,tagValue);
 				}
 			}
 		}
@@ -760,14 +759,13 @@ namespace com.rational.rose.rte.wm.services.modelwriter
 			ITokenData tokenData = virtualdir.TokenData;			
 			if (tokenData != null)
 			{
-				string [] key=tokenData.Keys;
-				foreach (string key1 in key)
+				string [] keys=tokenData.Keys;
+				foreach (string key in keys)
 				{
-					string tagName = key1;
-					string value1=tokenData.getValueByKey(key1);										
+					string value1=tokenData.getValueByKey(key);										
 					rtePackage.setTagValue("Web Modeler",
 						"Virtual Directory Tagged Value Set",
-						tagName,
+						key,
 						value1);
 				}
 			}												
@@ -783,19 +781,19 @@ namespace com.rational.rose.rte.wm.services.modelwriter
 			}
 			rtePackage.setTagValue("Web Modeler",
 				"Virtual Directory Tagged Value Set",
-				WebModelerAddin.VirtualRoot.TAGVALUEDEFINITIONS[3],
+				WebModelerAddin.VirtualRoot.TAGVALUEDEFINITIONS[WebModelerAddin.VirtualRoot.VIRTUALDIRECTORYLOCATION],
 				virtualdir.PhysicalLocation);
 			rtePackage.setTagValue("Web Modeler",
 				"Virtual Directory Tagged Value Set",
-				WebModelerAddin.VirtualRoot.TAGVALUEDEFINITIONS[1],
+				WebModelerAddin.VirtualRoot.TAGVALUEDEFINITIONS[WebModelerAddin.VirtualRoot.URLNAME],
 				virtualdir.ServerURL);
 			rtePackage.setTagValue("Web Modeler",
 				"Virtual Directory Tagged Value Set",
-				WebModelerAddin.VirtualRoot.TAGVALUEDEFINITIONS[0],
+				WebModelerAddin.VirtualRoot.TAGVALUEDEFINITIONS[WebModelerAddin.VirtualRoot.PLATFORM],
 				platformName);
 			rtePackage.setTagValue("Web Modeler",
 				"Virtual Directory Tagged Value Set",
-				WebModelerAddin.VirtualRoot.TAGVALUEDEFINITIONS[2],
+				WebModelerAddin.VirtualRoot.TAGVALUEDEFINITIONS[WebModelerAddin.VirtualRoot.VIRTUALDIRECTORYNAME],
 				virtualdir.getName());										
 		}						
 	}			
