@@ -45,42 +45,42 @@ namespace com.rational.rose.rte.common.fileSystem
 		{
 			
 			bool breakCondition = false;
-			int uIndex = 0;
+			int markerIndex = 0;
 			
 			int lineNumber = 1;
-			int lastNewLine = fileOffset + 1;
+			int column = fileOffset + 1;
 			int thisNewLine = 0;
-			int lastNewLinePlus2 = 1;
+			int previousNewLine = 1;
 			// allow for \r\n
 			bool firstTime = true;
 			
-			while (!breakCondition && uIndex < m_NewLineMarkers.Count)
+			while (!breakCondition && markerIndex < m_NewLineMarkers.Count)
 			{
 				
-				lastNewLinePlus2 = thisNewLine; // for computing column
-				thisNewLine = (int) m_NewLineMarkers[uIndex++];
+				previousNewLine = thisNewLine; // for computing column
+				thisNewLine = (int) m_NewLineMarkers[markerIndex++];
 				
 				if (fileOffset > thisNewLine)
 				{
 					lineNumber++;
 					if (lineNumber > m_NewLineMarkers.Count)
 					{
-						lastNewLine = fileOffset - thisNewLine - (m_CharsInNewLine - 1);
+						column = fileOffset - thisNewLine - (m_CharsInNewLine - 1);
 						break;
 					}
 				}
 				else
 				{
 					breakCondition = true;
-					lastNewLine = fileOffset - lastNewLinePlus2 - (m_CharsInNewLine - 1);
+					column = fileOffset - previousNewLine - (m_CharsInNewLine - 1);
 					// On the first line no newline precedes the offset, so the newline width
 					// subtracted above is added back.
 					if (firstTime)
-						lastNewLine += m_CharsInNewLine;
+						column += m_CharsInNewLine;
 				}
 				firstTime = false;
 			}
-			return new LineColumnPair(lineNumber, lastNewLine);
+			return new LineColumnPair(lineNumber, column);
 		}
 		
 		/// <summary>
