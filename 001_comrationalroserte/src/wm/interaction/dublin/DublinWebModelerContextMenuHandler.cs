@@ -323,22 +323,22 @@ namespace com.rational.rose.rte.wm.interaction.dublin
      stereotype = ck.Stereotype;
 			
      /** Get the classMenuItems in case they have been modified before */
-     IRoseContextMenuItem t = (IRoseContextMenuItem)m_classMenuItems[0];
-     m_GarbageCollector.add(t);
-     IRoseContextMenuItem t1 = (IRoseContextMenuItem)m_classMenuItems[1];
-     m_GarbageCollector.add(t1);
-     IRoseContextMenuItem t2 = (IRoseContextMenuItem)m_classMenuItems[2];
-     m_GarbageCollector.add(t2);
-     IRoseContextMenuItem t3 = (IRoseContextMenuItem)m_classMenuItems[3];
-     m_GarbageCollector.add(t3);
-     IRoseContextMenuItem t4 = (IRoseContextMenuItem)m_classMenuItems[4];
-     m_GarbageCollector.add(t4);
-     IRoseContextMenuItem t5 = (IRoseContextMenuItem)m_classMenuItems[5];
-     m_GarbageCollector.add(t5);
-     IRoseContextMenuItem t6 = (IRoseContextMenuItem)m_classMenuItems[6];
-     m_GarbageCollector.add(t6);
-     IRoseContextMenuItem t7 = (IRoseContextMenuItem)m_classMenuItems[7];
-     m_GarbageCollector.add(t7);
+     IRoseContextMenuItem formItem = (IRoseContextMenuItem)m_classMenuItems[0];
+     m_GarbageCollector.add(formItem);
+     IRoseContextMenuItem inputItem = (IRoseContextMenuItem)m_classMenuItems[1];
+     m_GarbageCollector.add(inputItem);
+     IRoseContextMenuItem selectItem = (IRoseContextMenuItem)m_classMenuItems[2];
+     m_GarbageCollector.add(selectItem);
+     IRoseContextMenuItem textareaItem = (IRoseContextMenuItem)m_classMenuItems[3];
+     m_GarbageCollector.add(textareaItem);
+     IRoseContextMenuItem clientPageItem = (IRoseContextMenuItem)m_classMenuItems[4];
+     m_GarbageCollector.add(clientPageItem);
+     IRoseContextMenuItem browseCodeItem = (IRoseContextMenuItem)m_classMenuItems[5];
+     m_GarbageCollector.add(browseCodeItem);
+     IRoseContextMenuItem generateItem = (IRoseContextMenuItem)m_classMenuItems[6];
+     m_GarbageCollector.add(generateItem);
+     IRoseContextMenuItem reverseItem = (IRoseContextMenuItem)m_classMenuItems[7];
+     m_GarbageCollector.add(reverseItem);
 			
 		
      // Exact, case-sensitive stereotype matches decide which menu entries apply to each kind of
@@ -347,106 +347,106 @@ namespace com.rational.rose.rte.wm.interaction.dublin
      {
       OK = true;
       //add_form context menu item
-      t.MenuState = enabledState;
+      formItem.MenuState = enabledState;
       //add_input context menu item
-      t1.MenuState = menuState;
+      inputItem.MenuState = menuState;
       //add_select context menu item
-      t2.MenuState = menuState;
+      selectItem.MenuState = menuState;
       //add_textarea context menu item
-      t3.MenuState = menuState;
+      textareaItem.MenuState = menuState;
       //add client page context menu item
-      t4.MenuState = menuState;
+      clientPageItem.MenuState = menuState;
       //browse code context menu item
       if (isGenerated)
       {
-       t5.MenuState = enabledState;
+       browseCodeItem.MenuState = enabledState;
       }
       else
       {
-       t5.MenuState = menuState;
+       browseCodeItem.MenuState = menuState;
       }
       //generate and reverse engineer code context menu items
       if (allItemsContainedByVirtualRoot(roseItems))
       {
-       t6.MenuState = enabledState;
-       t7.MenuState = enabledState;
+       generateItem.MenuState = enabledState;
+       reverseItem.MenuState = enabledState;
       }
       else
       {
-       t6.MenuState = menuState;
-       t7.MenuState = menuState;
+       generateItem.MenuState = menuState;
+       reverseItem.MenuState = menuState;
       }
      }
      else if (stereotype.CompareTo("HTML Form")==0)
      {
       OK = true;
       //add_form context menu item
-      t.MenuState = menuState;
+      formItem.MenuState = menuState;
       //add_input context menu item
-      t1.MenuState = enabledState;
+      inputItem.MenuState = enabledState;
       //add_select context menu item
-      t2.MenuState = enabledState;
+      selectItem.MenuState = enabledState;
       //add_textarea context menu item
-      t3.MenuState = enabledState;
+      textareaItem.MenuState = enabledState;
       //add client page context menu item
-      t4.MenuState = menuState;
+      clientPageItem.MenuState = menuState;
       //browse code context menu item
-      t5.MenuState = menuState;
+      browseCodeItem.MenuState = menuState;
       //generate and reverse engineer code context menu items
-      t6.MenuState = enabledState;  
-      t7.MenuState = enabledState;
+      generateItem.MenuState = enabledState;  
+      reverseItem.MenuState = enabledState;
      }
      else if (stereotype.CompareTo("Server Page")==0)
      {
       OK = true;
       //add_form context menu item
-      t.MenuState = menuState;
+      formItem.MenuState = menuState;
       //add_input context menu item
-      t1.MenuState = menuState;
+      inputItem.MenuState = menuState;
       //add_select context menu item
-      t2.MenuState = menuState;
+      selectItem.MenuState = menuState;
       //add_textarea context menu item
-      t3.MenuState = menuState;
+      textareaItem.MenuState = menuState;
       //generate and reverse engineer code context menu items
       if (allItemsContainedByVirtualRoot(roseItems))
       {
-       t6.MenuState = enabledState;
-       t7.MenuState = enabledState;
+       generateItem.MenuState = enabledState;
+       reverseItem.MenuState = enabledState;
       }
       else
       {
-       t6.MenuState = menuState;
-       t7.MenuState = menuState;
+       generateItem.MenuState = menuState;
+       reverseItem.MenuState = menuState;
       }
       // A server page that already has a build relationship cannot get another client page.
       if (m_WmUtility.doesServerPageContainBuild(WebModelerFactory.Instance.RTEFacade.getClass(ck)))
       {
-       t4.MenuState = menuState;
+       clientPageItem.MenuState = menuState;
       }
       else
       {
-       t4.MenuState = enabledState;
+       clientPageItem.MenuState = enabledState;
       }
       //browse code context menu item
       if (isGenerated)
       {
-       t5.MenuState = enabledState;
+       browseCodeItem.MenuState = enabledState;
       }
       else
       {
-       t5.MenuState = menuState;
+       browseCodeItem.MenuState = menuState;
       }
      }
      else
      {
-      t.MenuState = menuState;
-      t1.MenuState = menuState;
-      t2.MenuState = menuState;
-      t3.MenuState = menuState;
-      t4.MenuState = menuState;
-      t5.MenuState = menuState;
-      t6.MenuState = menuState;
-      t7.MenuState = menuState;
+      formItem.MenuState = menuState;
+      inputItem.MenuState = menuState;
+      selectItem.MenuState = menuState;
+      textareaItem.MenuState = menuState;
+      clientPageItem.MenuState = menuState;
+      browseCodeItem.MenuState = menuState;
+      generateItem.MenuState = menuState;
+      reverseItem.MenuState = menuState;
      }
     }
     else if(iType == 2)
@@ -456,27 +456,27 @@ namespace com.rational.rose.rte.wm.interaction.dublin
      stereotype = rp.Stereotype;
 
      /** Get the packageMenuItems in case they have been modified before */
-     IRoseContextMenuItem t = (IRoseContextMenuItem)m_packageMenuItems[0];
-     m_GarbageCollector.add(t);
-     IRoseContextMenuItem t1 = (IRoseContextMenuItem)m_packageMenuItems[1];
-     m_GarbageCollector.add(t1);
-     IRoseContextMenuItem t2 = (IRoseContextMenuItem)m_packageMenuItems[2];
-     m_GarbageCollector.add(t2);
-     IRoseContextMenuItem t3 = (IRoseContextMenuItem)m_packageMenuItems[3];
-     m_GarbageCollector.add(t3);
-     IRoseContextMenuItem t4 = (IRoseContextMenuItem)m_packageMenuItems[4];
-     m_GarbageCollector.add(t4);
+     IRoseContextMenuItem virtualDirectoryItem = (IRoseContextMenuItem)m_packageMenuItems[0];
+     m_GarbageCollector.add(virtualDirectoryItem);
+     IRoseContextMenuItem clientPageItem = (IRoseContextMenuItem)m_packageMenuItems[1];
+     m_GarbageCollector.add(clientPageItem);
+     IRoseContextMenuItem serverPageItem = (IRoseContextMenuItem)m_packageMenuItems[2];
+     m_GarbageCollector.add(serverPageItem);
+     IRoseContextMenuItem generateItem = (IRoseContextMenuItem)m_packageMenuItems[3];
+     m_GarbageCollector.add(generateItem);
+     IRoseContextMenuItem reverseItem = (IRoseContextMenuItem)m_packageMenuItems[4];
+     m_GarbageCollector.add(reverseItem);
 			
      if (stereotype.CompareTo("Virtual Directory")==0)
      {
       OK = true;
       // A virtual directory cannot contain another virtual directory, but it can hold pages and be
       // generated or reverse engineered.
-      t.MenuState = menuState;
-      t1.MenuState = enabledState;
-      t2.MenuState = enabledState;
-      t3.MenuState = enabledState;
-      t4.MenuState = enabledState;
+      virtualDirectoryItem.MenuState = menuState;
+      clientPageItem.MenuState = enabledState;
+      serverPageItem.MenuState = enabledState;
+      generateItem.MenuState = enabledState;
+      reverseItem.MenuState = enabledState;
      }		
      else
      {
@@ -489,36 +489,36 @@ namespace com.rational.rose.rte.wm.interaction.dublin
        com.rational.rose.rte.common.uml.interfaces.IRTEPackage vr = m_WmUtility.getVirtualRootRTEPackage(pkg);
        if (vr !=null)
        {
-        t.MenuState = menuState;
-        t1.MenuState = enabledState;
-        t2.MenuState = enabledState;
-        t3.MenuState = enabledState;
-        t4.MenuState = enabledState;
+        virtualDirectoryItem.MenuState = menuState;
+        clientPageItem.MenuState = enabledState;
+        serverPageItem.MenuState = enabledState;
+        generateItem.MenuState = enabledState;
+        reverseItem.MenuState = enabledState;
        }
        else
        {
         //If the Category is in the Use Case View
         if(isInUseCaseView(rp))
         {
-         t.MenuState = menuState;
+         virtualDirectoryItem.MenuState = menuState;
         }
         else
         {
-         t.MenuState = enabledState;
+         virtualDirectoryItem.MenuState = enabledState;
         }
-        t1.MenuState = menuState;
-        t2.MenuState = menuState;
-        t3.MenuState = menuState;
-        t4.MenuState = menuState;
+        clientPageItem.MenuState = menuState;
+        serverPageItem.MenuState = menuState;
+        generateItem.MenuState = menuState;
+        reverseItem.MenuState = menuState;
        }
       }
       else
       {
-       t.MenuState = menuState;
-       t1.MenuState = menuState;
-       t2.MenuState = menuState;
-       t3.MenuState = menuState;
-       t4.MenuState = menuState;
+       virtualDirectoryItem.MenuState = menuState;
+       clientPageItem.MenuState = menuState;
+       serverPageItem.MenuState = menuState;
+       generateItem.MenuState = menuState;
+       reverseItem.MenuState = menuState;
       }
      }
     }//end else if packages
@@ -528,69 +528,69 @@ namespace com.rational.rose.rte.wm.interaction.dublin
     if(iType == 4)
     {
      /** Get the classMenuItems */
-     IRoseContextMenuItem t = (IRoseContextMenuItem)m_classMenuItems[0];
-     m_GarbageCollector.add(t);
-     IRoseContextMenuItem t1 = (IRoseContextMenuItem)m_classMenuItems[1];
-     m_GarbageCollector.add(t1);
-     IRoseContextMenuItem t2 = (IRoseContextMenuItem)m_classMenuItems[2];
-     m_GarbageCollector.add(t2);
-     IRoseContextMenuItem t3 = (IRoseContextMenuItem)m_classMenuItems[3];
-     m_GarbageCollector.add(t3);
-     IRoseContextMenuItem t4 = (IRoseContextMenuItem)m_classMenuItems[4];
-     m_GarbageCollector.add(t4);
-     IRoseContextMenuItem t5 = (IRoseContextMenuItem)m_classMenuItems[5];
-     m_GarbageCollector.add(t5);
-     IRoseContextMenuItem t6 = (IRoseContextMenuItem)m_classMenuItems[6];
-     m_GarbageCollector.add(t6);
-     IRoseContextMenuItem t7 = (IRoseContextMenuItem)m_classMenuItems[7];
-     m_GarbageCollector.add(t7);
+     IRoseContextMenuItem formItem = (IRoseContextMenuItem)m_classMenuItems[0];
+     m_GarbageCollector.add(formItem);
+     IRoseContextMenuItem inputItem = (IRoseContextMenuItem)m_classMenuItems[1];
+     m_GarbageCollector.add(inputItem);
+     IRoseContextMenuItem selectItem = (IRoseContextMenuItem)m_classMenuItems[2];
+     m_GarbageCollector.add(selectItem);
+     IRoseContextMenuItem textareaItem = (IRoseContextMenuItem)m_classMenuItems[3];
+     m_GarbageCollector.add(textareaItem);
+     IRoseContextMenuItem clientPageItem = (IRoseContextMenuItem)m_classMenuItems[4];
+     m_GarbageCollector.add(clientPageItem);
+     IRoseContextMenuItem browseCodeItem = (IRoseContextMenuItem)m_classMenuItems[5];
+     m_GarbageCollector.add(browseCodeItem);
+     IRoseContextMenuItem generateItem = (IRoseContextMenuItem)m_classMenuItems[6];
+     m_GarbageCollector.add(generateItem);
+     IRoseContextMenuItem reverseItem = (IRoseContextMenuItem)m_classMenuItems[7];
+     m_GarbageCollector.add(reverseItem);
 	    
      // With several items selected only generate and reverse can be enabled, and only when every
      // item lies under a virtual directory.
-     t.MenuState = menuState;
-     t1.MenuState = menuState;
-     t2.MenuState = menuState;
-     t3.MenuState = menuState;
-     t4.MenuState = menuState;
-     t5.MenuState = menuState;
+     formItem.MenuState = menuState;
+     inputItem.MenuState = menuState;
+     selectItem.MenuState = menuState;
+     textareaItem.MenuState = menuState;
+     clientPageItem.MenuState = menuState;
+     browseCodeItem.MenuState = menuState;
      if(allItemsContainedByVirtualRoot(roseItems))
      {
-      t6.MenuState = enabledState;
-      t7.MenuState = enabledState;
+      generateItem.MenuState = enabledState;
+      reverseItem.MenuState = enabledState;
      }
      else
      {
-      t6.MenuState = menuState;
-      t7.MenuState = menuState;
+      generateItem.MenuState = menuState;
+      reverseItem.MenuState = menuState;
      }
     }
     else if(iType == 2)
     {
      /** Get the packageMenuItems */
-     IRoseContextMenuItem t = (IRoseContextMenuItem)m_packageMenuItems[0];
-     m_GarbageCollector.add(t);
-     IRoseContextMenuItem t1 = (IRoseContextMenuItem)m_packageMenuItems[1];
-     m_GarbageCollector.add(t1);
-     IRoseContextMenuItem t2 = (IRoseContextMenuItem)m_packageMenuItems[2];
-     m_GarbageCollector.add(t2);
-     IRoseContextMenuItem t3 = (IRoseContextMenuItem)m_packageMenuItems[3];
-     m_GarbageCollector.add(t3);
-     IRoseContextMenuItem t4 = (IRoseContextMenuItem)m_packageMenuItems[4];
-     m_GarbageCollector.add(t4);
+     IRoseContextMenuItem virtualDirectoryItem = (IRoseContextMenuItem)m_packageMenuItems[0];
+     m_GarbageCollector.add(virtualDirectoryItem);
+     IRoseContextMenuItem clientPageItem = (IRoseContextMenuItem)m_packageMenuItems[1];
+     m_GarbageCollector.add(clientPageItem);
+     IRoseContextMenuItem serverPageItem = (IRoseContextMenuItem)m_packageMenuItems[2];
+     m_GarbageCollector.add(serverPageItem);
+     IRoseContextMenuItem generateItem = (IRoseContextMenuItem)m_packageMenuItems[3];
+     m_GarbageCollector.add(generateItem);
+     IRoseContextMenuItem reverseItem = (IRoseContextMenuItem)m_packageMenuItems[4];
+     m_GarbageCollector.add(reverseItem);
 	    
-     t.MenuState = menuState;
-     t1.MenuState = menuState;
-     t2.MenuState = menuState;
+     virtualDirectoryItem.MenuState = menuState;
+     clientPageItem.MenuState = menuState;
+     serverPageItem.MenuState = menuState;
 		    
      if(allItemsContainedByVirtualRoot(roseItems))
      {
-      t3.MenuState = enabledState;
-      t4.MenuState = enabledState;
+      generateItem.MenuState = enabledState;
+      reverseItem.MenuState = enabledState;
      }
      else
      {
-      t3.MenuState = menuState;
-      t4.MenuState = menuState;
+      generateItem.MenuState = menuState;
+      reverseItem.MenuState = menuState;
      }
     }//end else if packages
    }
