@@ -294,7 +294,7 @@ namespace com.rational.rose.rte.wm.interaction.dublin
   public virtual bool OnEnableContextMenuItems(Object rose, short iType)
   {	
    bool OK = false;
-   short menuState = 0;
+   short disabledState = 0;
    short enabledState = 1;
    // The selection is taken from the facade, not from the rose argument.
    Object[] roseItems = (Object[])WebModelerFactory.Instance.RTEFacade.SelectedItems;
@@ -349,13 +349,13 @@ namespace com.rational.rose.rte.wm.interaction.dublin
       //add_form context menu item
       formItem.MenuState = enabledState;
       //add_input context menu item
-      inputItem.MenuState = menuState;
+      inputItem.MenuState = disabledState;
       //add_select context menu item
-      selectItem.MenuState = menuState;
+      selectItem.MenuState = disabledState;
       //add_textarea context menu item
-      textareaItem.MenuState = menuState;
+      textareaItem.MenuState = disabledState;
       //add client page context menu item
-      clientPageItem.MenuState = menuState;
+      clientPageItem.MenuState = disabledState;
       //browse code context menu item
       if (isGenerated)
       {
@@ -363,7 +363,7 @@ namespace com.rational.rose.rte.wm.interaction.dublin
       }
       else
       {
-       browseCodeItem.MenuState = menuState;
+       browseCodeItem.MenuState = disabledState;
       }
       //generate and reverse engineer code context menu items
       if (allItemsContainedByVirtualRoot(roseItems))
@@ -373,15 +373,15 @@ namespace com.rational.rose.rte.wm.interaction.dublin
       }
       else
       {
-       generateItem.MenuState = menuState;
-       reverseItem.MenuState = menuState;
+       generateItem.MenuState = disabledState;
+       reverseItem.MenuState = disabledState;
       }
      }
      else if (stereotype.CompareTo("HTML Form")==0)
      {
       OK = true;
       //add_form context menu item
-      formItem.MenuState = menuState;
+      formItem.MenuState = disabledState;
       //add_input context menu item
       inputItem.MenuState = enabledState;
       //add_select context menu item
@@ -389,9 +389,9 @@ namespace com.rational.rose.rte.wm.interaction.dublin
       //add_textarea context menu item
       textareaItem.MenuState = enabledState;
       //add client page context menu item
-      clientPageItem.MenuState = menuState;
+      clientPageItem.MenuState = disabledState;
       //browse code context menu item
-      browseCodeItem.MenuState = menuState;
+      browseCodeItem.MenuState = disabledState;
       //generate and reverse engineer code context menu items
       generateItem.MenuState = enabledState;  
       reverseItem.MenuState = enabledState;
@@ -400,13 +400,13 @@ namespace com.rational.rose.rte.wm.interaction.dublin
      {
       OK = true;
       //add_form context menu item
-      formItem.MenuState = menuState;
+      formItem.MenuState = disabledState;
       //add_input context menu item
-      inputItem.MenuState = menuState;
+      inputItem.MenuState = disabledState;
       //add_select context menu item
-      selectItem.MenuState = menuState;
+      selectItem.MenuState = disabledState;
       //add_textarea context menu item
-      textareaItem.MenuState = menuState;
+      textareaItem.MenuState = disabledState;
       //generate and reverse engineer code context menu items
       if (allItemsContainedByVirtualRoot(roseItems))
       {
@@ -415,13 +415,13 @@ namespace com.rational.rose.rte.wm.interaction.dublin
       }
       else
       {
-       generateItem.MenuState = menuState;
-       reverseItem.MenuState = menuState;
+       generateItem.MenuState = disabledState;
+       reverseItem.MenuState = disabledState;
       }
       // A server page that already has a build relationship cannot get another client page.
       if (m_WmUtility.doesServerPageContainBuild(WebModelerFactory.Instance.RTEFacade.getClass(ck)))
       {
-       clientPageItem.MenuState = menuState;
+       clientPageItem.MenuState = disabledState;
       }
       else
       {
@@ -434,19 +434,19 @@ namespace com.rational.rose.rte.wm.interaction.dublin
       }
       else
       {
-       browseCodeItem.MenuState = menuState;
+       browseCodeItem.MenuState = disabledState;
       }
      }
      else
      {
-      formItem.MenuState = menuState;
-      inputItem.MenuState = menuState;
-      selectItem.MenuState = menuState;
-      textareaItem.MenuState = menuState;
-      clientPageItem.MenuState = menuState;
-      browseCodeItem.MenuState = menuState;
-      generateItem.MenuState = menuState;
-      reverseItem.MenuState = menuState;
+      formItem.MenuState = disabledState;
+      inputItem.MenuState = disabledState;
+      selectItem.MenuState = disabledState;
+      textareaItem.MenuState = disabledState;
+      clientPageItem.MenuState = disabledState;
+      browseCodeItem.MenuState = disabledState;
+      generateItem.MenuState = disabledState;
+      reverseItem.MenuState = disabledState;
      }
     }
     else if(iType == 2)
@@ -472,7 +472,7 @@ namespace com.rational.rose.rte.wm.interaction.dublin
       OK = true;
       // A virtual directory cannot contain another virtual directory, but it can hold pages and be
       // generated or reverse engineered.
-      virtualDirectoryItem.MenuState = menuState;
+      virtualDirectoryItem.MenuState = disabledState;
       clientPageItem.MenuState = enabledState;
       serverPageItem.MenuState = enabledState;
       generateItem.MenuState = enabledState;
@@ -489,7 +489,7 @@ namespace com.rational.rose.rte.wm.interaction.dublin
        com.rational.rose.rte.common.uml.interfaces.IRTEPackage vr = m_WmUtility.getVirtualRootRTEPackage(pkg);
        if (vr !=null)
        {
-        virtualDirectoryItem.MenuState = menuState;
+        virtualDirectoryItem.MenuState = disabledState;
         clientPageItem.MenuState = enabledState;
         serverPageItem.MenuState = enabledState;
         generateItem.MenuState = enabledState;
@@ -500,25 +500,25 @@ namespace com.rational.rose.rte.wm.interaction.dublin
         //If the Category is in the Use Case View
         if(isInUseCaseView(rp))
         {
-         virtualDirectoryItem.MenuState = menuState;
+         virtualDirectoryItem.MenuState = disabledState;
         }
         else
         {
          virtualDirectoryItem.MenuState = enabledState;
         }
-        clientPageItem.MenuState = menuState;
-        serverPageItem.MenuState = menuState;
-        generateItem.MenuState = menuState;
-        reverseItem.MenuState = menuState;
+        clientPageItem.MenuState = disabledState;
+        serverPageItem.MenuState = disabledState;
+        generateItem.MenuState = disabledState;
+        reverseItem.MenuState = disabledState;
        }
       }
       else
       {
-       virtualDirectoryItem.MenuState = menuState;
-       clientPageItem.MenuState = menuState;
-       serverPageItem.MenuState = menuState;
-       generateItem.MenuState = menuState;
-       reverseItem.MenuState = menuState;
+       virtualDirectoryItem.MenuState = disabledState;
+       clientPageItem.MenuState = disabledState;
+       serverPageItem.MenuState = disabledState;
+       generateItem.MenuState = disabledState;
+       reverseItem.MenuState = disabledState;
       }
      }
     }//end else if packages
@@ -547,12 +547,12 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 	    
      // With several items selected only generate and reverse can be enabled, and only when every
      // item lies under a virtual directory.
-     formItem.MenuState = menuState;
-     inputItem.MenuState = menuState;
-     selectItem.MenuState = menuState;
-     textareaItem.MenuState = menuState;
-     clientPageItem.MenuState = menuState;
-     browseCodeItem.MenuState = menuState;
+     formItem.MenuState = disabledState;
+     inputItem.MenuState = disabledState;
+     selectItem.MenuState = disabledState;
+     textareaItem.MenuState = disabledState;
+     clientPageItem.MenuState = disabledState;
+     browseCodeItem.MenuState = disabledState;
      if(allItemsContainedByVirtualRoot(roseItems))
      {
       generateItem.MenuState = enabledState;
@@ -560,8 +560,8 @@ namespace com.rational.rose.rte.wm.interaction.dublin
      }
      else
      {
-      generateItem.MenuState = menuState;
-      reverseItem.MenuState = menuState;
+      generateItem.MenuState = disabledState;
+      reverseItem.MenuState = disabledState;
      }
     }
     else if(iType == 2)
@@ -578,9 +578,9 @@ namespace com.rational.rose.rte.wm.interaction.dublin
      IRoseContextMenuItem reverseItem = (IRoseContextMenuItem)m_packageMenuItems[4];
      m_GarbageCollector.add(reverseItem);
 	    
-     virtualDirectoryItem.MenuState = menuState;
-     clientPageItem.MenuState = menuState;
-     serverPageItem.MenuState = menuState;
+     virtualDirectoryItem.MenuState = disabledState;
+     clientPageItem.MenuState = disabledState;
+     serverPageItem.MenuState = disabledState;
 		    
      if(allItemsContainedByVirtualRoot(roseItems))
      {
@@ -589,8 +589,8 @@ namespace com.rational.rose.rte.wm.interaction.dublin
      }
      else
      {
-      generateItem.MenuState = menuState;
-      reverseItem.MenuState = menuState;
+      generateItem.MenuState = disabledState;
+      reverseItem.MenuState = disabledState;
      }
     }//end else if packages
    }
