@@ -61,13 +61,13 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 		protected internal override void  displayItemSpecSheet(System.Windows.Forms.ListViewItem selectedItem, bool isDefault)
 		{
 			// tag value
-			System.String[] ss = new System.String[2];
+			System.String[] keyValue = new System.String[2];
 			
 			// The editor edits ss in place, so it serves as both input and output for the dialog.
-			ss[0] = selectedItem.Text;
-			ss[1] = selectedItem.SubItems[1].Text;
+			keyValue[0] = selectedItem.Text;
+			keyValue[1] = selectedItem.SubItems[1].Text;
 			
-			System.Windows.Forms.Form a;
+			System.Windows.Forms.Form specSheet;
 			
 			// This option sets the "rteSynchronization" boolean in the IRTEArtifact object
 			// to generate forward tags in the target file or not.
@@ -75,28 +75,28 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 			// Resolve Dynamically => 1st Item of the String[], default value = "FALSE"
 			// This option sets the "resolvePath" boolean in the IRTEArtifact object
 			// to dynamically resolve the relative paths of the file this artifact owns
-			if (ss[0].ToUpper().Equals("Resolve relative paths dynamically".ToUpper()))
+			if (keyValue[0].ToUpper().Equals("Resolve relative paths dynamically".ToUpper()))
 			{
-				AttributeChoiceSpecSheet tempAux = new AttributeChoiceSpecSheet(ss, WebModelerAddin.RTEOptions.RESOLVE_PATH_OPTION);
-				a = tempAux;
+				AttributeChoiceSpecSheet tempAux = new AttributeChoiceSpecSheet(keyValue, WebModelerAddin.RTEOptions.RESOLVE_PATH_OPTION);
+				specSheet = tempAux;
 			}
-			else if (ss[0].ToUpper().Equals("RTE synchronization".ToUpper()))
+			else if (keyValue[0].ToUpper().Equals("RTE synchronization".ToUpper()))
 			{
-				AttributeChoiceSpecSheet tempAux2 = new AttributeChoiceSpecSheet(ss, WebModelerAddin.RTEOptions.GENERATE_CODE_OPTION);
-				a = tempAux2;
+				AttributeChoiceSpecSheet tempAux2 = new AttributeChoiceSpecSheet(keyValue, WebModelerAddin.RTEOptions.GENERATE_CODE_OPTION);
+				specSheet = tempAux2;
 			}
 			else
 			{
-				AttributeSpecSheet tempAux3 = new AttributeSpecSheet(ss, isDefault);
-				a = tempAux3;
+				AttributeSpecSheet tempAux3 = new AttributeSpecSheet(keyValue, isDefault);
+				specSheet = tempAux3;
 			}
 			// ShowDialog blocks until the editor closes. The row is then rewritten from ss
 			// whatever the dialog result, so a cancelled edit writes back the values the row
 			// already had.
-			a.ShowDialog();
+			specSheet.ShowDialog();
 			
-			selectedItem.Text = ss[0];
-			selectedItem.SubItems[1].Text = ss[1];
+			selectedItem.Text = keyValue[0];
+			selectedItem.SubItems[1].Text = keyValue[1];
 		}
 		public override System.String getHeaderTitle()
 		{

@@ -66,19 +66,19 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 		protected internal override void  displayItemSpecSheet(System.Windows.Forms.ListViewItem selectedItem, bool isDefault)
 		{
 			// tag value
-			System.String[] ss = new System.String[2];
+			System.String[] keyValue = new System.String[2];
 			
-			ss[0] = selectedItem.Text;
-			ss[1] = selectedItem.SubItems[1].Text;
+			keyValue[0] = selectedItem.Text;
+			keyValue[1] = selectedItem.SubItems[1].Text;
 			
-			System.Windows.Forms.Form a;
+			System.Windows.Forms.Form specSheet;
 			
 			// Index 1 of the ASP include tags is checked whatever the platform, so a JSP tag with
 			// the same name also gets the choice editor.
-			if (ss[0].ToUpper().Equals(WebModelerAddin.ASP_Include.TAGVALUEDEFINITIONS[1].ToUpper()))
+			if (keyValue[0].ToUpper().Equals(WebModelerAddin.ASP_Include.TAGVALUEDEFINITIONS[1].ToUpper()))
 			{
-				AttributeChoiceSpecSheet tempAux = new AttributeChoiceSpecSheet(ss, WebModelerAddin.ASP_Include.VIRTUAL_OPTIONS);
-				a = tempAux;
+				AttributeChoiceSpecSheet tempAux = new AttributeChoiceSpecSheet(keyValue, WebModelerAddin.ASP_Include.VIRTUAL_OPTIONS);
+				specSheet = tempAux;
 			}
 			// This option sets the "rteSynchronization" boolean in the IRTEArtifact object
 			// to generate forward tags in the target file or not.
@@ -86,26 +86,26 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 			// Resolve Dynamically => 1st Item of the String[], default value = "FALSE"
 			// This option sets the "resolvePath" boolean in the IRTEArtifact object
 			// to dynamically resolve the relative paths of the file this artifact owns
-			else if (ss[0].ToUpper().Equals("Resolve relative paths dynamically".ToUpper()))
+			else if (keyValue[0].ToUpper().Equals("Resolve relative paths dynamically".ToUpper()))
 			{
-				AttributeChoiceSpecSheet tempAux2 = new AttributeChoiceSpecSheet(ss, WebModelerAddin.RTEOptions.RESOLVE_PATH_OPTION);
-				a = tempAux2;
+				AttributeChoiceSpecSheet tempAux2 = new AttributeChoiceSpecSheet(keyValue, WebModelerAddin.RTEOptions.RESOLVE_PATH_OPTION);
+				specSheet = tempAux2;
 			}
-			else if (ss[0].ToUpper().Equals("RTE synchronization".ToUpper()))
+			else if (keyValue[0].ToUpper().Equals("RTE synchronization".ToUpper()))
 			{
-				AttributeChoiceSpecSheet tempAux3 = new AttributeChoiceSpecSheet(ss, WebModelerAddin.RTEOptions.GENERATE_CODE_OPTION);
-				a = tempAux3;
+				AttributeChoiceSpecSheet tempAux3 = new AttributeChoiceSpecSheet(keyValue, WebModelerAddin.RTEOptions.GENERATE_CODE_OPTION);
+				specSheet = tempAux3;
 			}
 			else
 			{
-				AttributeSpecSheet tempAux4 = new AttributeSpecSheet(ss, isDefault);
-				a = tempAux4;
+				AttributeSpecSheet tempAux4 = new AttributeSpecSheet(keyValue, isDefault);
+				specSheet = tempAux4;
 			}
 			// ss is written back to the row after the dialog closes, even when the user cancels.
-			a.ShowDialog();
+			specSheet.ShowDialog();
 			
-			selectedItem.Text = ss[0];
-			selectedItem.SubItems[1].Text = ss[1];
+			selectedItem.Text = keyValue[0];
+			selectedItem.SubItems[1].Text = keyValue[1];
 		}
 		public override System.String getHeaderTitle()
 		{

@@ -70,44 +70,44 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 		protected internal override void  displayItemSpecSheet(System.Windows.Forms.ListViewItem selectedItem, bool isDefault)
 		{
 			// tag value
-			System.String[] ss = new System.String[2];
+			System.String[] keyValue = new System.String[2];
 			
-			ss[0] = selectedItem.Text;
-			ss[1] = selectedItem.SubItems[1].Text;
+			keyValue[0] = selectedItem.Text;
+			keyValue[1] = selectedItem.SubItems[1].Text;
 			
-			System.Windows.Forms.Form a;
+			System.Windows.Forms.Form specSheet;
 			
 			// Indexes 20, 4 and 8 are positions in the input tag list. If that array is reordered,
 			// these editors attach to the wrong tags.
-			if (ss[0].ToUpper().Equals(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[20].ToUpper()))
+			if (keyValue[0].ToUpper().Equals(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[20].ToUpper()))
 			{
-				AttributeChoiceSpecSheet tempAux = new AttributeChoiceSpecSheet(ss, WebModelerAddin.Input.InputElements.INPUT_TYPES);
-				a = tempAux;
+				AttributeChoiceSpecSheet tempAux = new AttributeChoiceSpecSheet(keyValue, WebModelerAddin.Input.InputElements.INPUT_TYPES);
+				specSheet = tempAux;
 			}
-			else if (ss[0].ToUpper().Equals(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[4].ToUpper()))
+			else if (keyValue[0].ToUpper().Equals(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[4].ToUpper()))
 			{
-				AttributeChoiceSpecSheet tempAux2 = new AttributeChoiceSpecSheet(ss, WebModelerAddin.Input.CHECKED_DISABLED.CHECKED_DISABLED_OPTIONS);
-				a = tempAux2;
+				AttributeChoiceSpecSheet tempAux2 = new AttributeChoiceSpecSheet(keyValue, WebModelerAddin.Input.CHECKED_DISABLED.CHECKED_DISABLED_OPTIONS);
+				specSheet = tempAux2;
 			}
-			else if (ss[0].ToUpper().Equals(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[8].ToUpper()))
+			else if (keyValue[0].ToUpper().Equals(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[8].ToUpper()))
 			{
-				AttributeChoiceSpecSheet tempAux3 = new AttributeChoiceSpecSheet(ss, WebModelerAddin.Input.CHECKED_DISABLED.CHECKED_DISABLED_OPTIONS);
-				a = tempAux3;
+				AttributeChoiceSpecSheet tempAux3 = new AttributeChoiceSpecSheet(keyValue, WebModelerAddin.Input.CHECKED_DISABLED.CHECKED_DISABLED_OPTIONS);
+				specSheet = tempAux3;
 			}
-			else if (ss[0].ToUpper().Equals("RTE synchronization".ToUpper()))
+			else if (keyValue[0].ToUpper().Equals("RTE synchronization".ToUpper()))
 			{
-				AttributeChoiceSpecSheet tempAux4 = new AttributeChoiceSpecSheet(ss, WebModelerAddin.RTEOptions.GENERATE_CODE_OPTION);
-				a = tempAux4;
+				AttributeChoiceSpecSheet tempAux4 = new AttributeChoiceSpecSheet(keyValue, WebModelerAddin.RTEOptions.GENERATE_CODE_OPTION);
+				specSheet = tempAux4;
 			}
 			else
 			{
-				AttributeSpecSheet tempAux5 = new AttributeSpecSheet(ss, isDefault);
-				a = tempAux5;
+				AttributeSpecSheet tempAux5 = new AttributeSpecSheet(keyValue, isDefault);
+				specSheet = tempAux5;
 			}
-			a.ShowDialog();
+			specSheet.ShowDialog();
 			
-			selectedItem.Text = ss[0];
-			selectedItem.SubItems[1].Text = ss[1];
+			selectedItem.Text = keyValue[0];
+			selectedItem.SubItems[1].Text = keyValue[1];
 		}
 		public override System.String getHeaderTitle()
 		{

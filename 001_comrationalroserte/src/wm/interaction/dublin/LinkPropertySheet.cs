@@ -61,30 +61,30 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 		protected internal override void  displayItemSpecSheet(System.Windows.Forms.ListViewItem selectedItem, bool isDefault)
 		{
 			// tag value
-			System.String[] ss = new System.String[2];
+			System.String[] keyValue = new System.String[2];
 			
-			ss[0] = selectedItem.Text;
-			ss[1] = selectedItem.SubItems[1].Text;
+			keyValue[0] = selectedItem.Text;
+			keyValue[1] = selectedItem.SubItems[1].Text;
 			
-			System.Windows.Forms.Form a;
+			System.Windows.Forms.Form specSheet;
 			
 			// This option sets the "rteSynchronization" boolean in the IRTEArtifact object
 			// to generate forward tags in the target file or not.
 			// RTE Synchronization => 0th Item of the String[], false means no
-			if (ss[0].ToUpper().Equals("RTE synchronization".ToUpper()))
+			if (keyValue[0].ToUpper().Equals("RTE synchronization".ToUpper()))
 			{
-				AttributeChoiceSpecSheet tempAux = new AttributeChoiceSpecSheet(ss, WebModelerAddin.RTEOptions.GENERATE_CODE_OPTION);
-				a = tempAux;
+				AttributeChoiceSpecSheet tempAux = new AttributeChoiceSpecSheet(keyValue, WebModelerAddin.RTEOptions.GENERATE_CODE_OPTION);
+				specSheet = tempAux;
 			}
 			else
 			{
-				AttributeSpecSheet tempAux2 = new AttributeSpecSheet(ss, isDefault);
-				a = tempAux2;
+				AttributeSpecSheet tempAux2 = new AttributeSpecSheet(keyValue, isDefault);
+				specSheet = tempAux2;
 			}
-			a.ShowDialog();
+			specSheet.ShowDialog();
 			
-			selectedItem.Text = ss[0];
-			selectedItem.SubItems[1].Text = ss[1];
+			selectedItem.Text = keyValue[0];
+			selectedItem.SubItems[1].Text = keyValue[1];
 		}
 		public override System.String getHeaderTitle()
 		{

@@ -132,19 +132,19 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 			int index = selectedItem.Index;
 			
 			// tag value
-			System.String[] ss = new System.String[2];
+			System.String[] keyValue = new System.String[2];
 			
-			ss[0] = selectedItem.Text;
-			ss[1] = selectedItem.SubItems[1].Text;
+			keyValue[0] = selectedItem.Text;
+			keyValue[1] = selectedItem.SubItems[1].Text;
 			
 			// Have to show the RTE option View
 			if (index == 0)
 			{
-				System.Windows.Forms.Form rteOptionDialog = new AttributeChoiceSpecSheet(ss, WebModelerAddin.RTEOptions.GENERATE_CODE_OPTION);
+				System.Windows.Forms.Form rteOptionDialog = new AttributeChoiceSpecSheet(keyValue, WebModelerAddin.RTEOptions.GENERATE_CODE_OPTION);
 				rteOptionDialog.ShowDialog();
 			}
 			
-			selectedItem.SubItems[1].Text = ss[1];
+			selectedItem.SubItems[1].Text = keyValue[1];
 		}
 		protected override void  Dispose(bool disposing)
 		{
