@@ -105,7 +105,7 @@ namespace com.rational.rose.rte.wm.interaction.wizards
             // extension, so the file does not need to exist.
             Win32.SHGetFileInfo("c:\\x.jsp", 0, ref shfileinfo,
                 (uint)Marshal.SizeOf(shfileinfo),
-                (uint)(SHGFI_SYSICONINDEX | SHGFI_TYPENAME | 0x100 | 0x10));
+                (uint)(SHGFI_SYSICONINDEX | SHGFI_TYPENAME | Win32.SHGFI_ICON | Win32.SHGFI_USEFILEATTRIBUTES));
             System.Drawing.Icon icon = System.Drawing.Icon.FromHandle(shfileinfo.hIcon);
             this.fileList.LargeImageList.Images.Add(icon);
 
@@ -113,31 +113,31 @@ namespace com.rational.rose.rte.wm.interaction.wizards
             // keeps the two lists aligned by index.
             Win32.SHGetFileInfo("c:\\x.jsp", 0, ref shfileinfo,
                 (uint)Marshal.SizeOf(shfileinfo),
-                (uint)(SHGFI_SYSICONINDEX | 0x100 | 0x10 | SHGFI_SMALLICON));
+                (uint)(SHGFI_SYSICONINDEX | Win32.SHGFI_ICON | Win32.SHGFI_USEFILEATTRIBUTES | SHGFI_SMALLICON));
             icon = System.Drawing.Icon.FromHandle(shfileinfo.hIcon);
             this.fileList.SmallImageList.Images.Add(icon);
 
             Win32.SHGetFileInfo("c:\\x.asp", 0, ref shfileinfo,
                 (uint)Marshal.SizeOf(shfileinfo),
-                (uint)(SHGFI_SYSICONINDEX | SHGFI_TYPENAME | 0x100 | 0x10));
+                (uint)(SHGFI_SYSICONINDEX | SHGFI_TYPENAME | Win32.SHGFI_ICON | Win32.SHGFI_USEFILEATTRIBUTES));
             icon = System.Drawing.Icon.FromHandle(shfileinfo.hIcon);
             this.fileList.LargeImageList.Images.Add(icon);
 
             Win32.SHGetFileInfo("c:\\x.asp", 0, ref shfileinfo,
                 (uint)Marshal.SizeOf(shfileinfo),
-                (uint)(SHGFI_SYSICONINDEX | 0x100 | 0x10 | SHGFI_SMALLICON));
+                (uint)(SHGFI_SYSICONINDEX | Win32.SHGFI_ICON | Win32.SHGFI_USEFILEATTRIBUTES | SHGFI_SMALLICON));
             icon = System.Drawing.Icon.FromHandle(shfileinfo.hIcon);
             this.fileList.SmallImageList.Images.Add(icon);
 
             Win32.SHGetFileInfo("c:\\x.html", 0, ref shfileinfo,
                 (uint)Marshal.SizeOf(shfileinfo),
-                (uint)(SHGFI_SYSICONINDEX | SHGFI_TYPENAME | 0x100 | 0x10));
+                (uint)(SHGFI_SYSICONINDEX | SHGFI_TYPENAME | Win32.SHGFI_ICON | Win32.SHGFI_USEFILEATTRIBUTES));
             icon = System.Drawing.Icon.FromHandle(shfileinfo.hIcon);
             this.fileList.LargeImageList.Images.Add(icon);
 
             Win32.SHGetFileInfo("c:\\x.html", 0, ref shfileinfo,
                 (uint)Marshal.SizeOf(shfileinfo),
-                (uint)(SHGFI_SYSICONINDEX | 0x100 | 0x10 | SHGFI_SMALLICON));
+                (uint)(SHGFI_SYSICONINDEX | Win32.SHGFI_ICON | Win32.SHGFI_USEFILEATTRIBUTES | SHGFI_SMALLICON));
             icon = System.Drawing.Icon.FromHandle(shfileinfo.hIcon);
             this.fileList.SmallImageList.Images.Add(icon);
 
@@ -145,13 +145,13 @@ namespace com.rational.rose.rte.wm.interaction.wizards
             // jsp, asp, html or htm.
             Win32.SHGetFileInfo("c:\\x.c", 0, ref shfileinfo,
                 (uint)Marshal.SizeOf(shfileinfo),
-                (uint)(SHGFI_SYSICONINDEX | SHGFI_TYPENAME | 0x100 | 0x10));
+                (uint)(SHGFI_SYSICONINDEX | SHGFI_TYPENAME | Win32.SHGFI_ICON | Win32.SHGFI_USEFILEATTRIBUTES));
             icon = System.Drawing.Icon.FromHandle(shfileinfo.hIcon);
             this.fileList.LargeImageList.Images.Add(icon);
 
             Win32.SHGetFileInfo("c:\\x.c", 0, ref shfileinfo,
                 (uint)Marshal.SizeOf(shfileinfo),
-                (uint)(SHGFI_SYSICONINDEX | 0x100 | 0x10 | SHGFI_SMALLICON));
+                (uint)(SHGFI_SYSICONINDEX | Win32.SHGFI_ICON | Win32.SHGFI_USEFILEATTRIBUTES | SHGFI_SMALLICON));
             icon = System.Drawing.Icon.FromHandle(shfileinfo.hIcon);
             this.fileList.SmallImageList.Images.Add(icon);
         }
@@ -765,7 +765,7 @@ namespace com.rational.rose.rte.wm.interaction.wizards
 							
 							Win32.SHGetFileInfo(fullPath, 0, ref shfi,
 								(uint) Marshal.SizeOf(shfi), 
-								(uint) (SHGFI_SYSICONINDEX | 0x100 | SHGFI_SMALLICON));
+								(uint) (SHGFI_SYSICONINDEX | Win32.SHGFI_ICON | SHGFI_SMALLICON));
 							System.Drawing.Icon icon = System.Drawing.Icon.FromHandle(shfi.hIcon);
 							fileList.SmallImageList.Images.Add(icon);
 						}
