@@ -56,11 +56,11 @@ namespace com.rational.rose.rte.common.fileSystem
 					tokenizer = new SupportClass.Tokenizer(m_Name, "/");
 					if (tokenCount == 0)
 					{
-						return (new System.Text.StringBuilder("")).ToString();
+						return "";
 					}
 				}
 				
-				string token = (new System.Text.StringBuilder()).ToString();
+				string token = "";
 				System.Text.StringBuilder path = new System.Text.StringBuilder();
 				
 				for (int j = 0; j < i - 1; j++)

@@ -154,7 +154,7 @@ namespace com.rational.rose.rte.common.utility
 		private System.String findNextString(System.String source, char terminator)
 		{
 			int length = source.Length;
-			System.String found = new System.Text.StringBuilder().ToString();
+			System.String found = "";
 			if (length > 1)
 			{
 				int counter = 0;

@@ -496,7 +496,7 @@ namespace com.rational.rose.rte.common.utility
         {
             lock (typeof(Utilities))
             {
-                string theString = ((new System.Text.StringBuilder("")).ToString());
+                string theString = "";
                 for (int i = 0; i < sArray.Length; i++)
                 {
                     theString = theString + sArray[i];

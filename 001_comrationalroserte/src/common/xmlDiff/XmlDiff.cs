@@ -65,7 +65,7 @@ namespace com.rational.rose.rte.common.xmlDiff
 			System.Collections.ArrayList idAttrNames = new System.Collections.ArrayList(10);
 			
 			/* DEFAULT: There is no delimiter */
-            System.String delimiter = new System.Text.StringBuilder().ToString();
+            System.String delimiter = "";
 			
 			/* DEFAULT: There is no delimiter */
 			bool useDelimiter = false;
@@ -160,8 +160,8 @@ namespace com.rational.rose.rte.common.xmlDiff
 				System.String[] idAttrNamesArray = new System.String[idAttrNames.Count];
 				idAttrNames.CopyTo(idAttrNamesArray);
 				
-				System.String refDir = new System.Text.StringBuilder().ToString();
-				System.String targetDir = new System.Text.StringBuilder().ToString();
+				System.String refDir = "";
+				System.String targetDir = "";
 				
 				// The folder is the part before the last directory separator. A bare file name
 				// gives an empty folder.

@@ -397,7 +397,7 @@ namespace com.rational.rose.rte.wm.commands
 			{
 				return keyValues.getValueAtIndex(idx);
 			}
-			return new System.Text.StringBuilder().ToString();
+			return "";
 		}
 	}
 }

@@ -15,7 +15,7 @@ namespace com.rational.rose.rte.wm.interaction
 		{
 			// The ProgID starts as an empty string, so readers need no null check before the user
 			// enters one.
-			m_prodID = (new System.Text.StringBuilder()).ToString();
+			m_prodID = "";
 		}
 		virtual public string ProgID
 		{

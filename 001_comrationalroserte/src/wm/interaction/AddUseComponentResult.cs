@@ -15,11 +15,11 @@ namespace com.rational.rose.rte.wm.interaction
 		{
 			// All five bean fields start empty so callers can read them before the wizard fills
 			// them in.
-			m_beanName = (new System.Text.StringBuilder()).ToString();
-			m_beanClass = (new System.Text.StringBuilder()).ToString();
-			m_beanID = (new System.Text.StringBuilder()).ToString();
-			m_beanScope = (new System.Text.StringBuilder()).ToString();
-			m_beanType = (new System.Text.StringBuilder()).ToString();
+			m_beanName = "";
+			m_beanClass = "";
+			m_beanID = "";
+			m_beanScope = "";
+			m_beanType = "";
 		}
 		virtual public System.String BeanName
 		{

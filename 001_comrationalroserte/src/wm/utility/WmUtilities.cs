@@ -799,7 +799,7 @@ namespace com.rational.rose.rte.wm.utility
 		public virtual IForm createMetaModelForm(IRTEAttribute rteAttribute, IPropertyContainer modifiedValues)
 		{
 			IForm iform = WmMetaModelFactory.createForm(null);
-			System.String originalName = (new System.Text.StringBuilder()).ToString();
+			System.String originalName = "";
 			// originalName stays "" when the attribute has no name tag. The second pass below then
 			// renames nothing.
 			if (rteAttribute.AttributeTagAndValues.containsKey(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Input.NAME]))

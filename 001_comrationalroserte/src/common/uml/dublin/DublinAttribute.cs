@@ -108,7 +108,7 @@ namespace com.rational.rose.rte.common.uml.dublin
 		public virtual void  setVisibility(int visibility)
 		{
 			// Writes an empty name regardless of the visibility argument.
-			string strTypeValue = new System.Text.StringBuilder().ToString();
+			string strTypeValue = "";
 			((Rose.IRoseRichType) RoseAttribute.ExportControl).Name = strTypeValue;
 		}
 

@@ -385,7 +385,7 @@ namespace com.rational.rose.rte.common.uml.dublin
 				return unsortedPropCont.getValueAtIndex(index);
 			}
 			// An unknown tag yields an empty string, not null.
-			return new System.Text.StringBuilder().ToString();
+			return "";
 		}
 	
 		/// <summary>This property gets the set of tags and tag values with for the specified tagSetName

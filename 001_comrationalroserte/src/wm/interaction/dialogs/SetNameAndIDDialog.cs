@@ -101,12 +101,12 @@ namespace com.rational.rose.rte.wm.interaction.dialogs
 		/// </summary>
 		public override System.String getHeaderTitle()
 		{
-			return new StringBuilder("").ToString();
+			return "";
 		}
 
 		public override System.String getHeaderSubtitle()
 		{
-			return new StringBuilder("").ToString();
+			return "";
 		}
 
 		/// <summary>

@@ -304,7 +304,7 @@ namespace com.rational.rose.rte.wm.interaction.dublin
    }
    Object roseItem = roseItems[0];
    // Gives an empty string, which is then overwritten by the selected element's stereotype.
-   String stereotype = new System.Text.StringBuilder().ToString();
+   String stereotype = "";
 	
    //Only allows one item to be chosen for context menu items
    if(roseItems.Length==1)

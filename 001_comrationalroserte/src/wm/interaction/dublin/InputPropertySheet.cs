@@ -155,7 +155,7 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 				if (theAttribute.UniqueId.ToUpper().Equals(rteAtt.UniqueId.ToUpper()))
 				{
 					// Name Value if any .....
-					System.String nameValue = new System.Text.StringBuilder().ToString();
+					System.String nameValue = "";
 					// Index 16 of the input tag list is read from the parent's attribute and
 					// copied back into the edited set. If that key is absent from the edited set,
 					// the index passed to setValueAtIndex is whatever getIndexOfKey returns.

@@ -82,7 +82,7 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 			// "Attribute_4", and it may duplicate an existing key.
 			System.String attKey = "Attribute_" + num;
 			
-			System.String attValue = new System.Text.StringBuilder("").ToString();
+			System.String attValue = "";
 			
 			addAttributeAt(attKey, attValue, m_attributeCount);
 		}

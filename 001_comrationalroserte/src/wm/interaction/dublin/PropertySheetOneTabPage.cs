@@ -226,7 +226,7 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 		{
 			int counter = m_attributeCount + 1;
 			System.String key = "Attribute_" + counter.ToString();
-			System.String value_Renamed = (new System.Text.StringBuilder("")).ToString();
+			System.String value_Renamed = "";
 			addAttributeAt(key, value_Renamed, m_attributeCount);
 		}
 		private void  addAttributeAt(System.String key, System.String value_Renamed, int index)
@@ -248,7 +248,7 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 			for (int i = 0; i < attributes.Length; i++)
 			{
 				System.String attribute = attributes[i];
-				System.String value_Renamed = (new System.Text.StringBuilder("")).ToString();
+				System.String value_Renamed = "";
 				addAttributeAt(attribute, value_Renamed, currentindex);
 				currentindex++;
 			}

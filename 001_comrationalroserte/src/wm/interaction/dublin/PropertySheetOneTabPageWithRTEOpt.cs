@@ -43,7 +43,7 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 		{
 			components = new System.ComponentModel.Container();
 			m_modifiedKeyValues = new SinglePagePropertySpecification();
-			m_name = (new System.Text.StringBuilder("")).ToString();
+			m_name = "";
 		}
 
 		// default attributes and RTE options
@@ -321,7 +321,7 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 			// index 3.
 			int nextAttribute = m_attributeCount + 1;
 			string key = "Attribute_" + nextAttribute.ToString();
-			string value_Renamed = (new System.Text.StringBuilder("")).ToString();
+			string value_Renamed = "";
 			
 			addAttributeAt(key, value_Renamed, m_attributeCount);
 		}
@@ -355,7 +355,7 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 			for (int i = 0; i < attributes.Length; i++)
 			{
 				string attributeName = attributes[i];
-				string value_Renamed = (new System.Text.StringBuilder("")).ToString();
+				string value_Renamed = "";
 				
 				addAttributeAt(attributeName, value_Renamed, nextIndex);
 				nextIndex++;

@@ -313,7 +313,7 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 			// the row count for this to land at the end.
 			int tempCount = m_attributeCount + 1;
 			String key = "Attribute_" + tempCount.ToString();
-			String value_Renamed  = new StringBuilder("").ToString();
+			String value_Renamed  = "";
 			addAttributeAt(key, value_Renamed, m_attributeCount);
 
 		}
@@ -342,7 +342,7 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 			for (int i = 0; i < attributes.Length; i++)
 			{
 				String key = attributes[i];
-				String value_Renamed = (new StringBuilder("").ToString());
+				String value_Renamed = "";
 				// Rows are appended after the existing ones, in the order given.
 				addAttributeAt(key, value_Renamed, location);
                                 location++;
@@ -373,7 +373,7 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 			// relies on m_eventCount matching the row count.
 			int tempCount = m_eventCount + 1;
 			String key = "Event_" + tempCount.ToString();
-			String value_Renamed  = new StringBuilder("").ToString();
+			String value_Renamed  = "";
 			addEventAt(key, value_Renamed, m_eventCount);
 		}
 		private void addEventAt(String key, String value_Renamed, int index)
@@ -398,7 +398,7 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 			for (int i = 0; i < events.Length; i++)
 			{
 				String key = events[i];
-				String value_Renamed = (new StringBuilder("").ToString());
+				String value_Renamed = "";
 				addEventAt(key, value_Renamed, location);
 				location++;
 			}

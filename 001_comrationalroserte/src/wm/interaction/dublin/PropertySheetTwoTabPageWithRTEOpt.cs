@@ -60,7 +60,7 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 		/// Starts as an empty string, so the title is computed without a name until the named
 		/// constructor runs.
 		/// </summary>
-		protected internal String m_name = (new StringBuilder("")).ToString();
+		protected internal String m_name = "";
 
 
 		/// <summary>
@@ -410,7 +410,7 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 			// create a default attribute name
 			String newAttribute = "Attribute_" + System.Convert.ToString(index);
 			// add to
-			String value_Renamed = (new StringBuilder("")).ToString();
+			String value_Renamed = "";
 			// The count is used as the index, so the new row goes at the end. With 3 rows,
 			// "Attribute_4" is inserted at index 3.
 			addAttributeAt(newAttribute, value_Renamed, m_attributeCount);
@@ -450,7 +450,7 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 			{
 				String key = attributes[i];
 				// send in an empty value for attribute that require new values
-				String value_Renamed = (new StringBuilder("")).ToString();
+				String value_Renamed = "";
 				addAttributeAt(key, value_Renamed, insertionIndex);
 				insertionIndex++;
 			}
@@ -489,7 +489,7 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 			// create a default event handler
 			String newEvent = "Event_" + System.Convert.ToString(index);
 			// add the event handler to the end of the list
-			String value_Renamed = (new StringBuilder("")).ToString();
+			String value_Renamed = "";
 			// With 2 events, "Event_3" is appended at index 2.
 			addEventAt(newEvent, value_Renamed, m_eventCount);
 		}
@@ -524,7 +524,7 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 			for (int i = 0; i < events.Length; i++)
 			{
 				String eventName = events[i];
-				String eventHandler = (new StringBuilder("")).ToString();
+				String eventHandler = "";
 				addEventAt(eventName, eventHandler, insertionIndex);
 				insertionIndex++;
 			}

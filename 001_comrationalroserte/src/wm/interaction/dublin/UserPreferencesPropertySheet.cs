@@ -65,7 +65,7 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 			// "Attribute_4".
 			int newAttributeNumber = m_attributeCount + 1;
 			System.String attributeName = "Attribute_" + newAttributeNumber.ToString();
-			System.String attributeValue = (new System.Text.StringBuilder("")).ToString();
+			System.String attributeValue = "";
 			addAttributeAt(attributeName, attributeValue, m_attributeCount);
 		}
 

@@ -198,7 +198,7 @@ namespace com.rational.rose.rte.wm.services.modelwriter
 				ISelect mmSelect = selects.nextElement();
 				// The name starts empty; if the token data is null it stays empty, and no default
 				// name is taken.
-				String name = (new StringBuilder()).ToString();				
+				String name = "";				
 				ITokenData tokendata = mmSelect.TokenData;			
 				if(tokendata != null)
 				{ 
@@ -296,7 +296,7 @@ namespace com.rational.rose.rte.wm.services.modelwriter
 			{
 				bool synchOptionCheck = true;
 				bool isAttrNameChange = false;
-				String name = (new StringBuilder()).ToString();
+				String name = "";
 				ITextArea mmTextArea = textareas.nextElement();
                 SynchronizeState syncState = mmTextArea.getSynchronizeState();
 				ITokenData tokendata = mmTextArea.TokenData;
@@ -399,10 +399,10 @@ namespace com.rational.rose.rte.wm.services.modelwriter
                 tokendata = input.TokenData;
                 // A deep copy of the token data is taken before any renaming changes it.
                 ITokenData clonedtokendata = tokendata != null ? (ITokenData)tokendata.deepClone() : null;
-                String name = (new StringBuilder()).ToString();
-                String variableName = (new StringBuilder()).ToString();
-                String initialValue = (new StringBuilder()).ToString();
-                String uniqueName = (new StringBuilder()).ToString();
+                String name = "";
+                String variableName = "";
+                String initialValue = "";
+                String uniqueName = "";
                 if (tokendata != null)
                 {
                     if (tokendata.containsKey(WebModelerAddin.Input.ATTRIBUTETAGVALUEDEFINITIONS[WebModelerAddin.Input.NAME]))

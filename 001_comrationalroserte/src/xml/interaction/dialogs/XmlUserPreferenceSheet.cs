@@ -332,7 +332,7 @@ namespace com.rational.rose.rte.xml.interaction.dialogs
 			// "Attribute_3", appended at the end.
 			int newIndex = m_defaultSchemaCount + 1;
 			System.String key = "Attribute_" + newIndex.ToString();
-			System.String value_Renamed = new System.Text.StringBuilder("").ToString();
+			System.String value_Renamed = "";
 			
 			addAttributeAt(key, value_Renamed, m_defaultSchemaCount);
 		}
@@ -368,7 +368,7 @@ namespace com.rational.rose.rte.xml.interaction.dialogs
 			for (int ii = 0; ii < attributes.Length; ii++)
 			{
 				System.String key = attributes[ii];
-				System.String value_Renamed = new System.Text.StringBuilder("").ToString();
+				System.String value_Renamed = "";
 				addAttributeAt(key, value_Renamed, i);
 				i++;
 			}
@@ -631,7 +631,7 @@ namespace com.rational.rose.rte.xml.interaction.dialogs
 			// container to release.
 			components = new System.ComponentModel.Container();
 			m_modifiedKeyValues = new PropertyContainer();
-			m_name = new System.Text.StringBuilder("").ToString();
+			m_name = "";
 		}
 
         public static void  main(System.String[] args)
