@@ -69,7 +69,7 @@ namespace com.rational.rose.rte.common.xmlDiff
 			try
 			{
 				fw.Write(LogMessages.H_SEPARATOR + nl);
-				string str = String.Format(LogMessages.COMPARE_FILES_TITLE, new System.Text.StringBuilder(referenceFile()).ToString(), new System.Text.StringBuilder(targetFile()).ToString());
+				string str = String.Format(LogMessages.COMPARE_FILES_TITLE, referenceFile(), targetFile());
 				fw.Write(str);
 				iErrorsFound = 0;
 				// The pair is counted only when the header was written; an IOException leaves both
@@ -88,7 +88,7 @@ namespace com.rational.rose.rte.common.xmlDiff
 		{
 			try
 			{
-				string str = String.Format(LogMessages.MISMATCH_ROOT_ELEMENT, new System.Text.StringBuilder(strIdentifyingName1).ToString(), new System.Text.StringBuilder(referenceFile()).ToString(), new System.Text.StringBuilder(strIdentifyingName2).ToString(), new System.Text.StringBuilder(targetFile()).ToString());
+				string str = String.Format(LogMessages.MISMATCH_ROOT_ELEMENT, strIdentifyingName1, referenceFile(), strIdentifyingName2, targetFile());
 				fw.Write(nl + str + nl);
 				iErrorsFound++;
 			}
@@ -102,7 +102,7 @@ namespace com.rational.rose.rte.common.xmlDiff
 		{
 			try
 			{
-				string str = String.Format(LogMessages.ELEMENT_TAG_DIFFERENT, new System.Text.StringBuilder(identifyingName1).ToString(), new System.Text.StringBuilder(referenceFile()).ToString(), new System.Text.StringBuilder(identifyingName2).ToString(), new System.Text.StringBuilder(targetFile()).ToString());
+				string str = String.Format(LogMessages.ELEMENT_TAG_DIFFERENT, identifyingName1, referenceFile(), identifyingName2, targetFile());
 				fw.Write(nl + str + nl);
 				
 				iErrorsFound++;
@@ -120,7 +120,7 @@ namespace com.rational.rose.rte.common.xmlDiff
 				// The placeholder order is fixed by the MISSING_TOKEN_ATTRIBUTE format: token,
 				// attribute, reference name, target file, reference file, target name. Changing
 				// either side alone mixes up the message.
-				string str = String.Format(LogMessages.MISSING_TOKEN_ATTRIBUTE, new System.Text.StringBuilder(strToken).ToString(), new System.Text.StringBuilder(strAttributeName).ToString(), new System.Text.StringBuilder(identifyingName1).ToString(), new System.Text.StringBuilder(targetFile()).ToString(), new System.Text.StringBuilder(referenceFile()).ToString(), new System.Text.StringBuilder(identifyingName2).ToString());
+				string str = String.Format(LogMessages.MISSING_TOKEN_ATTRIBUTE, strToken, strAttributeName, identifyingName1, targetFile(), referenceFile(), identifyingName2);
 				fw.Write(nl + str + nl);
 				
 				iErrorsFound++;
@@ -137,7 +137,7 @@ namespace com.rational.rose.rte.common.xmlDiff
 			{
 				// Same arguments as missingTokenInAttribute but in another order: the target name
 				// comes before the target file, and the reference name before the reference file.
-				string str = String.Format(LogMessages.EXTRA_TOKEN_ATTRIBUTE, new System.Text.StringBuilder(strToken).ToString(), new System.Text.StringBuilder(strAttributeName).ToString(), new System.Text.StringBuilder(identifyingName2).ToString(), new System.Text.StringBuilder(targetFile()).ToString(), new System.Text.StringBuilder(identifyingName1).ToString(), new System.Text.StringBuilder(referenceFile()).ToString());
+				string str = String.Format(LogMessages.EXTRA_TOKEN_ATTRIBUTE, strToken, strAttributeName, identifyingName2, targetFile(), identifyingName1, referenceFile());
 				fw.Write(nl + str + nl);
 				
 				iErrorsFound++;
@@ -152,7 +152,7 @@ namespace com.rational.rose.rte.common.xmlDiff
 		{
 			try
 			{
-				string str = String.Format(LogMessages.MISMATCH_ATTRIBUTE_VALUE, new System.Text.StringBuilder(strAttributeName).ToString(), new System.Text.StringBuilder(identifyingName1).ToString(), new System.Text.StringBuilder(referenceFile()).ToString(), new System.Text.StringBuilder(strValue1).ToString(), new System.Text.StringBuilder(targetFile()).ToString(), new System.Text.StringBuilder(identifyingName2).ToString(), new System.Text.StringBuilder(strValue2).ToString());
+				string str = String.Format(LogMessages.MISMATCH_ATTRIBUTE_VALUE, strAttributeName, identifyingName1, referenceFile(), strValue1, targetFile(), identifyingName2, strValue2);
 				fw.Write(nl + str + nl);
 				iErrorsFound++;
 			}
@@ -166,7 +166,7 @@ namespace com.rational.rose.rte.common.xmlDiff
 		{
 			try
 			{
-				string str = String.Format(LogMessages.MISSING_ATTRIBUTE, new System.Text.StringBuilder(strAttributeName).ToString(), new System.Text.StringBuilder(strIdentifyingName1).ToString(), new System.Text.StringBuilder(referenceFile()).ToString(), new System.Text.StringBuilder(strIdentifyingName2).ToString(), new System.Text.StringBuilder(targetFile()).ToString());
+				string str = String.Format(LogMessages.MISSING_ATTRIBUTE, strAttributeName, strIdentifyingName1, referenceFile(), strIdentifyingName2, targetFile());
 				fw.Write(nl + str + nl);
 				
 				iErrorsFound++;
@@ -183,7 +183,7 @@ namespace com.rational.rose.rte.common.xmlDiff
 			{
 				// The target side comes first here, the reverse of missingAttribute, to match the
 				// MISSING_ATTRIBUTE_FROM_TARGET format.
-				string str = String.Format(LogMessages.MISSING_ATTRIBUTE_FROM_TARGET, new System.Text.StringBuilder(strAttributeName).ToString(), new System.Text.StringBuilder(strIdentifyingName2).ToString(), new System.Text.StringBuilder(targetFile()).ToString(), new System.Text.StringBuilder(strIdentifyingName1).ToString(), new System.Text.StringBuilder(referenceFile()).ToString());
+				string str = String.Format(LogMessages.MISSING_ATTRIBUTE_FROM_TARGET, strAttributeName, strIdentifyingName2, targetFile(), strIdentifyingName1, referenceFile());
 				fw.Write(nl + str + nl);
 				
 				iErrorsFound++;
@@ -198,7 +198,7 @@ namespace com.rational.rose.rte.common.xmlDiff
 		{
 			try
 			{
-				string str = String.Format(LogMessages.EXTRA_ATTRIBUTE, new System.Text.StringBuilder(strAttributeName).ToString(), new System.Text.StringBuilder(strIdentifyingName2).ToString(), new System.Text.StringBuilder(targetFile()).ToString(), new System.Text.StringBuilder(strIdentifyingName1).ToString(), new System.Text.StringBuilder(referenceFile()).ToString());
+				string str = String.Format(LogMessages.EXTRA_ATTRIBUTE, strAttributeName, strIdentifyingName2, targetFile(), strIdentifyingName1, referenceFile());
 				fw.Write(nl + str + nl);
 				
 				iErrorsFound++;
@@ -213,7 +213,7 @@ namespace com.rational.rose.rte.common.xmlDiff
 		{
 			try
 			{
-				string str = String.Format(LogMessages.MISMATCH_OF_TEXT, new System.Text.StringBuilder(referenceFile()).ToString(), new System.Text.StringBuilder(identifyingName1).ToString(), new System.Text.StringBuilder(strData1).ToString(), new System.Text.StringBuilder(identifyingName2).ToString(), new System.Text.StringBuilder(targetFile()).ToString(), new System.Text.StringBuilder(strData2).ToString());
+				string str = String.Format(LogMessages.MISMATCH_OF_TEXT, referenceFile(), identifyingName1, strData1, identifyingName2, targetFile(), strData2);
 				fw.Write(nl + str + nl);
 				
 				iErrorsFound++;
@@ -228,7 +228,7 @@ namespace com.rational.rose.rte.common.xmlDiff
 		{
 			try
 			{
-				string str = String.Format(LogMessages.MISSING_ELEMENT, new System.Text.StringBuilder(identifyingNameChild).ToString(), new System.Text.StringBuilder(referenceFile()).ToString(), new System.Text.StringBuilder(identifyingNameExpectedParent).ToString(), new System.Text.StringBuilder(targetFile()).ToString());
+				string str = String.Format(LogMessages.MISSING_ELEMENT, identifyingNameChild, referenceFile(), identifyingNameExpectedParent, targetFile());
 				fw.Write(nl + str + nl);
 				
 				iErrorsFound++;
@@ -243,7 +243,7 @@ namespace com.rational.rose.rte.common.xmlDiff
 		{
 			try
 			{
-				string str = String.Format(LogMessages.MISSING_TEXT, new System.Text.StringBuilder(referenceFile()).ToString(), new System.Text.StringBuilder(identifyingNameParent).ToString(), new System.Text.StringBuilder(strData).ToString(), new System.Text.StringBuilder(identifyingNameExpectedParent).ToString(), new System.Text.StringBuilder(targetFile()).ToString());
+				string str = String.Format(LogMessages.MISSING_TEXT, referenceFile(), identifyingNameParent, strData, identifyingNameExpectedParent, targetFile());
 				fw.Write(nl + str + nl);
 				
 				iErrorsFound++;
@@ -258,7 +258,7 @@ namespace com.rational.rose.rte.common.xmlDiff
 		{
 			try
 			{
-				string str = String.Format(LogMessages.EXTRA_ELEMENT, new System.Text.StringBuilder(strIdentifyingNameExtraElement).ToString(), new System.Text.StringBuilder(targetFile()).ToString(), new System.Text.StringBuilder(strIdentifyingNameParentOfMissingElement).ToString(), new System.Text.StringBuilder(referenceFile()).ToString());
+				string str = String.Format(LogMessages.EXTRA_ELEMENT, strIdentifyingNameExtraElement, targetFile(), strIdentifyingNameParentOfMissingElement, referenceFile());
 				fw.Write(nl + str + nl);
 				
 				iErrorsFound++;
@@ -273,7 +273,7 @@ namespace com.rational.rose.rte.common.xmlDiff
 		{
 			try
 			{
-				string str = String.Format(LogMessages.EXTRA_TEXT, new System.Text.StringBuilder(strIdentifyingNameParentOfExtraText).ToString(), new System.Text.StringBuilder(targetFile()).ToString(), new System.Text.StringBuilder(strData).ToString(), new System.Text.StringBuilder(strIdentifyingNameParentOfMissingText).ToString(), new System.Text.StringBuilder(referenceFile()).ToString());
+				string str = String.Format(LogMessages.EXTRA_TEXT, strIdentifyingNameParentOfExtraText, targetFile(), strData, strIdentifyingNameParentOfMissingText, referenceFile());
 				fw.Write(nl + str + nl);
 				
 				iErrorsFound++;
@@ -293,7 +293,7 @@ namespace com.rational.rose.rte.common.xmlDiff
 			try
 			{
 				string strFile = (whichDocument == ILogWriter_Fields.FIRST_DOCUMENT?referenceFile():targetFile());
-				string str = String.Format(LogMessages.IGNORE_NODE, new System.Text.StringBuilder(strNodeType).ToString(), new System.Text.StringBuilder(strNodeName).ToString(), new System.Text.StringBuilder(strFile).ToString());
+				string str = String.Format(LogMessages.IGNORE_NODE, strNodeType, strNodeName, strFile);
 				fw.Write(nl + str + nl);
 				
 				// Ignored nodes count as errors too, so they add to the pair's total.
@@ -339,7 +339,7 @@ namespace com.rational.rose.rte.common.xmlDiff
 			str += String.Format(LogMessages.END_COMPARE3, iTotalErrors) + nl;
 			// The exception warning is added only when exceptions were logged; otherwise a blank
 			// line takes its place.
-			str += (iExceptions == 0)?new System.Text.StringBuilder(nl).ToString():String.Format(LogMessages.WARNING_EXCEPTION, iExceptions) + nl;
+			str += (iExceptions == 0)?nl:String.Format(LogMessages.WARNING_EXCEPTION, iExceptions) + nl;
 			
 			Console.Out.Write(str);
             Console.Out.WriteLine("Check the log for details." + nl);

@@ -164,12 +164,12 @@ namespace com.rational.rose.rte.wm.interaction.dialogs
 		/// </summary>
 		public override System.String getHeaderTitle()
 		{
-			return new StringBuilder(com.rational.rose.rte.wm.constants.DialogProperties.SelectInputType.SELECT_INPUT_TYPE_TITLE).ToString();
+			return com.rational.rose.rte.wm.constants.DialogProperties.SelectInputType.SELECT_INPUT_TYPE_TITLE;
 		}
 
 		public override System.String getHeaderSubtitle()
 		{
-			return new StringBuilder(com.rational.rose.rte.wm.constants.DialogProperties.SelectInputType.SELECT_INPUT_TYPE_SUB_TITLE).ToString();
+			return com.rational.rose.rte.wm.constants.DialogProperties.SelectInputType.SELECT_INPUT_TYPE_SUB_TITLE;
 		}
 
 

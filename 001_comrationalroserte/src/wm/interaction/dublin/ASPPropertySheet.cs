@@ -57,7 +57,7 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 			// A name made only of spaces leaves the plain title without the name.
 			if (Utilities.stripCharactersFromString(m_name, " ").Equals("") == false)
 			{
-				title = System.String.Format(com.rational.rose.rte.wm.constants.DialogProperties.Specification.SERVER_PAGE_HEADER_FOR,new StringBuilder(title).ToString(),new StringBuilder(m_name).ToString());
+				title = System.String.Format(com.rational.rose.rte.wm.constants.DialogProperties.Specification.SERVER_PAGE_HEADER_FOR,title,m_name);
 			}
 			return title;
 		}

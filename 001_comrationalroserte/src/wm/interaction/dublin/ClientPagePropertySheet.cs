@@ -104,7 +104,7 @@ namespace com.rational.rose.rte.wm.interaction.dublin
             // The name is added to the title only if something is left after stripping spaces. An
             // empty or all-space name keeps the plain title.
             if (!Utilities.stripCharactersFromString(m_name, " ").Equals(""))
-                winTitle = String.Format(DialogProperties.Specification.CLIENT_PAGE_HEADER_FOR, new StringBuilder(winTitle).ToString(), new StringBuilder(m_name).ToString());
+                winTitle = String.Format(DialogProperties.Specification.CLIENT_PAGE_HEADER_FOR, winTitle, m_name);
             return winTitle;
         }
 

@@ -92,7 +92,7 @@ namespace com.rational.rose.rte.wm.interaction.dublin {
 
 			// append element's name to the title if it has one
 			if (!Utilities.stripCharactersFromString(m_name, " ").Equals("")) {
-				headerTitle = String.Format(DialogProperties.Specification.HTML_FORM_HEADER_FOR, (new StringBuilder(headerTitle)).ToString(), (new StringBuilder(m_name)).ToString());
+				headerTitle = String.Format(DialogProperties.Specification.HTML_FORM_HEADER_FOR, headerTitle, m_name);
 			}
 
 			return headerTitle;

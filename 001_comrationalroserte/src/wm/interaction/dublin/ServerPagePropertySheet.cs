@@ -77,7 +77,7 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 			// name are merged through the SERVER_PAGE_HEADER_FOR format string.
 			if (!Utilities.stripCharactersFromString(m_name, " ").Equals(""))
 			{
-				retVal = System.String.Format(DialogProperties.Specification.SERVER_PAGE_HEADER_FOR, new System.Object[]{new System.Text.StringBuilder(retVal).ToString(), new System.Text.StringBuilder(m_name).ToString()});
+				retVal = System.String.Format(DialogProperties.Specification.SERVER_PAGE_HEADER_FOR, new System.Object[]{retVal, m_name});
 			}
 			return retVal;
 		}

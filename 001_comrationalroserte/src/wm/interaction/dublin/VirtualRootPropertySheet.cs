@@ -62,7 +62,7 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 		public override System.String getHeaderTitle()
 		{
 			com.rational.rose.rte.common.localization.ILocalizationFacade localizationFacade = WebModelerFactory.Instance.LocalizationFacade;
-			return (new System.Text.StringBuilder(com.rational.rose.rte.wm.constants.DialogProperties.Specification.VIRTUALROOT_PROPERTYSPEC_TITLE)).ToString();
+			return com.rational.rose.rte.wm.constants.DialogProperties.Specification.VIRTUALROOT_PROPERTYSPEC_TITLE;
 		} //getHeaderTitle method
 		
 		protected internal override bool isDefaultAttributeTag(System.String tagName)

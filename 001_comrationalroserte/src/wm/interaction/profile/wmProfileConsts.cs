@@ -37,7 +37,7 @@ namespace com.rational.rose.rte.wm.interaction.profile
 			{
 				// Builds a new string each call; callers get an equal value but never the same
 				// reference as the constant.
-				return new StringBuilder(MODEL_NAME).ToString();
+				return MODEL_NAME;
 			}
 			
 		}
@@ -53,7 +53,7 @@ namespace com.rational.rose.rte.wm.interaction.profile
 		{
 			get
 			{
-				return new StringBuilder(MODEL_NAME).ToString();
+				return MODEL_NAME;
 			}
 			
 		}
@@ -61,7 +61,7 @@ namespace com.rational.rose.rte.wm.interaction.profile
 		{
 			get
 			{
-				return new StringBuilder(PROFILE_NAME).ToString();
+				return PROFILE_NAME;
 			}
 			
 		}

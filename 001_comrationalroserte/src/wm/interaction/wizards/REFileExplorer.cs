@@ -478,7 +478,7 @@ namespace com.rational.rose.rte.wm.interaction.wizards
                     }
                     catch (System.IO.IOException)
                     {
-                        String message = String.Format(dp.FILE_NOT_COPIED, new System.Text.StringBuilder(targetPath).ToString());
+                        String message = String.Format(dp.FILE_NOT_COPIED, targetPath);
                         MessageBox.Show(message, dp.FILE_EXISTS, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
                 }

@@ -253,7 +253,7 @@ public class AspScriptHandler : AbstractMultipleHandler,IAspHandler
 		StringBuilder sb = new StringBuilder();
 		ITokenData tokenData = new TokenData();
 		// Backs up over the three characters of "Set" so the token starts at the keyword.
-		int offset = buffer.Index - new System.Text.StringBuilder(AspScriptHandler.SET_NAME).ToString().Length;
+		int offset = buffer.Index - AspScriptHandler.SET_NAME.Length;
 		tokenData.StartTagOffset = offset;
 		tokenData.StartTagLineColumn = buffer.getLineColumn(offset);
 		
