@@ -99,7 +99,6 @@ namespace com.rational.rose.rte.common.utility
 		{
 			System.Object []outVariants;
 			int i;
-			System.Object sourceVariant, thisObj;
 			System.Type _lock;
 			System.Threading.Monitor.Enter((_lock = typeof(MSUtilities)));
 			try
@@ -111,10 +110,7 @@ namespace com.rational.rose.rte.common.utility
 				{
 					outVariants[i] = inShorts[i];
 				}
-				sourceVariant = new System.Object();
-				sourceVariant = outVariants;
-				thisObj = sourceVariant;
-				return thisObj;
+				return outVariants;
 			}
 			finally
 			{
@@ -162,7 +158,7 @@ namespace com.rational.rose.rte.common.utility
 				for (i = 0; i < result.Length; i++)
 				{
 					// A null element makes ToString throw, so the input must hold no nulls.
-					result[i] = new System.Text.StringBuilder(vArray[i].ToString()).ToString();
+					result[i] = vArray[i].ToString();
 				}
 				return result;
 			}
@@ -177,7 +173,6 @@ namespace com.rational.rose.rte.common.utility
 		{
 			System.Object []outVariants;
 			int i;
-			System.Object sourceVariant, thisObj;
 			System.Type _lock;
 			System.Threading.Monitor.Enter((_lock = typeof(MSUtilities)));
 			try
@@ -187,10 +182,7 @@ namespace com.rational.rose.rte.common.utility
 				{
 					outVariants[i] = inStrings[i];
 				}
-				sourceVariant = new System.Object();
-				sourceVariant = outVariants;
-				thisObj = sourceVariant;
-				return thisObj;
+				return outVariants;
 			}
 			finally
 			{
@@ -227,27 +219,19 @@ namespace com.rational.rose.rte.common.utility
 		/// </summary>
 		public static System.Object VariantFromStringArray(System.String[] sArr)
 		{
-			System.Object result, sSafeArrayResult, thisObj;
-			System.String[] tempSArr;
 			System.Object[] anArray;
 			int j, N;
 			System.Type _lock;
 			System.Threading.Monitor.Enter((_lock = typeof(MSUtilities)));
 			try
 			{
-				tempSArr = sArr;
-				N = tempSArr.Length;
+				N = sArr.Length;
 				anArray = new System.Object[N];
 				for (j = 0; j < N; j++)
 				{
-					result = new System.Object();
-					result = tempSArr[j];
-					anArray[j] = result;
+					anArray[j] = sArr[j];
 				}
-				sSafeArrayResult = new System.Object();
-				sSafeArrayResult = anArray;
-				thisObj = sSafeArrayResult;
-				return thisObj;
+				return anArray;
 			}
 			finally
 			{

@@ -937,12 +937,9 @@ namespace com.rational.rose.rte.common.xmlDiff
 					}
 			}
 			
-			{
-				ArrayList tempCollection = vMismatchErrors;
-				// The list is cleared after printing, so each error is reported once and does not
-				// repeat after a later missing element.
-				tempCollection.RemoveRange(0, tempCollection.Count - (0));
-			}
+			// The list is cleared after printing, so each error is reported once and does not
+			// repeat after a later missing element.
+			vMismatchErrors.Clear();
 			logWriter.write(extraSpace + LogProperties.DocumentCompare.MISMATCH_END + extraSpace);
 			return true;
 		}
