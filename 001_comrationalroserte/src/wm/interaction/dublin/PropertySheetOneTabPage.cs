@@ -58,9 +58,8 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 		{
 			get
 			{
-				System.Windows.Forms.ListViewItem[] lvSelected = new System.Windows.Forms.ListViewItem[GeneralListView.SelectedItems.Count];
-				GeneralListView.SelectedItems.CopyTo(lvSelected, 0);
-				System.Windows.Forms.ListViewItem[] arrayWithSelectedItems = lvSelected;
+				System.Windows.Forms.ListViewItem[] arrayWithSelectedItems = new System.Windows.Forms.ListViewItem[GeneralListView.SelectedItems.Count];
+				GeneralListView.SelectedItems.CopyTo(arrayWithSelectedItems, 0);
 				if (arrayWithSelectedItems.Length > 0)
 				{
 					return arrayWithSelectedItems[0];
@@ -350,9 +349,8 @@ namespace com.rational.rose.rte.wm.interaction.dublin
 		/// </summary>
 		private void  onGeneralViewClicked(System.Object source, System.EventArgs event_Renamed)
 		{
-			System.Windows.Forms.ListViewItem[] lvSelected = new System.Windows.Forms.ListViewItem[GeneralListView.SelectedItems.Count];
-			GeneralListView.SelectedItems.CopyTo(lvSelected, 0);
-			System.Windows.Forms.ListViewItem[] arrayWithSelectedItems = lvSelected;
+			System.Windows.Forms.ListViewItem[] arrayWithSelectedItems = new System.Windows.Forms.ListViewItem[GeneralListView.SelectedItems.Count];
+			GeneralListView.SelectedItems.CopyTo(arrayWithSelectedItems, 0);
 			if (arrayWithSelectedItems.Length > 0)
 			{
 				System.String selectedAttributeTag = arrayWithSelectedItems[0].Text;

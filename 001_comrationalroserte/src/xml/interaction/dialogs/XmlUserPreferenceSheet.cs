@@ -99,9 +99,8 @@ namespace com.rational.rose.rte.xml.interaction.dialogs
 		{
 			get
 			{
-				System.Windows.Forms.ListViewItem[] tempItems = new System.Windows.Forms.ListViewItem[defaultSchemaView.SelectedItems.Count];
-				defaultSchemaView.SelectedItems.CopyTo(tempItems, 0);
-				System.Windows.Forms.ListViewItem[] selectedAttributes = tempItems;
+				System.Windows.Forms.ListViewItem[] selectedAttributes = new System.Windows.Forms.ListViewItem[defaultSchemaView.SelectedItems.Count];
+				defaultSchemaView.SelectedItems.CopyTo(selectedAttributes, 0);
 				if (selectedAttributes.Length > 0)
 				{
 					return selectedAttributes[0];
@@ -550,9 +549,8 @@ namespace com.rational.rose.rte.xml.interaction.dialogs
 		}
 		private  void  onGeneralViewClicked(System.Object source, System.EventArgs event_Renamed)
 		{
-			System.Windows.Forms.ListViewItem[] tempItems = new System.Windows.Forms.ListViewItem[defaultSchemaView.SelectedItems.Count];
-			defaultSchemaView.SelectedItems.CopyTo(tempItems, 0);
-			System.Windows.Forms.ListViewItem[] selectedAttributes = tempItems;
+			System.Windows.Forms.ListViewItem[] selectedAttributes = new System.Windows.Forms.ListViewItem[defaultSchemaView.SelectedItems.Count];
+			defaultSchemaView.SelectedItems.CopyTo(selectedAttributes, 0);
 			if (selectedAttributes.Length > 0)
 			{
 				// A selected row enables Insert and Delete in the context menu.
