@@ -486,13 +486,12 @@ namespace com.rational.rose.rte.wm.interaction.wizards
 			
 			// Update the file list.
 			REDirectoryNode dropNode = (REDirectoryNode) directoryTree.SelectedNode;
-			ArrayList oldFiles = new ArrayList(dropNode.Files);
+			IFileSystemElementCollection checkedFiles = WebModelerFactory.Instance.FileSystemFacade.createEmptyFileCollection();
+			foreach (REFileItem oldItem in dropNode.Files)
+				if (oldItem.CheckedState)
+					checkedFiles.addElement(new FileSystemElement(Path.Combine(getPathFromNode(dropNode), oldItem.Text)));
 			dropNode.Files.Clear();
-			fillFileList(dropNode, true, null);
-			foreach (REFileItem oldItem in oldFiles)
-				foreach (REFileItem newItem in dropNode.Files)
-					if (oldItem.CheckedState && newItem.Text.Equals(oldItem.Text))
-						newItem.Checked = true;
+			fillFileList(dropNode, true, checkedFiles);
 		}
 		
 		/// <summary>
