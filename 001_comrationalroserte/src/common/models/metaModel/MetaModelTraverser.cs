@@ -119,6 +119,12 @@ namespace com.rational.rose.rte.common.models.metaModel
 			{
 				throw new System.SystemException("Traverser has not been initialized - call Initialize() first.");
 			}
+			// A node pushed twice is already visited when its second entry comes up; such entries
+			// are dropped.
+			while (m_visitStack.Count != 0 && isVisited((IGraphNode) m_visitStack.Peek()))
+			{
+				popItem();
+			}
 			// With an empty stack the next unvisited root is taken directly, at whatever nesting
 			// level it already holds.
 			if (m_visitStack.Count == 0)
@@ -135,14 +141,6 @@ namespace com.rational.rose.rte.common.models.metaModel
 			else
 			{
 				m_currentItem = popItem();
-				while (isVisited(m_currentItem) && m_visitStack.Count != 0)
-				{
-					m_currentItem = popItem();
-				}
-				if (isVisited(m_currentItem))
-				{
-					m_currentItem = hasMoreRoots() ? NextRoot : null;
-				}
 			}
 			
 			if (m_currentItem != null)
