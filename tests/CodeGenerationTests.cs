@@ -149,6 +149,19 @@ namespace Tests
 		}
 
 		[Fact]
+		public void AddedAspFunctionGoesIntoTheFirstScriptBlock()
+		{
+			File.WriteAllText(Path.Combine(m_site, "ServerPage.asp"), "<%  x = 1\r\n%>");
+			IRoseCategory site = addVirtualDirectory("site", m_site, true);
+			pick("2", site);
+			site.Classes.GetFirst("ServerPage").AddOperation("check", "");
+
+			generate(site.Classes.GetFirst("ServerPage"));
+
+			Assert.EndsWith("<%\r\nFunction check()\r\nEnd Function\r\n  x = 1\r\n%>", text("ServerPage.asp"));
+		}
+
+		[Fact]
 		public void BrowseCodeAsksTheHostToOpenThePageFile()
 		{
 			IRoseCategory site = addVirtualDirectory("site", m_site, false);

@@ -119,7 +119,6 @@ public class AspScriptHandler : AbstractMultipleHandler,IAspHandler
 		
 		StringBuilder sb = new StringBuilder();
 		bool processChar = true;
-		chewWhiteSpace();
 		
 		
 		ArrayList tokenDataList = new ArrayList(10);
@@ -133,6 +132,7 @@ public class AspScriptHandler : AbstractMultipleHandler,IAspHandler
 		tokenData.StartTagOffset = offset;
 		tokenData.StartTagLineColumn = buffer.getLineColumn(offset);
 		m_ReportingFacade.reportNonLocalizedDebugStatus(this, "Processing a script block on line " + tokenData.StartTagLineColumn.m_Line);
+		chewWhiteSpace();
 		
 		while (buffer.hasMoreCharacters())
 		{
