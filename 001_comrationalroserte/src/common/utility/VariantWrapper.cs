@@ -152,9 +152,9 @@ namespace com.rational.rose.rte.common.utility
         */
         public VariantWrapper(SafeArrayWrapper safeArray)
         {
-            // This constructor never stores safeArray, so variant stays null and the wrapper
-            // reports Null; passing a null safeArray throws here.
+            // Passing a null safeArray throws here.
             System.Boolean dummy = safeArray.NotNull;
+            variant = safeArray.UnderlyingSafeArray;
         }
 
         /*
