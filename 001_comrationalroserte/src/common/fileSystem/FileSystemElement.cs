@@ -137,12 +137,12 @@ namespace com.rational.rose.rte.common.fileSystem
 		}
 		
 		/// <summary>
-		/// Returns true while no buffer is held, that is, before readInFile has run or when it
+		/// Returns false while no buffer is held, that is, before readInFile has run or when it
 		/// returned early for a directory.
 		/// </summary>
 		public virtual bool hasFileBeenReadIn()
 		{
-			if (m_CharacterBuffer == null)
+			if (m_CharacterBuffer != null)
 				return true;
 			return false;
 		}
@@ -260,11 +260,11 @@ namespace com.rational.rose.rte.common.fileSystem
 		private System.String parseExtension()
 		{
 			
-			// The extension is the text after the last dot anywhere in the full name; with no dot
-			// it is empty.
+			// The extension is the text after the last dot; with no dot after the last separator,
+			// that is, none in the file's own name, it is empty.
 			SupportClass.Tokenizer strTok = new SupportClass.Tokenizer(m_FullyQualifiedName, ".");
 			int count = strTok.Count;
-			if (count == 1)
+			if (count == 1 || m_FullyQualifiedName.LastIndexOf('.') < m_FullyQualifiedName.LastIndexOfAny(new char[] {'\\', '/'}))
 				return "";
 			
 			System.String ext = null;
