@@ -45,8 +45,8 @@ namespace com.rational.rose.rte.wm.services.codewriter
 			{
 				itemTag = m_taggedText.getTag(m_item, MetaModelItemTaggedText.TagNameCompleteItemTag);
 				TextPosition position = m_taggedText.gotoStartOfTag(itemTag);
-				// Both inserts go at the same start offset, so the quote ends up before the new
-				// line break, and the item text is pushed to the following line.
+				// Each insert leaves the position just after its text, so the quote follows the new
+				// line break, at the start of the item's line.
 				m_taggedText.insertTextAt(position, "\r\n");
 				
 				
