@@ -153,7 +153,6 @@ namespace com.rational.rose.rte.common.utility
         public VariantWrapper(SafeArrayWrapper safeArray)
         {
             // Passing a null safeArray throws here.
-            System.Boolean dummy = safeArray.NotNull;
             variant = safeArray.UnderlyingSafeArray;
         }
 
