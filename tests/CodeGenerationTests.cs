@@ -154,9 +154,10 @@ namespace Tests
 			File.WriteAllText(Path.Combine(m_site, "ServerPage.asp"), "<%  x = 1\r\n%>");
 			IRoseCategory site = addVirtualDirectory("site", m_site, true);
 			pick("2", site);
-			site.Classes.GetFirst("ServerPage").AddOperation("check", "");
+			IRoseClass page = site.Classes.GetFirst("ServerPage");
+			page.AddOperation("check", "");
 
-			generate(site.Classes.GetFirst("ServerPage"));
+			generate(page);
 
 			Assert.EndsWith("<%\r\nFunction check()\r\nEnd Function\r\n  x = 1\r\n%>", text("ServerPage.asp"));
 		}
